@@ -1,0 +1,31 @@
+#!/usr/bin/env bash
+# Installs what is missing, builds the solution and runs the tests under Mono and Xvfb.
+# Prints "N passed, N failed" and exits non-zero when a test fails.
+set -euo pipefail
+cd "$(dirname "$0")"
+
+need=""
+for p in mono-complete xvfb xauth libgdiplus; do
+  dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
+done
+if [ -n "$need" ]; then
+  apt-get update -qq
+  DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null
+fi
+
+dotnet build SynoNex.slnx -c Release -nologo -v q -clp:ErrorsOnly
+
+export MONO_IOMAP=all
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+set +e
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Release/Tests.dll -noappdomain -parallel none | tee /tmp/xunit-out.txt
+rc=${PIPESTATUS[0]}
+set -e
+line=$(grep -E '^=== TEST EXECUTION SUMMARY ===|Total: [0-9]+' /tmp/xunit-out.txt | tail -1)
+total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line")
+failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$line")
+errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$line")
+skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$line")
+failed=$((failed + errors))
+echo "$((total - failed - skipped)) passed, $failed failed"
+[ "$rc" -eq 0 ] && [ "$failed" -eq 0 ]
