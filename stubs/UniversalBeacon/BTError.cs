@@ -1,0 +1,29 @@
+// Stand-in for the outside library UniversalBeacon: the Bluetooth error report BTError that the packet
+// provider's WatcherStopped event carries (written from the caller in 001_SynoNex/src/BeaconListForm.cs).
+namespace UniversalBeacon.Library.Core.Interop
+{
+    /// <summary>Why the Bluetooth watcher stopped.</summary>
+    public class BTError
+    {
+        public enum BluetoothError
+        {
+            Success,
+            RadioNotAvailable,
+            ResourceInUse,
+            DeviceNotConnected,
+            DisabledByPolicy,
+            NotSupported,
+            OtherError,
+            DisabledByUser,
+            ConsentRequired,
+            TransportNotSupported
+        }
+
+        public BTError(BluetoothError code)
+        {
+            BluetoothErrorCode = code;
+        }
+
+        public BluetoothError BluetoothErrorCode { get; private set; }
+    }
+}
