@@ -13,7 +13,7 @@ namespace SourceGrid2
         private readonly Type m_ValueType;
         private readonly TypeConverter m_Converter;
 
-        public DataModel(Type valueType)
+        internal DataModel(Type valueType)
         {
             if (valueType == null)
                 throw new ArgumentNullException("valueType");
@@ -21,13 +21,8 @@ namespace SourceGrid2
             m_Converter = TypeDescriptor.GetConverter(valueType);
         }
 
-        public Type ValueType
-        {
-            get { return m_ValueType; }
-        }
-
         /// <summary>The text for a value; null gives an empty string.</summary>
-        public string ValueToString(object value)
+        internal string ValueToString(object value)
         {
             if (value == null)
                 return "";
@@ -36,8 +31,8 @@ namespace SourceGrid2
             return value.ToString();
         }
 
-        /// <summary>The value for a typed text; throws when the text is no value of ValueType.</summary>
-        public object StringToValue(string text)
+        /// <summary>The value for a typed text; throws when the text is no value of the model's type.</summary>
+        internal object StringToValue(string text)
         {
             if (m_ValueType == typeof(string))
                 return text;

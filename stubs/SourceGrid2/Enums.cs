@@ -34,12 +34,12 @@ namespace SourceGrid2
             m_EnableSort = enableSort;
         }
 
-        public GridSortMode Mode
+        internal GridSortMode Mode
         {
             get { return m_Mode; }
         }
 
-        public bool EnableSort
+        internal bool EnableSort
         {
             get { return m_EnableSort; }
         }

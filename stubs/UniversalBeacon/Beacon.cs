@@ -12,7 +12,7 @@ namespace UniversalBeacon.Library.Core.Entities
     /// <summary>One frame of a beacon advertisement: the advertised bytes.</summary>
     public class BeaconFrameBase
     {
-        public BeaconFrameBase(byte[] payload)
+        internal BeaconFrameBase(byte[] payload)
         {
             if (payload == null)
                 throw new ArgumentNullException("payload");
@@ -32,7 +32,7 @@ namespace UniversalBeacon.Library.Core.Entities
         private readonly List<BeaconFrameBase> m_Frames = new List<BeaconFrameBase>();
         private short m_Rssi;
 
-        public Beacon(ulong bluetoothAddress, string deviceName)
+        internal Beacon(ulong bluetoothAddress, string deviceName)
         {
             BluetoothAddress = bluetoothAddress;
             DeviceName = deviceName;
