@@ -19,7 +19,7 @@ namespace UniversalBeacon.Library.Core.Interop
             TransportNotSupported
         }
 
-        public BTError(BluetoothError code)
+        internal BTError(BluetoothError code)
         {
             BluetoothErrorCode = code;
         }
