@@ -1,4 +1,3 @@
-using DeviceClass;
 using DCConfig;
 
 namespace AldeNex

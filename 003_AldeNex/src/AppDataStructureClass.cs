@@ -355,6 +355,13 @@ namespace AldeNex
         {
             public UInt16 availabeUnits;
             public string[] m_AvailabelUnits_S;
+            public bool Supported_Sensor_Hardware;
+            public int Total_Number_Units;
+            /// <summary>
+            /// The units of the set, as UNIT_* values (bit positions of availabeUnits).
+            /// </summary>
+            public UInt32[] UnitIndx;
+            public float[,] Range_limit;
         }
 
         /// <summary>
@@ -368,6 +375,7 @@ namespace AldeNex
             public System.Collections.ArrayList ch1HiList;
             public System.Collections.ArrayList ch2LoList;
             public System.Collections.ArrayList ch2HiList;
+            public String[,] m_Channel_State_Tag_List;
         }
 
         public enum CHECKUPDATE
@@ -377,6 +385,88 @@ namespace AldeNex
             WEEKLY,
             MONTHLY
         };
+
+        /// <summary>
+        /// Framing bytes of a packet: GET/SET are the function byte of a request, SOH starts a
+        /// packet, ACK/NAK are the answer code of a 7-byte acknowledge packet.
+        /// </summary>
+        public enum cmdCode
+        {
+            GET = SERCOMFUNC.CCF_READ,
+            SET = SERCOMFUNC.CCF_WRITE,
+            SOH = GeneralPacket.STX,
+            ACK = GeneralPacket.ACK,
+            NAK = GeneralPacket.NAK
+        };
+
+        /// <summary>
+        /// The function byte that an answer echoes in decodeBuffer[0].
+        /// </summary>
+        public enum cmds
+        {
+            S_GET_INFO = SERCOMFUNC.CCF_READ,
+            S_SET_INFO = SERCOMFUNC.CCF_WRITE
+        };
+
+        /// <summary>
+        /// Object bytes of the wizard's requests (the same numbers as SERCOMCMD).
+        /// </summary>
+        public enum serCmds
+        {
+            WIZARD_GET_STATIC_CFG = SERCOMCMD.COM_STATIC_CFG,
+            WIZARD_GET_ECHOS_CONFIG = SERCOMCMD.COM_APPL_CLG,
+            WIZARD_GET_ECHOS_CAL = SERCOMCMD.COM_APPL_CLG_2,
+            WIZARD_GET_STATIC_INFO = SERCOMCMD.COM_STATIC_INFO,
+            WIZARD_GET_DYNAMIC_INFO = SERCOMCMD.COM_DYNAMIC_INFO,
+            WIZARD_GET_RSTATUS = SERCOMCMD.COM_REC_STATUS,
+            WIZARD_GET_ECHOS_READY = SERCOMCMD.COM_SAMPLE,
+            WIZARD_GET_CALIBRATION = SERCOMCMD.COM_CALIBR_DATA,
+            WIZARD_GET_APPL_CFG_B = SERCOMCMD.COM_APPL_CFG_B,
+            WIZARD_GET_MULTICALIBRATION = SERCOMCMD.COM_CALIBR_DATA_EXT,
+            WIZARD_GET_CALIBRATION_GAIN = SERCOMCMD.COM_CALIBR_DATA_B,
+            WIZARD_GET_ZERO_DEGREE_CALIBRATION_COMPENSATION_TABLE = SERCOMCMD.COM_AMB_COR1,
+            WIZARD_GET_PRESSUREDISPLAY_MENUS = SERCOMCMD.COM_APPL_CFG_C,
+            WIZARD_SET_DAC_OUPUT = SERCOMCMD.COM_SET_DAC,
+            WIZARD_SET_DAC_CALIBRATION = SERCOMCMD.COM_CAL_DAC,
+            WIZARD_SET_DAC_VERIFY = SERCOMCMD.COM_DAC_VERIFY,
+            WIZARD_GET_OUTPUT_SCALE = SERCOMCMD.COM_SCALE_P2I_P,
+            WIZARD_GET_OUTPUT_SCALE_MA = SERCOMCMD.COM_SCALE_P2I_I,
+            WIZARD_SET_CALIBRATION_SPEED = SERCOMCMD.COM_FAST_CAL,
+            WIZARD_GET_STEP_COUNT = SERCOMCMD.COM_STEP_COUNT,
+            WIZARD_GET_MULTICALIBRATION_PTS = SERCOMCMD.COM_MULTIPLE_POINTS_CALIBRATION_DATA,
+            WIZARD_GET_BLE_TIMING = 0x1C
+        };
+
+        /// <summary>
+        /// The choice made on the home page (Wizard_Page_Change_S.ChosenWizardChoice).
+        /// </summary>
+        public enum INITIAL_CHOICE_CODES
+        {
+            RESUME_LOGGED_SESSION_CHOICE = Wizard_Choice.StartRecord,
+            NEW_SETUP_CHOICE = Wizard_Choice.DeviceSetup
+        };
+
+        /// <summary>
+        /// Pressure display units, as bit positions of the availableUnits mask (the order of
+        /// DCConfig.CData.PRESSUREDISPLAY_UNITS). UNIT_IN is inches of mercury.
+        /// </summary>
+        public const UInt32 UNIT_PSI = 0;
+        public const UInt32 UNIT_KPA = 1;
+        public const UInt32 UNIT_MPA = 2;
+        public const UInt32 UNIT_BAR = 3;
+        public const UInt32 UNIT_MMHG = 6;
+        public const UInt32 UNIT_CMHG = 7;
+        public const UInt32 UNIT_INHG = 8;
+        public const UInt32 UNIT_IN = UNIT_INHG;
+        public const UInt32 UNIT_MBAR = 9;
+        public const UInt32 UNIT_H2O = 10;
+
+        /// <summary>
+        /// Analog channels of a logger (the two state-tag lists ch1/ch2).
+        /// </summary>
+        public const int ANALOG_CHAN_NUM_MAX = 2;
+
+        public const int DEFAULT_EXPORTLABLE = (int)ProductLabels.Monarch;
 
 
     }

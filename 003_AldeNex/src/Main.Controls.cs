@@ -5,12 +5,9 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using System.Management;
 using AdvancedWizardControl;
 using AdvancedWizardControl.WizardPages;
-using AdvancedWizardControl.WizardPages.Internal;
 using AdvancedWizardControl.EventArguments;
-using FTD2XX_NET;
 using AldeNex.Properties;
 
 namespace AldeNex

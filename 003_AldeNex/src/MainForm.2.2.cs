@@ -18,47 +18,6 @@ namespace AldeNex
     public partial class MainForm : System.Windows.Forms.Form
     {
         #region basic function on this form 
-        /// <summary>
-        /// Maps a channel's inputtyp code to its range text. Codes not listed, including 0xFF and
-        /// 0xFE, return an empty string. chanNum indexes ext_inp directly, and callers here pass
-        /// only 0 or 1.
-        /// </summary>
-        public string GetExternalInputString(UUTDevice aDevice, int chanNum)
-        {
-            string inputLabel_tmp = "";
-
-            if (aDevice.CDLAppConfig.m_Appl_Cfg_B.ext_inp[chanNum].inputtyp == 0)
-            {
-                inputLabel_tmp = "500mV";
-            }
-            else if (aDevice.CDLAppConfig.m_Appl_Cfg_B.ext_inp[chanNum].inputtyp == 1)
-            {
-                inputLabel_tmp = "1 V";
-            }
-            else if (aDevice.CDLAppConfig.m_Appl_Cfg_B.ext_inp[chanNum].inputtyp == 2)
-            {
-                inputLabel_tmp = "5 V";
-            }
-            else if (aDevice.CDLAppConfig.m_Appl_Cfg_B.ext_inp[chanNum].inputtyp == 3)
-            {
-                inputLabel_tmp = "10 V";
-            }
-            else if (aDevice.CDLAppConfig.m_Appl_Cfg_B.ext_inp[chanNum].inputtyp == 17)
-            {
-                inputLabel_tmp = "0 - 20mA";
-            }
-            else if (aDevice.CDLAppConfig.m_Appl_Cfg_B.ext_inp[chanNum].inputtyp == 16)
-            {
-                inputLabel_tmp = "4 - 20mA";
-            }
-            else if (aDevice.CDLAppConfig.m_Appl_Cfg_B.ext_inp[chanNum].inputtyp == 18)
-            {
-                inputLabel_tmp = "10 - 50mA";
-            }
-
-            return inputLabel_tmp;
-        }
-
         //-------------------------------------------------------------------------------------
         //Handle the channel infor, like pressure or temperature, unit, tag
         public string GetInputLabel(UUTDevice aDevice, int chanNum)

@@ -2,12 +2,10 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.Management;
 using System.Resources;
 using System.Text;
 using System.Windows.Forms;
 
-using FTD2XX_NET;
 
 
 namespace AldeNex
@@ -18,6 +16,47 @@ namespace AldeNex
         
       
 
+
+        /// <summary>
+        /// Maps a channel's inputtyp code to its range text. Codes not listed, including 0xFF and
+        /// 0xFE, return an empty string. chanNum indexes ext_inp directly, and callers here pass
+        /// only 0 or 1.
+        /// </summary>
+        public string GetExternalInputString(UUTDevice aDevice, int chanNum)
+        {
+            string inputLabel_tmp = "";
+
+            if (aDevice.CDLAppConfig.m_Appl_Cfg_B.ext_inp[chanNum].inputtyp == 0)
+            {
+                inputLabel_tmp = "500mV";
+            }
+            else if (aDevice.CDLAppConfig.m_Appl_Cfg_B.ext_inp[chanNum].inputtyp == 1)
+            {
+                inputLabel_tmp = "1 V";
+            }
+            else if (aDevice.CDLAppConfig.m_Appl_Cfg_B.ext_inp[chanNum].inputtyp == 2)
+            {
+                inputLabel_tmp = "5 V";
+            }
+            else if (aDevice.CDLAppConfig.m_Appl_Cfg_B.ext_inp[chanNum].inputtyp == 3)
+            {
+                inputLabel_tmp = "10 V";
+            }
+            else if (aDevice.CDLAppConfig.m_Appl_Cfg_B.ext_inp[chanNum].inputtyp == 17)
+            {
+                inputLabel_tmp = "0 - 20mA";
+            }
+            else if (aDevice.CDLAppConfig.m_Appl_Cfg_B.ext_inp[chanNum].inputtyp == 16)
+            {
+                inputLabel_tmp = "4 - 20mA";
+            }
+            else if (aDevice.CDLAppConfig.m_Appl_Cfg_B.ext_inp[chanNum].inputtyp == 18)
+            {
+                inputLabel_tmp = "10 - 50mA";
+            }
+
+            return inputLabel_tmp;
+        }
 
         /// <summary>
         /// Builds the "CH n ..." text for a channel. chanNum 0 is CH 1, and any other value is

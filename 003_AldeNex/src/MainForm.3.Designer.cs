@@ -1,5 +1,4 @@
 namespace AldeNex {
-    using AdvancedWizard;
     using System;
     using System.Drawing;
     using System.Windows.Forms;

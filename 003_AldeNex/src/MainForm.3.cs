@@ -6,12 +6,8 @@ using System.IO;
 using System.Globalization;
 using Microsoft.Win32;
 
-using FTD2XX_NET;
 using System.Windows.Forms;
 using AldeNex;
-using UpdateInformation;
-using UpdateInformation.UpdateInfor.Global_Constants;
-using UpdateInformation.UpdateInfor.XMLUpdateInformation;
 
 
 

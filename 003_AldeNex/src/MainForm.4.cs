@@ -3,10 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Timers;
-using System.Management;
 using System.Xml.Serialization;
-using FTD2XX_NET;
-using AdvancedWizard;
 
 namespace AldeNex {
     public partial class MainForm : Form {

@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
-using AdvancedWizard;
-using System.Management;
 using System.Xml.Serialization;
 using System.Security.Permissions;
 using Microsoft.Win32;
-using FTD2XX_NET;
 
 namespace AldeNex
 {

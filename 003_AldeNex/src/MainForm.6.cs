@@ -1,5 +1,4 @@
 using System;
-using System.Management;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Media;

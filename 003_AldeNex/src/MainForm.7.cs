@@ -5,7 +5,6 @@ using System.Text;
 using System.Threading;
 using System.Runtime.InteropServices;    // For marshalling functions
 using System.Media;
-using FTD2XX_NET;
 
 namespace AldeNex
 {
@@ -37,19 +36,6 @@ namespace AldeNex
         /// </summary>
         public static string APPLICATIONDATAFOLDER = System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\SYMERIX\\BrariVan Wizard";
 
-        // For Thread Invoking to make thread safe calls to the 
-        // Form's main UI thread
-        private delegate void VisibleDelegate(Control target, bool visible);
-        /// <summary>
-        /// Worker threads must pass these through Invoke rather than touching controls directly.
-        /// </summary>
-        private delegate void SetEnableDelegate(Control target, bool enable);
-        private delegate void SizeDelegate(Control target, Size aSize);
-        private delegate void SetBackGroundImageDelegate(Control target, Image anImage);
-        private delegate void SetForeColorDelegate(Control target, Color aColor);
-        private delegate void SetColorDelegate(Control target, Color aColor);
-        private delegate void StringDelegate(Control target, string parm);
-        private delegate void LocationDelegate(Control target, Point aPoint);
         
 	}
 }

@@ -4,12 +4,7 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using ListsNamespace;
 using RTF = System.Windows.Forms.RichTextBox;
-using GraphPanel;
-using AppDataStructureClass;
-using ConverScaleVariablesNamespace;
-using DataFileFunc;
 
 namespace AldeNex
 {
@@ -37,31 +32,52 @@ namespace AldeNex
         {
             "en-US",
             "ja-JP",
-            "Tokyo"
+            "Tokyo",
+            "", "", "", "",
+            "Good",                                         // 7
+            "Low",                                          // 8
+            "Fair",                                         // 9
+            "Not",                                          // 10
+            "Recording",                                    // 11
+            "Memory",                                       // 12
+            "Free",                                         // 13
+            "Battery",                                      // 14
+            "Wrap Around",                                  // 15
+            "No logger is plugged in",                      // 16
+            "", "", "",
+            "Can not communicate with the logger",          // 20
+            "Logger Changed",                               // 21
+            "The plugged-in logger is not the one that was set up", // 22
+            "Please start again from the home page",        // 23
+            "",
+            "The inputs of this logger are not supported",  // 25
+            "Clear the recorded data and continue",         // 26
+            "The logger contains recorded data",            // 27
+            "Sample Rate",                                  // 28
+            "Recording Time",                               // 29
+            "",
+            "Pressure",                                     // 31
+            "Vacuum",                                       // 32
+            "The battery is too low to start recording"     // 33
         };
 
         public bool m_ToolTipIsShown = false;
         public int  m_HeightDiff_Between_PageWithBtn_NoBtn = 45;
         /// <summary>
-        /// Static, so this is set once when the type is initialized and is shared by every MainForm
-        /// instance, not reset per form.
+        /// The logger's time base: its clock counts seconds from this fixed date.
         /// </summary>
-        public static DateTime s_DTTime = DateTime.Now;
+        public static DateTime s_DTTime = new DateTime(1970, 1, 1, 0, 0, 0, 0);
         public static bool m_ShowMsg = false;
         /// <summary>
-        /// This holds four rows of four floats. Rows 0, 2 and 3 are identical, and row 1 differs
-        /// only in its last two values (-146.0 and 2777.0).
+        /// Column 0 of row k is the factor from MPa to pressure scale k (the numbering of
+        /// GetPressureType: MPa 0, kPa 1, Bar 2, Atm 3, PSI 4, pascal 5, milliBar 6, inH2O 7,
+        /// mmHg 8, torr 9, inHg 10); row 11 is cmHg (scale 13).
         /// </summary>
         public static float[,] m_MPAConverScale = //the array has to defined as not constant otherwise it does not work. 
-        {{//0.1, 30.0 Ver1
-            -1.724f,1.724f,  -20.0f, 1724.0f
-          }, {//0.1, 30.0 Ver 2
-            -1.724f,1.724f,  -146.0f, 2777.0f
-          }, {//0.1, 30.0 Ver 3 Channel2
-            -1.724f,1.724f,  -20.0f, 1724.0f
-          }, {//0.1, 30.0 Ver 4 Channel3
-            -1.724f,1.724f,  -20.0f, 1724.0f
-      }};
+        {
+            {1.0f}, {1000.0f}, {10.0f}, {9.869233f}, {145.0377f}, {1000000.0f},
+            {10000.0f}, {4014.631f}, {7500.617f}, {7500.617f}, {295.2999f}, {750.0617f}
+        };
         /// <summary>
         /// The keys 0..6 map a rate index to the text shown for it. For example, key 3 gives "10".
         /// A new rate needs the next free key.
@@ -150,21 +166,10 @@ namespace AldeNex
         };
 
         /// <summary>
-        /// The list starts with one placeholder set whose Supported_Sensor_Hardware is false, so it
-        /// is never empty at construction.
+        /// Holds AppDataStructureClass.UNIT_RANGE_S rows, read by ReadUnitRanges from the unit-range
+        /// file.
         /// </summary>
-        public System.Collections.ArrayList m_Unit_Range_list = new System.Collections.ArrayList{  
-              new AppDataStructureClass.PRESSUREDISPLAY_UNIT_SET
-              {
-                 Supported_Sensor_Hardware = false,
-                 Total_Number_Units = 0,
-                 UnitIndx = new UInt32[] {   99,99},
-                 Range_limit = new float[,]
-                 {
-                    {   99,99},
-                 }
-              }
-        };
+        public System.Collections.ArrayList m_Unit_Range_list = new System.Collections.ArrayList();
         /// <summary>
         /// This gives 33 tag slots (32+1) for each of the ANALOG_CHAN_NUM_MAX channels. All slots
         /// start null until filled.

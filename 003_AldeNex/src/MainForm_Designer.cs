@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using System.Resources;
 using System.Windows.Forms;
-using System.Management;
 
 namespace AldeNex
 {

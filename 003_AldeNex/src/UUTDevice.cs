@@ -7,7 +7,6 @@ using System.IO.Ports;
 using System.Xml;
 using System.Threading;
 using System.Timers;
-using System.Management;
 using System.Runtime.InteropServices;
 
 namespace AldeNex
