@@ -149,8 +149,8 @@ namespace AldeNex
             }
             Put(OBJ_CALIBR, cal);
 
-            bool pressure = Model == "CDL P/T" || Model == "CDL B/T" || Model == "CDL_P/T" || Model == "CDL_P/TT";
-            bool display = Model == "CDL_P/T" || Model == "CDL_P/TT";
+            bool display = Model == AppDataStructureClass.PressureDisplayModel || Model == AppDataStructureClass.PressureDisplayTransmitterModel;
+            bool pressure = display || Model == AppDataStructureClass.PressureModel || Model == AppDataStructureClass.BarometerModel;
             if (pressure)
             {
                 CData.CAL_PARMS_B_GAIN gain = new CData.CAL_PARMS_B_GAIN();
@@ -183,7 +183,7 @@ namespace AldeNex
                 }
                 Put(OBJ_APPL_CFG_C, c);
             }
-            if (Model == "CDL_P/TT")
+            if (Model == AppDataStructureClass.PressureDisplayTransmitterModel)
             {
                 Put(OBJ_SCALE_P, new CData.OUTPUT_SCALE());
                 CData.OUTPUT_SCALE ma = new CData.OUTPUT_SCALE();
