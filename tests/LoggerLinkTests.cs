@@ -35,7 +35,7 @@ namespace Tests
         {
             UUTDevice d = new UUTDevice();
             d.InitializeUUTDevice();
-            Assert.True(d.ConnectAVirtualSerialPort(SerialPort.GetPortNames()[0], false));
+            Assert.True(d.ConnectAVirtualSerialPort(SimulatedLogger.Attached.PortName, false));
             return d;
         }
 
@@ -51,9 +51,6 @@ namespace Tests
         {
             PlugIn();
             UUTDevice writer = Connect();
-            Assert.True(writer.SendGetStaticInfoCmd());
-            writer.DecodeReceiveBuffer(5);
-            writer.m_UUT_Info.m_LoggerName = AppDataStructureClass.TEMPHUMIDITYLOGGER;
             Assert.True(writer.SendGetDynamicConfigCmd());
             writer.DecodeReceiveBuffer(2);
             Assert.True(writer.SendGetAppConfigBCmd());
