@@ -1,4 +1,5 @@
-using System.Drawing;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.Windows.Forms;
 using AldeNex;
 using Xunit;
@@ -17,6 +18,7 @@ namespace Tests
 		[Fact]
 		public void StartsOnTheHomePageInTheNoLoggerState()
 		{
+			SimulatedLogger.Attached = null;
 			var form = new MainForm();
 			form.Show();
 			Application.DoEvents();
@@ -37,6 +39,41 @@ namespace Tests
 			form.Close();
 			Application.DoEvents();
 			Assert.True(form.IsDisposed);
+		}
+
+		// The device poll (checkDevicetimer) finds a plugged-in logger and fills the home page
+		// from what it reads over the serial link.
+		[Fact]
+		public void DevicePollFillsTheHomePageFromThePluggedInLogger()
+		{
+			SimulatedLogger.Attached = new SimulatedLogger(new Dictionary<string, string>
+			{
+				{ "port", "COM7" }, { "model", "CDL_XTP" }, { "serial", "4711" }, { "unittag", "Boiler 3" },
+				{ "recording", "yes" }, { "battery", "190" },
+			});
+			var form = new MainForm();
+			try
+			{
+				form.Show();
+				var serial = Find<TextBox>(form, "loggerinfor2textBox");
+				var watch = Stopwatch.StartNew();
+				while (serial.Text == "" && watch.ElapsedMilliseconds < 10000)
+					Application.DoEvents();
+
+				Assert.Equal("S/No: 4711", serial.Text);
+				Assert.Equal(AppDataStructureClass.EXTREMETEMPPRESSURELOGGER_SHOW_NAME, Find<TextBox>(form, "loggerinfor1textBox").Text);
+				Assert.Equal("Boiler 3", Find<TextBox>(form, "loggerunittagtextBox").Text);
+				Assert.Equal(MainForm.LangCVT[11], Find<TextBox>(form, "loggerrecordingtextBox").Text);
+				Assert.Equal(MainForm.LangCVT[14] + ": " + MainForm.LangCVT[9], Find<TextBox>(form, "loggerbatterytextBox").Text);
+				Assert.StartsWith(MainForm.LangCVT[12] + ":", Find<TextBox>(form, "loggerMemorytextBox").Text);
+				foreach (string button in new[] { "configbtn", "startrecordingBtn", "stoprecordingbtn" })
+					Assert.True(Find<Button>(form, button).Enabled, button);
+			}
+			finally
+			{
+				form.Close();
+				SimulatedLogger.Attached = null;
+			}
 		}
 	}
 }
