@@ -19,7 +19,7 @@ namespace Tests
         }
 
         /// <summary>Plugs in a logger made from the default settings file with some keys changed.</summary>
-        internal static SimulatedLogger PlugIn(params string[] keyValues)
+        static SimulatedLogger PlugIn(params string[] keyValues)
         {
             Dictionary<string, string> s = SimulatedLogger.ReadSettings(File.ReadAllLines(SimulatedLogger.SettingsFile));
             for (int i = 0; i < keyValues.Length; i += 2)
