@@ -58,9 +58,9 @@ namespace AdvancedWizardControl.Wizard
             helpButton.Click += delegate { if (Help != null) Help(this, EventArgs.Empty); };
 
             buttonBar.Controls.AddRange(new Control[] { helpButton, backButton, nextButton, finishButton, cancelButton });
-            buttonBar.Resize += delegate { LayoutButtons(); };
+            buttonBar.Layout += delegate { LayoutButtons(); };
             Controls.Add(buttonBar);
-            LayoutButtons();
+            SetButtonSizes();
         }
 
         /// <summary>The pages the wizard steps through, in order.</summary>
@@ -104,7 +104,7 @@ namespace AdvancedWizardControl.Wizard
         }
 
         /// <summary>Larger buttons for touch screens.</summary>
-        public bool TouchScreen { get { return touchScreen; } set { touchScreen = value; LayoutButtons(); } }
+        public bool TouchScreen { get { return touchScreen; } set { touchScreen = value; SetButtonSizes(); } }
 
         /// <summary>When true, Enter moves on and Escape cancels.</summary>
         public bool ProcessKeys { get; set; }
@@ -223,12 +223,18 @@ namespace AdvancedWizardControl.Wizard
             return base.ProcessDialogKey(keyData);
         }
 
+        private void SetButtonSizes()
+        {
+            Size size = touchScreen ? new Size(110, 34) : new Size(80, 25);
+            foreach (Control c in buttonBar.Controls)
+                c.Size = size;
+            LayoutButtons();
+        }
+
+        /// <summary>Right-aligns Back, Next, Finish and Cancel (the shown ones); Help sits at the left.</summary>
         private void LayoutButtons()
         {
-            int width = touchScreen ? 110 : 80;
-            int height = touchScreen ? 34 : 25;
             int gap = buttonLayout == ButtonLayoutKind.Flat ? 4 : 8;
-            int top = (BarHeight - height) / 2;
             int x = buttonBar.ClientSize.Width - 10;
 
             nextButton.Visible = !currentPageIsFinishPage;
@@ -242,11 +248,11 @@ namespace AdvancedWizardControl.Wizard
                 Button b = order[i];
                 if (!shown[i])
                     continue;
-                x -= width;
-                b.SetBounds(x, top, width, height);
+                x -= b.Width;
+                b.Location = new Point(x, (buttonBar.ClientSize.Height - b.Height) / 2);
                 x -= gap;
             }
-            helpButton.SetBounds(10, top, width, height);
+            helpButton.Location = new Point(10, (buttonBar.ClientSize.Height - helpButton.Height) / 2);
         }
     }
 }
