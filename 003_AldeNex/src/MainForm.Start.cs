@@ -175,16 +175,12 @@ namespace AldeNex
 
         #region device checking
         /// <summary>
-        /// Fills s_SerialPortListForDeviceChecking with the virtual (USB) serial ports. The
-        /// on-board serial ports (/dev/ttyS*) carry no logger and are left out.
+        /// Fills s_SerialPortListForDeviceChecking with the serial ports of this machine.
         /// </summary>
         public void GetVirturalSerialPortForDeviceChecking()
         {
             foreach (string name in SerialPort.GetPortNames())
             {
-                if (name.StartsWith("/dev/ttyS"))
-                    continue;
-
                 AppDataStructureClass.SerialPort_S aPort = new AppDataStructureClass.SerialPort_S();
                 aPort.portName = name;
                 aPort.hardwareID = "";
