@@ -102,9 +102,7 @@ namespace AldeNex
 
             // Each unit set offers the units of its UnitIndx: their bits make availabeUnits and
             // their button texts (PSI ... H2O, in the order of the UNIT_* values) the names.
-            RadioButton[] unitButtons = { xmitterStandardPageChan1PSIbtn, xmitterStandardPageChan1kpabtn, xmitterStandardPageChan1mpabtn,
-                xmitterStandardPageChan1barbtn, xmitterStandardPageChan1atmbtn, xmitterStandardPageChan1torrbtn, xmitterStandardPageChan1mmhgbtn,
-                xmitterStandardPageChan1cmhgbtn, xmitterStandardPageChan1inhgbtn, xmitterStandardPageChan1millibarbtn, xmitterStandardPageChan1h2obtn };
+            RadioButton[] unitButtons = PressureDisplayUnitButtons();
             for (int i = 0; i < m_PressureDisplay_Unit_Set.Length; i++)
             {
                 UInt32[] units = m_PressureDisplay_Unit_Set[i].UnitIndx;
@@ -118,6 +116,17 @@ namespace AldeNex
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// The unit buttons of the pressure display page in the order of defaultUnit
+        /// (DCConfig.CData.PRESSUREDISPLAY_UNITS: PSI 0 ... H2O 10).
+        /// </summary>
+        private RadioButton[] PressureDisplayUnitButtons()
+        {
+            return new RadioButton[] { xmitterStandardPageChan1PSIbtn, xmitterStandardPageChan1kpabtn, xmitterStandardPageChan1mpabtn,
+                xmitterStandardPageChan1barbtn, xmitterStandardPageChan1atmbtn, xmitterStandardPageChan1torrbtn, xmitterStandardPageChan1mmhgbtn,
+                xmitterStandardPageChan1cmhgbtn, xmitterStandardPageChan1inhgbtn, xmitterStandardPageChan1millibarbtn, xmitterStandardPageChan1h2obtn };
         }
 
         private void MainForm_Load(object sender, EventArgs e)
@@ -497,8 +506,8 @@ namespace AldeNex
 
         /// <summary>
         /// Copies the wizard pages back into m_PluggedInDevice: the reverse of Load_Configuration
-        /// for the unit tag, record rate, memory-full mode, channel tags and enables, and the
-        /// transmitter's output scale.
+        /// for the unit tag, record rate, memory-full mode, channel tags and enables, units, the
+        /// event input's units and state tags, and the transmitter's output scale.
         /// </summary>
         public void UpdateConfig()
         {
@@ -559,6 +568,67 @@ namespace AldeNex
 
             UpdateChannel(device, 0, enable0, tag0);
             UpdateChannel(device, 1, enable1, tag1);
+
+            // Units, where the page shows them (as Load_Configuration reads them back).
+            bool extInp0 = device.CDLAppConfig.m_Appl_Cfg_B.ext_inp[0].inputtyp == 255 || device.CDLAppConfig.m_Appl_Cfg_B.ext_inp[0].inputtyp == 254;
+            bool extInp1 = device.CDLAppConfig.m_Appl_Cfg_B.ext_inp[1].inputtyp == 255 || device.CDLAppConfig.m_Appl_Cfg_B.ext_inp[1].inputtyp == 254;
+
+            if (extInp0 && (name == AppDataStructureClass.TEMPHUMIDITYLOGGER || name == AppDataStructureClass.TEMPONLYLOGGER))
+            {
+                // Bit 0 of w_LCDfunct set means °C.
+                bool degC = name == AppDataStructureClass.TEMPHUMIDITYLOGGER ? tempHumidityPageChan1degCbtn.Checked : temponlyDisplaypageChan1DegCbtn.Checked;
+                if (degC)
+                    device.CDLAppConfig.m_Appl_Cfg.w_LCDfunct |= 0x1;
+                else
+                    device.CDLAppConfig.m_Appl_Cfg.w_LCDfunct &= unchecked((ushort)~0x1);
+            }
+
+            if ((extInp1 && name == AppDataStructureClass.BAROMETERLOGGER) || name == AppDataStructureClass.PRESSUREDISPLAYLOGGER)
+            {
+                // Bit 1 of w_LCDfunct means °C, bit 3 °F.
+                bool degC = name == AppDataStructureClass.BAROMETERLOGGER ? barometricChan2pagedegcbtn.Checked : standardPressureDisplaypagechan2DegCBtn.Checked;
+                bool degF = name == AppDataStructureClass.BAROMETERLOGGER ? barometricChan2pagedegfbtn.Checked : standardPressureDisplaypagechan2DegFbtn.Checked;
+                if (degC || degF)
+                {
+                    device.CDLAppConfig.m_Appl_Cfg.w_LCDfunct &= unchecked((ushort)~0x0A);
+                    device.CDLAppConfig.m_Appl_Cfg.w_LCDfunct |= (ushort)(degC ? 0x02 : 0x08);
+                }
+            }
+
+            if (extInp0 && name == AppDataStructureClass.BAROMETERLOGGER)
+            {
+                RadioButton[] buttons = { barometricChan1pagepsibtn, barometricChan1pagekpabtn, barometricChan1pagebarbtn, barometricChan1pagembarbtn,
+                    barometricChan1pageatmbtn, barometricChan1pageinhgbtn, barometricChan1pagemmhgbtn };
+                ushort[] iconCodes = { 4096, 32768, 1, 3, 24, 128, 2048 };
+                for (int i = 0; i < buttons.Length; i++)
+                {
+                    if (buttons[i].Checked)
+                        device.CDLAppConfig.m_Appl_Cfg_B.ext_inp[0].icon_sel = iconCodes[i];
+                }
+            }
+
+            if (name == AppDataStructureClass.PRESSUREDISPLAYLOGGER || name == AppDataStructureClass.PRESSUREDISPLAYTRANSMITTERLOGGER)
+            {
+                RadioButton[] buttons = PressureDisplayUnitButtons();
+                for (int i = 0; i < buttons.Length; i++)
+                {
+                    if (buttons[i].Checked)
+                        device.CDLAppCfgC.defaultUnit = (ushort)i;
+                }
+            }
+
+            if (!extInp0 && name == AppDataStructureClass.EVENTLOGGER)
+            {
+                byte[] units = new byte[device.CDLAppConfig.m_Appl_Cfg_B.e_u[0].e_units.Length];
+                byte[] text = enc.GetBytes(eventchan1PageengunittextBox.Text);
+                Array.Copy(text, units, Math.Min(text.Length, device.CDLAppConfig.MaxLimit.NEUNITSZ));
+                device.CDLAppConfig.m_Appl_Cfg_B.e_u[0].e_units = units;
+
+                if (eventchan1PagedigitallotagcomboBox.Text.Length <= device.CDLAppConfig.MaxLimit.ST_TAGSZ)
+                    device.CDLAppConfig.m_Appl_Cfg_B.st_tgs[0].st_tg_lo = SetStateTag(device, eventchan1PagedigitallotagcomboBox.Text);
+                if (eventchan1PagedigitalhitagcomboBox.Text.Length <= device.CDLAppConfig.MaxLimit.ST_TAGSZ)
+                    device.CDLAppConfig.m_Appl_Cfg_B.st_tgs[0].st_tg_hi = SetStateTag(device, eventchan1PagedigitalhitagcomboBox.Text);
+            }
 
             if (name == AppDataStructureClass.PRESSUREDISPLAYTRANSMITTERLOGGER)
             {
