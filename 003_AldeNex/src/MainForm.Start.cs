@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Globalization;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace AldeNex
