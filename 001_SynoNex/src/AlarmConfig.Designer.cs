@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Management;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
-using Iocomp;
 
 namespace SynoNex
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Text;
-using Iocomp.Chart.WF2005.Serializers;
-using Iocomp.Instrumentation.WF2005;
 
 namespace SynoNex
 {
@@ -407,7 +405,7 @@ namespace SynoNex
                 /* Unity slope */
                 MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].unitsscale = AD_SCALE(1000);
                 /* Unity offset */
-                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].unitsoffset = (UInt16)0;
+                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].unitsoffset = 0;
                 /* No icon determined yet */
                 MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].icon_sel = (byte)0;
             }
@@ -489,7 +487,7 @@ namespace SynoNex
                 /* Unity slope */
                 MainForm.TempCDLAppConfig.m_Appl_Cfg_B.ext_inp[i].unitsscale = AD_SCALE(1000);
                 /* Unity offset */
-                MainForm.TempCDLAppConfig.m_Appl_Cfg_B.ext_inp[i].unitsoffset = (UInt16)0;
+                MainForm.TempCDLAppConfig.m_Appl_Cfg_B.ext_inp[i].unitsoffset = 0;
                 /* No icon determined yet */
                 MainForm.TempCDLAppConfig.m_Appl_Cfg_B.ext_inp[i].icon_sel = (byte)0;
             }
@@ -561,7 +559,7 @@ namespace SynoNex
                 /* Unity slope */
                 MainForm.ViewCDLAppConfig.m_Appl_Cfg_B.ext_inp[i].unitsscale = AD_SCALE(1000);
                 /* Unity offset */
-                MainForm.ViewCDLAppConfig.m_Appl_Cfg_B.ext_inp[i].unitsoffset = (UInt16)0;
+                MainForm.ViewCDLAppConfig.m_Appl_Cfg_B.ext_inp[i].unitsoffset = 0;
                 /* No icon determined yet */
                 MainForm.ViewCDLAppConfig.m_Appl_Cfg_B.ext_inp[i].icon_sel = (byte)0;
             }
@@ -642,7 +640,7 @@ namespace SynoNex
                 /* Unity slope */
                 MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].unitsscale = AD_SCALE(1000);
                 /* Unity offset */
-                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].unitsoffset = (UInt16)0;
+                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].unitsoffset = 0;
                 /* No icon determined yet */
                 MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].icon_sel = (byte)0;
             }

@@ -7,8 +7,7 @@ using System.Windows.Forms;
 using UniversalBeacon.Library.Core.Entities;
 using System.Linq;
 using ElneRel;
-using FTD2XX_NET;
-using System.Windows.Threading;
+using System.Threading;
 
 namespace SynoNex
 {
@@ -26,12 +25,12 @@ namespace SynoNex
 
             beaconlistpanel.MouseWheel += Beaconlistpanel_MouseWheel;
 
-            // The dispatcher is captured on the constructing thread, and the manager gets a
-            // callback that runs each of its actions through it at Normal priority.
-            _dispatcher = Dispatcher.CurrentDispatcher;
+            // The form thread's context is captured on the constructing thread, and the manager
+            // gets a callback that runs each of its actions through it.
+            _dispatcher = SynchronizationContext.Current;
             _provider = new UniversalBeaconProvider.WindowsBluetoothPacketProvider();
             _beaconManager = new UniversalBeacon.Library.Core.Entities.BeaconManager(_provider, async action =>
-                await _dispatcher.InvokeAsync(() => action(), DispatcherPriority.Normal));
+                _dispatcher.Post(s => action(), null));
             _provider.WatcherStopped += WatcherOnStopped;
             _beaconManager.BeaconAdded += BeaconManagerOnBeaconAdded;
             _beaconManager.BeaconRemoved += _beaconManageOnBeaconRemoved;
@@ -308,7 +307,7 @@ namespace SynoNex
 
         }
 
-        Dispatcher _dispatcher;
+        SynchronizationContext _dispatcher;
         private void plotbeaconbutton_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Yes;

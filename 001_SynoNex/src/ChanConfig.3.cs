@@ -100,7 +100,7 @@ namespace SynoNex
                 // same text.
                 if (bChanged)
                 {
-                    SynoNex.DCConfig.CData.EXT_INP_PARAMS extInpParam = MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[chanIdx];
+                    DCConfig.CData.EXT_INP_PARAMS extInpParam = MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[chanIdx];
                     //gain data
                     decimal gain = (decimal)((double)MainForm.CDLAppConfigSp.SCALE_AD(extInpParam.unitsscale) / Math.Pow(10, ((double)decimalPTnumericUpDown.Value))) + zeroscalenumericUpDown.Value;
 

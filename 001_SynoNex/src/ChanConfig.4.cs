@@ -1,22 +1,11 @@
-using Iocomp.Instrumentation.WF2005.Std;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Iocomp.Instrumentation.WF2005.Common;
-using UniversalBeacon.Library.Core.Interop;
-using UniversalBeacon.Library.Core.Entities;
 using ElneRel;
 using System.Management;
-using SourceGrid2;
-using FTD2XX_NET;
-using UniversalBeaconProvider.Entities;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Runtime;
-using SourceGrid2.Cells.Real;
-using Iocomp.Instrumentation.WF2005.Plot;
-using SourceGrid2.Cells;
-using SourceGrid2.EditorControls;
 using Point = System.Drawing.Point;
 
 namespace SynoNex

@@ -2,9 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using SourceGrid2;
-using SourceGrid2.Cells.Real;
-using SourceGrid2.Cells.Virtual;
 using System.Management;
 using System.Configuration.Install;
 

@@ -6,9 +6,7 @@ namespace SynoNex
     using System.Collections.Generic;
     using System.Drawing;
     using System.Text;
-    using FTD2XX_NET;
     using System.Runtime.InteropServices;
-    using SourceGrid2;
 
     public partial class ConfigControl : System.Windows.Forms.UserControl
     {

@@ -4,8 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Iocomp.Instrumentation;
-using SourceGrid2;
 using System.Threading;
 using System.Data.OleDb;
 

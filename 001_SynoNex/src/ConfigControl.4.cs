@@ -7,7 +7,6 @@ using System.IO.Ports;//for the port handling
 using System.Linq.Expressions;
 using System.Timers;
 using System.Windows.Forms.VisualStyles;
-using UBP;
 using System.Runtime.Remoting;
 using System.Security.Policy;
 
@@ -584,11 +583,11 @@ namespace SynoNex
                         {
                             // If neither internal nor external is checked, inputtyp keeps whatever
                             // value the configuration already held.
-                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.IsInternal;//when internal selected
+                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.IsInternal;//when internal selected
                             if ((MainForm.CDLStaticCfg.b_senstyp[i] == (UInt32)SensorTyp.ATPCO2Sensor) && (MainForm.m_HumResolution == MainForm.HIRESOLUTION))
                             //(ATP & CO2) special sensor with Hires mode humidity
                             {
-                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.AtpCO2Sensor_Internal;//when internal selected
+                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.AtpCO2Sensor_Internal;//when internal selected
                             }
                         }
                         if (chanConfig.externalbtn.Checked)
@@ -597,31 +596,31 @@ namespace SynoNex
                             // leaves inputtyp unchanged.
                             if ((string)chanConfig.externInputTypecomboBox.SelectedItem == "500mV")
                             {
-                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.MilliVolts;
+                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.MilliVolts;
                             }
                             else if ((string)chanConfig.externInputTypecomboBox.SelectedItem == "1 V")
                             {
-                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.Volts_1;
+                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.Volts_1;
                             }
                             else if ((string)chanConfig.externInputTypecomboBox.SelectedItem == "5 V")
                             {
-                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.Volts_5;
+                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.Volts_5;
                             }
                             else if ((string)chanConfig.externInputTypecomboBox.SelectedItem == "10 V")
                             {
-                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.Volts_10;
+                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.Volts_10;
                             }
                             else if ((string)chanConfig.externInputTypecomboBox.SelectedItem == "0 - 20mA")
                             {
-                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.mA_0to20;
+                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.mA_0to20;
                             }
                             else if ((string)chanConfig.externInputTypecomboBox.SelectedItem == "4 - 20mA")
                             {
-                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.mA_4to20;
+                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.mA_4to20;
                             }
                             else if ((string)chanConfig.externInputTypecomboBox.SelectedItem == "10 - 50mA")
                             {
-                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.mA_10to50;
+                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.mA_10to50;
                             }
                         }
                         if (MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp == (UInt32)ExtInput.mA_4to20)
@@ -758,7 +757,7 @@ namespace SynoNex
                         }
                         // Pressure models always read their internal sensor; the external input
                         // choices are ignored.
-                        MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.IsInternal;
+                        MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.IsInternal;
                         if (((MainForm.m_LoggerName == MainForm.PRESSUREDISPLAYLOGGER) || (MainForm.m_LoggerName == MainForm.PRESSUREDISPLAYTRANSMITTERLOGGER)) && i == 0)
                         {//set the pressure unit
                             // These indices (psi 0 through inH2O 10) are the display's own unit
@@ -858,36 +857,36 @@ namespace SynoNex
                         }
                         if (chanConfig.internalbtn.Checked)
                         {
-                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.IsInternal;//when internal selected
+                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.IsInternal;//when internal selected
                         }
                         //check if external is selected.
                         else if ((string)chanConfig.externInputTypecomboBox.SelectedItem == "500mV")
                         {
-                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.MilliVolts;
+                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.MilliVolts;
                         }
                         else if ((string)chanConfig.externInputTypecomboBox.SelectedItem == "1 V")
                         {
-                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.Volts_1;
+                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.Volts_1;
                         }
                         else if ((string)chanConfig.externInputTypecomboBox.SelectedItem == "5 V")
                         {
-                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.Volts_5;
+                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.Volts_5;
                         }
                         else if ((string)chanConfig.externInputTypecomboBox.SelectedItem == "10 V")
                         {
-                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.Volts_10;
+                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.Volts_10;
                         }
                         else if ((string)chanConfig.externInputTypecomboBox.SelectedItem == "0 - 20mA")
                         {
-                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.mA_0to20;
+                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.mA_0to20;
                         }
                         else if ((string)chanConfig.externInputTypecomboBox.SelectedItem == "4 - 20mA")
                         {
-                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.mA_4to20;
+                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.mA_4to20;
                         }
                         else if ((string)chanConfig.externInputTypecomboBox.SelectedItem == "10 - 50mA")
                         {
-                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.mA_10to50;
+                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.mA_10to50;
                         }
                         // For channel 0, each unit button sets its icon code. Bar, mbar, atm, inHg
                         // and mmHg also load their scale and decimal places from entries 0 to 4 of
@@ -1096,18 +1095,18 @@ namespace SynoNex
 
                         if (chanConfig.digitalIntBtn.Checked)
                         {
-                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.IsInternal;
+                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.IsInternal;
                             if ((MainForm.CDLStaticCfg.b_senstyp[i] == (UInt32)SensorTyp.ATPCO2Sensor) && (MainForm.m_HumResolution == MainForm.HIRESOLUTION))
                             //(ATP & CO2) special sensor with Hires mode humidity
                             {
-                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.AtpCO2Sensor_Internal;//when internal selected
+                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.AtpCO2Sensor_Internal;//when internal selected
                             }
                         }
                         if (chanConfig.digitalExtBtn.Checked)
                         {
                             if (chanConfig.totalbtn.Checked)
                             {
-                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.CounterMode;
+                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.CounterMode;
                                 // The totalizer flags are read later to decide whether a "start
                                 // transit" button may reset that channel's counter.
                                 MainForm.CDLAppConfig.m_Appl_Cfg_B.g_cntr[i].ctl = (byte)DigitalCouterMode.CountTransitionTotal;
@@ -1123,7 +1122,7 @@ namespace SynoNex
                             }
                             else if (chanConfig.ratebtn.Checked)
                             {
-                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.CounterMode;
+                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.CounterMode;
                                 if (chanConfig.digitalLastBtn.Checked)
                                 {
                                     MainForm.CDLAppConfig.m_Appl_Cfg_B.g_cntr[i].ctl = (byte)DigitalCouterMode.TransitionRate_Last;
@@ -1149,7 +1148,7 @@ namespace SynoNex
                                 // Numerical state reads the input in the 500 mV range and
                                 // overwrites the b_proctyp stored above with Instant. The flag is
                                 // set for either channel, not only channel 0.
-                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.MilliVolts;
+                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.MilliVolts;
                                 MainForm.CDLAppConfig.m_Appl_Cfg.ch[i].b_proctyp = (byte)ProcType.Instant;
                                 
                                 chanExtInputState0NumbericalState = true;
@@ -1160,7 +1159,7 @@ namespace SynoNex
                                 // trigger source. It also changes how the digital alarms and timer
                                 // 0 are set later.
                                 digitalEventBtnStartModeOrTriggerIsChecked = true;
-                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.BinaryState;
+                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.BinaryState;
                                 if (i == 0)
                                 {
                                     if (chanConfig.enabledcheckBox.Checked)
@@ -1181,7 +1180,7 @@ namespace SynoNex
                             else if (chanConfig.eventBtn.Checked)
                             {
                                 digitalEventBtnStartModeOrTriggerIsChecked = true;
-                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.BinaryState;
+                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.BinaryState;
                                 if (i == 0)
                                 {
                                     if (chanConfig.enabledcheckBox.Checked)
@@ -1359,14 +1358,14 @@ namespace SynoNex
 
                         if (chanConfig.digitalIntBtn.Checked)
                         {
-                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.IsInternal;
+                            MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.IsInternal;
                             // Although named for type 0, this is set when any channel is internal.
                             // Once set, it clears the recording mode and trigger after the loop.
                             chanExtInputType0StateOrEvent = true;
                             if (MainForm.CDLStaticCfg.b_senstyp[i] == (UInt32)SensorTyp.ATPCO2Sensor && MainForm.m_HumResolution == MainForm.HIRESOLUTION)
                             //(ATP & CO2) special sensor with Hires mode humidity
                             {
-                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.AtpCO2Sensor_Internal;//when internal selected
+                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.AtpCO2Sensor_Internal;//when internal selected
                             }
                         }
                         else
@@ -1377,7 +1376,7 @@ namespace SynoNex
                                 // External channel 0 on the event logger is always an event input
                                 // with inversion bit 0x10. Its trigger bit is set only when
                                 // enabled.
-                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.Event_MilliVolts;
+                                MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.Event_MilliVolts;
                                 if (chanConfig.enabledcheckBox.Checked)
                                 {
                                     recordingModeTrigger |= 0x1000;
@@ -1392,7 +1391,7 @@ namespace SynoNex
                                 // only when channel 0 was external.
                                 if (digitalEventBtnStartModeOrTriggerIsChecked)
                                 {
-                                    MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.Event_MilliVolts;
+                                    MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.Event_MilliVolts;
                                     if (chanConfig.enabledcheckBox.Checked)
                                     {
                                         recordingModeTrigger |= 0x2000;
@@ -1400,7 +1399,7 @@ namespace SynoNex
                                 }
                                 if (chanExtInputType0StateOrEvent)
                                 {//target is equal to digital logger which user can check the setup on state0 and state1 simultaneously.
-                                    MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (UInt32)ExtInput.Event_MilliVolts;
+                                    MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = (byte)ExtInput.Event_MilliVolts;
                                 }
                                 confAction |= (0x20);
                             }
@@ -1441,9 +1440,9 @@ namespace SynoNex
                 // become internal and channel 1 is flagged as not processed.
                 if ((MainForm.m_LoggerName == MainForm.HIGHTEMPONLYLOGGER) || (MainForm.m_LoggerName == MainForm.EXTREMETEMPLOGGER))
                 {//external contact turned off
-                    MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[1].inputtyp = (UInt32)ExtInput.IsInternal;
+                    MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[1].inputtyp = (byte)ExtInput.IsInternal;
                     MainForm.CDLAppConfig.m_Appl_Cfg.ch[1].b_proctyp |= 0x80;
-                    MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[0].inputtyp = (UInt32)ExtInput.IsInternal;
+                    MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[0].inputtyp = (byte)ExtInput.IsInternal;
                 }
                 //digital state needs to be handled
                 if (chanExtInputState0NumbericalState)

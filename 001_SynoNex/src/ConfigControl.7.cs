@@ -1,9 +1,5 @@
 using System;
 using System.Windows.Forms;
-using UniversalBeacon.Library.Core.Interop;
-using UniversalBeacon.Library.Core.Entities;
-using UniversalBeacon.Library.Patterns;
-using UniversalBeaconProvider;
 using System.Management;
 using ElneRel;
 using System.IO.Ports;
@@ -37,7 +33,7 @@ namespace SynoNex
                 // The bands below read this value as seconds, as their own comments state, for
                 // example 1800 for 30 minutes. It is a local copy, so forcing it to 2 further down
                 // changes only this estimate and not the configured interval.
-                long samplerate = GetSampleRate();
+                long samplerate = (long)GetSampleRate();
 
                 // scan all channel tabs for processed/unprocessed channel data
                 for (x = 0; x < chantabControl.TabPages.Count; x++)

@@ -6,9 +6,7 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using SourceGrid2;
-using SourceGrid2.Cells.Editors;
 using SourceGrid2.Cells.Virtual;
-using SourceGrid2.Cells;
 using Iocomp.Classes;
 
 namespace SynoNex {
@@ -457,7 +455,7 @@ namespace SynoNex {
         #endregion
 
         #region WorkSheetHeader
-        private class WorkSheetHeader : Header
+        private class WorkSheetHeader : SourceGrid2.Cells.Virtual.Header
         {
             public override object GetValue(Position p_Position)
             {

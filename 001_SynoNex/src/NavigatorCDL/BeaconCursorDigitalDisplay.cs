@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing.Text;
 using System.Runtime.InteropServices;
 using System.Drawing;
-using Iocomp.Instrumentation.Standard;
 
 namespace NavigatorCDL
 {
