@@ -1,3 +1,7 @@
+// DeviceListDlg.cs reads s_SerialPortList elements as SerialPort_S: the port record of
+// AldeNex.AppDataStructureClass.
+global using SerialPort_S = AldeNex.AppDataStructureClass.SerialPort_S;
+
 using System;
 using System.Collections.Generic;
 using System.Drawing;
