@@ -227,6 +227,186 @@ namespace SynoNex
         }
 
         //==============================以上为Beacon Single的函数===========================
+        private System.Windows.Forms.SplitContainer mainsplitContainer;
+        private System.Windows.Forms.TabControl viewtabControl;
+        private System.Windows.Forms.TabPage charttabPage;
+        private System.Windows.Forms.TabPage overlappedtabPage;
+        private System.Windows.Forms.RadioButton beaconDataCursorXYBtn;
+        private System.Windows.Forms.RadioButton beaconDataCursorPeroidBtn;
+        private System.Windows.Forms.RadioButton beaconDataCursorPeakBtn;
+        private Plot overlappedPlot;
+        private System.Windows.Forms.Panel configpanel;
+        private System.Windows.Forms.Panel statuspanel;
+        private System.Windows.Forms.TextBox usbconnectiontextBox;
+        private System.Windows.Forms.Label unittagvalinfilelabel;
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.mainsplitContainer = new System.Windows.Forms.SplitContainer();
+            this.viewtabControl = new System.Windows.Forms.TabControl();
+            this.charttabPage = new System.Windows.Forms.TabPage();
+            this.overlappedtabPage = new System.Windows.Forms.TabPage();
+            this.cdlPlot = new Plot();
+            this.overlappedPlot = new Plot();
+            this.beaconcursoryaxespanel = new System.Windows.Forms.Panel();
+            this.beaconDataCursorXYBtn = new System.Windows.Forms.RadioButton();
+            this.beaconDataCursorPeroidBtn = new System.Windows.Forms.RadioButton();
+            this.beaconDataCursorPeakBtn = new System.Windows.Forms.RadioButton();
+            this.beaconDataCursorAllPtBtn = new System.Windows.Forms.RadioButton();
+            this.configpanel = new System.Windows.Forms.Panel();
+            this.statuspanel = new System.Windows.Forms.Panel();
+            this.usbconnectiontextBox = new System.Windows.Forms.TextBox();
+            this.unittagvalinfilelabel = new System.Windows.Forms.Label();
+            this.mainsplitContainer.Panel1.SuspendLayout();
+            this.mainsplitContainer.Panel2.SuspendLayout();
+            this.mainsplitContainer.SuspendLayout();
+            this.viewtabControl.SuspendLayout();
+            this.charttabPage.SuspendLayout();
+            this.overlappedtabPage.SuspendLayout();
+            this.beaconcursoryaxespanel.SuspendLayout();
+            this.statuspanel.SuspendLayout();
+            this.SuspendLayout();
+            //
+            // mainsplitContainer
+            //
+            this.mainsplitContainer.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.mainsplitContainer.Name = "mainsplitContainer";
+            this.mainsplitContainer.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            this.mainsplitContainer.Panel1.Controls.Add(this.viewtabControl);
+            this.mainsplitContainer.Panel2.Controls.Add(this.configpanel);
+            this.mainsplitContainer.Size = new System.Drawing.Size(1000, 880);
+            this.mainsplitContainer.SplitterDistance = 270;
+            //
+            // viewtabControl
+            //
+            this.viewtabControl.Controls.Add(this.charttabPage);
+            this.viewtabControl.Controls.Add(this.overlappedtabPage);
+            this.viewtabControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.viewtabControl.Name = "viewtabControl";
+            this.viewtabControl.SelectedIndex = 0;
+            //
+            // charttabPage
+            //
+            this.charttabPage.Controls.Add(this.cdlPlot);
+            this.charttabPage.Controls.Add(this.beaconcursoryaxespanel);
+            this.charttabPage.Name = "charttabPage";
+            this.charttabPage.Text = "Chart";
+            //
+            // cdlPlot
+            //
+            this.cdlPlot.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.cdlPlot.Name = "cdlPlot";
+            //
+            // beaconcursoryaxespanel
+            //
+            this.beaconcursoryaxespanel.Controls.Add(this.beaconDataCursorXYBtn);
+            this.beaconcursoryaxespanel.Controls.Add(this.beaconDataCursorPeroidBtn);
+            this.beaconcursoryaxespanel.Controls.Add(this.beaconDataCursorPeakBtn);
+            this.beaconcursoryaxespanel.Controls.Add(this.beaconDataCursorAllPtBtn);
+            this.beaconcursoryaxespanel.Dock = System.Windows.Forms.DockStyle.Right;
+            this.beaconcursoryaxespanel.Name = "beaconcursoryaxespanel";
+            this.beaconcursoryaxespanel.Size = new System.Drawing.Size(110, 240);
+            this.beaconcursoryaxespanel.Visible = false;
+            //
+            // beaconDataCursorXYBtn
+            //
+            this.beaconDataCursorXYBtn.Location = new System.Drawing.Point(5, 5);
+            this.beaconDataCursorXYBtn.Name = "beaconDataCursorXYBtn";
+            this.beaconDataCursorXYBtn.Size = new System.Drawing.Size(100, 22);
+            this.beaconDataCursorXYBtn.Text = "Value XY";
+            this.beaconDataCursorXYBtn.Click += new System.EventHandler(this.beaconDataCursorXYBtn_Click);
+            //
+            // beaconDataCursorPeroidBtn
+            //
+            this.beaconDataCursorPeroidBtn.Location = new System.Drawing.Point(5, 30);
+            this.beaconDataCursorPeroidBtn.Name = "beaconDataCursorPeroidBtn";
+            this.beaconDataCursorPeroidBtn.Size = new System.Drawing.Size(100, 22);
+            this.beaconDataCursorPeroidBtn.Text = "Period";
+            this.beaconDataCursorPeroidBtn.Click += new System.EventHandler(this.beaconDataCursorPeroidBtn_Click);
+            //
+            // beaconDataCursorPeakBtn
+            //
+            this.beaconDataCursorPeakBtn.Location = new System.Drawing.Point(5, 55);
+            this.beaconDataCursorPeakBtn.Name = "beaconDataCursorPeakBtn";
+            this.beaconDataCursorPeakBtn.Size = new System.Drawing.Size(100, 22);
+            this.beaconDataCursorPeakBtn.Text = "Peak";
+            this.beaconDataCursorPeakBtn.Click += new System.EventHandler(this.beaconDataCursorPeakBtn_Click);
+            //
+            // beaconDataCursorAllPtBtn
+            //
+            this.beaconDataCursorAllPtBtn.Location = new System.Drawing.Point(5, 80);
+            this.beaconDataCursorAllPtBtn.Name = "beaconDataCursorAllPtBtn";
+            this.beaconDataCursorAllPtBtn.Size = new System.Drawing.Size(100, 22);
+            this.beaconDataCursorAllPtBtn.Text = "All Channels";
+            this.beaconDataCursorAllPtBtn.Click += new System.EventHandler(this.beaconDataCursorAllPtBtn_Click);
+            //
+            // overlappedtabPage
+            //
+            this.overlappedtabPage.Controls.Add(this.overlappedPlot);
+            this.overlappedtabPage.Name = "overlappedtabPage";
+            this.overlappedtabPage.Text = "Overlapped";
+            //
+            // overlappedPlot
+            //
+            this.overlappedPlot.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.overlappedPlot.Name = "overlappedPlot";
+            //
+            // configpanel
+            //
+            this.configpanel.AutoScroll = true;
+            this.configpanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.configpanel.Name = "configpanel";
+            //
+            // statuspanel
+            //
+            this.statuspanel.Controls.Add(this.usbconnectiontextBox);
+            this.statuspanel.Controls.Add(this.unittagvalinfilelabel);
+            this.statuspanel.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.statuspanel.Name = "statuspanel";
+            this.statuspanel.Size = new System.Drawing.Size(1000, 26);
+            //
+            // usbconnectiontextBox
+            //
+            this.usbconnectiontextBox.Location = new System.Drawing.Point(3, 3);
+            this.usbconnectiontextBox.Name = "usbconnectiontextBox";
+            this.usbconnectiontextBox.ReadOnly = true;
+            this.usbconnectiontextBox.Size = new System.Drawing.Size(300, 20);
+            //
+            // unittagvalinfilelabel
+            //
+            this.unittagvalinfilelabel.Location = new System.Drawing.Point(320, 6);
+            this.unittagvalinfilelabel.Name = "unittagvalinfilelabel";
+            this.unittagvalinfilelabel.Size = new System.Drawing.Size(400, 16);
+            //
+            // MainForm
+            //
+            this.ClientSize = new System.Drawing.Size(1000, 906);
+            this.Controls.Add(this.mainsplitContainer);
+            this.Controls.Add(this.statuspanel);
+            this.Name = "MainForm";
+            this.Text = "SynoNex";
+            this.mainsplitContainer.Panel1.ResumeLayout(false);
+            this.mainsplitContainer.Panel2.ResumeLayout(false);
+            this.mainsplitContainer.ResumeLayout(false);
+            this.viewtabControl.ResumeLayout(false);
+            this.charttabPage.ResumeLayout(false);
+            this.overlappedtabPage.ResumeLayout(false);
+            this.beaconcursoryaxespanel.ResumeLayout(false);
+            this.statuspanel.ResumeLayout(false);
+            this.statuspanel.PerformLayout();
+            this.ResumeLayout(false);
+
+            viewTabControl2 = this.viewtabControl;
+            s_OverlappedPlot = this.overlappedPlot;
+            s_USBConnectionTextBox = this.usbconnectiontextBox;
+            s_UnitTagValInFileLabel = this.unittagvalinfilelabel;
+            s_BeaconCursorValueXYBtn = this.beaconDataCursorXYBtn;
+            s_BeaconCursorPeriodBtn = this.beaconDataCursorPeroidBtn;
+            s_BeaconCursorPeakBtn = this.beaconDataCursorPeakBtn;
+            s_BeaconCursorDualModeBtn = this.beaconDataCursorAllPtBtn;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

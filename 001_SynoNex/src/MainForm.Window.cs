@@ -1,0 +1,64 @@
+using System;
+using System.Windows.Forms;
+
+namespace SynoNex
+{
+    /// <summary>
+    /// The main window: the chart area on top, the logger configuration below.
+    /// </summary>
+    public partial class MainForm
+    {
+        /// <summary>The configuration area; rebuilt when another logger is read.</summary>
+        public ConfigControl m_ConfigControl;
+
+        static MainForm()
+        {
+            // The default configuration for the main, temporary and view copies, then the
+            // logger object, which takes the main copy over.
+            CDLAppConfigSp.SetupAppConfig();
+            CDLAppConfigSp.SetupAppConfigB();
+            InitializeDevice();
+        }
+
+        public MainForm()
+        {
+            InitializeComponent();
+            s_MainForm = this;
+            s_CdlPlot = cdlPlot;
+            m_Beaconcursoryaxespanel = beaconcursoryaxespanel;
+            ReadSetups();
+            LoadConfigControl();
+            RemoteReceiveData.RemoteReceiveInit();
+        }
+
+        /// <summary>
+        /// Puts a new ConfigControl into the configuration area. It fills itself in its Load from
+        /// the data blocks held here, with the logger's clock as its unit time.
+        /// </summary>
+        public void LoadConfigControl()
+        {
+            if (m_ConfigControl != null)
+            {
+                m_ConfigControl.ClearControls();
+                configpanel.Controls.Remove(m_ConfigControl);
+                m_ConfigControl.Dispose();
+            }
+            m_ConfigControl = new ConfigControl();
+            m_ConfigControl.m_SampleTime = s_Device.m_UUT_Info.m_SampleTime;
+            m_ConfigControl.DTTime = s_Device.m_UUT_Info.m_SampleTime;
+            m_ConfigControl.m_TimeZoneVal = CDLAppConfig.m_Appl_Cfg.sw_timzone;
+            configpanel.Controls.Add(m_ConfigControl);
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            RemoteReceiveData.DataReceive_Stop();
+            if (m_ConfigControl != null)
+                m_ConfigControl.ClearControls();
+            CloseComPort();
+            if (s_MainForm == this)
+                s_MainForm = null;
+            base.OnFormClosed(e);
+        }
+    }
+}
