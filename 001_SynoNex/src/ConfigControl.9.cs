@@ -43,7 +43,7 @@ namespace SynoNex
                 // a float, and a parse failure ends in the catch.
                 if (tb.Text == "")
                 {// empty string
-                    MainForm.GetDefaultFullAndZeroScale(strSerial, unitType, out defaultZeroScale, out defaultFullScale);
+                    MainForm.GetDefaultFullAndZeroScale(strSerial, unitType, out defaultFullScale, out defaultZeroScale);
                 }
                 else
                 {

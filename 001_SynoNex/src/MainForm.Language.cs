@@ -1,8 +1,3 @@
-using System;
-using System.Globalization;
-using System.Text;
-using System.Windows.Forms;
-
 namespace SynoNex
 {
     /// <summary>
@@ -88,15 +83,6 @@ namespace SynoNex
             Analog,
             Digital,
         }
-
-        public static CultureInfo DefaultCulture = CultureInfo.InvariantCulture;
-        public static Encoding enc = Encoding.ASCII;
-        public static string m_DateFormat = "M/d/yyyy";
-        public static int m_Decimals = 2;
-        public static string m_Degree = "DegreeC";
-        public static string m_DegreeChecked = "°C";
-        public static string m_TemperatureLable = LangCVT[(int)LanguageTags.LTAG_TEMPERATURE];
-        public static string m_PressureLable = LangCVT[(int)LanguageTags.LTAG_PRESSURE];
 
         private static string[] EnglishTexts()
         {
@@ -358,59 +344,6 @@ namespace SynoNex
             t[550] = "Turn off Bluetooth LE on this device?";
             t[551] = "Bluetooth LE";
             return t;
-        }
-
-        private delegate void ChangeTimeDelegate(DateTimePicker picker, DateTime value);
-
-        /// <summary>
-        /// Sets a date/time picker from any thread.
-        /// </summary>
-        public static void ChangeTime(DateTimePicker picker, DateTime value)
-        {
-            if (picker.InvokeRequired)
-            {
-                picker.Invoke(new ChangeTimeDelegate(ChangeTime), new object[] { picker, value });
-            }
-            else
-            {
-                picker.Value = value;
-            }
-        }
-
-        /// <summary>
-        /// Splits a time in milliseconds into whole hours, minutes, seconds and milliseconds.
-        /// </summary>
-        public static void ConvertSecToHourMinSec(long milliseconds, out int hours, out int minutes, out int seconds, out int millis)
-        {
-            hours = (int)(milliseconds / 3600000);
-            minutes = (int)(milliseconds % 3600000 / 60000);
-            seconds = (int)(milliseconds % 60000 / 1000);
-            millis = (int)(milliseconds % 1000);
-        }
-
-        /// <summary>
-        /// A date written in m_DateFormat.
-        /// </summary>
-        public static string ReturnCorrectDateFormat(DateTime dt)
-        {
-            return dt.ToString(m_DateFormat, DefaultCulture);
-        }
-
-        /// <summary>
-        /// Reads month, day and year from a text that starts with a date written in m_DateFormat;
-        /// a time after the date (after the last space) is ignored.
-        /// </summary>
-        public static void GetCorrectDateFormat(string date, out int month, out int day, out int year)
-        {
-            string text = date.Trim();
-            DateTime dt;
-            if (!DateTime.TryParseExact(text, m_DateFormat, DefaultCulture, DateTimeStyles.None, out dt))
-            {
-                dt = DateTime.ParseExact(text.Substring(0, text.LastIndexOf(' ')).Trim(), m_DateFormat, DefaultCulture);
-            }
-            month = dt.Month;
-            day = dt.Day;
-            year = dt.Year;
         }
     }
 }
