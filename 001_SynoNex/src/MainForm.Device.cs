@@ -139,7 +139,7 @@ namespace SynoNex
         public static void GetVirtualSerialPorts()
         {
             s_SerialPortList.Clear();
-            foreach (string name in SerialPort.GetPortNames())
+            foreach (string name in System.IO.Ports.SerialPort.GetPortNames())
             {
                 SerialPort_S port = new SerialPort_S();
                 port.portName = name;

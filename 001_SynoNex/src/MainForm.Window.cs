@@ -47,6 +47,8 @@ namespace SynoNex
             m_ConfigControl.m_SampleTime = s_Device.m_UUT_Info.m_SampleTime;
             m_ConfigControl.DTTime = s_Device.m_UUT_Info.m_SampleTime;
             m_ConfigControl.m_TimeZoneVal = CDLAppConfig.m_Appl_Cfg.sw_timzone;
+            // The settings pages (inputs, triggers, alarms, ...) are hidden until the host shows them.
+            m_ConfigControl.tempHumidipanel.Visible = true;
             configpanel.Controls.Add(m_ConfigControl);
         }
 

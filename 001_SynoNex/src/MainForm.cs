@@ -3,7 +3,6 @@ using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
 using ElneRel;
-using FTD2XX_NET;
 using UniversalBeacon.Library.Core.Entities;
 
 namespace SynoNex
