@@ -78,6 +78,9 @@ namespace SynoNex
         {
             s_Device = new UUTDevice();
             s_Device.InitializeUUTDevice();
+            s_Device.s_PortName = "";
+            if (UUTDevice.m_PressureDisplayMenuFunctions == null)
+                UUTDevice.m_PressureDisplayMenuFunctions = s_PressureDisplayMenuTexts;
             // One configuration object for both sides: what the windows edit is what the device
             // converts and sends.
             s_Device.CDLAppConfig = CDLAppConfig;
@@ -122,12 +125,14 @@ namespace SynoNex
 
         #region Serial link (UUTDevice)
         /// <summary>
-        /// Opens portName. isSamePort tells whether it was already the open port. False when the
-        /// port cannot be opened or the line says it is no logger (CTS held).
+        /// Opens portName. isSamePort tells whether it was already the open port. False when no
+        /// port is named, the port cannot be opened or the line says it is no logger (CTS held).
         /// </summary>
         public static bool ConnectVCPort(string portName, out bool isSamePort)
         {
             isSamePort = s_Device.s_ComPort != null && s_Device.s_ComPort.IsOpen && s_Device.s_PortName == portName;
+            if (string.IsNullOrEmpty(portName))
+                return false;
             return s_Device.ConnectAVirtualSerialPort(portName, false);
         }
 
@@ -310,7 +315,6 @@ namespace SynoNex
         /// </summary>
         public static void SetSomeDefaultValueForLogger()
         {
-            m_DeviceHasBLE = s_Device.m_UUT_Info.m_DeviceHasBLE;
             m_TemperatureLable = LangCVT[89] + (m_Degree == DegreeF ? " °F" : " °C");
             if (m_LoggerName == EXTREMETEMPPRESSURELOGGER)
             {

@@ -73,8 +73,8 @@ namespace SynoNex
         public static string TURNOFFBLEACCESSIBLENAME = "TurnOffBLE";
         public static string LANDSCAPE = "Landscape";
         public static string PORTRAIT = "Portrait";
-        public static string DegreeC = "DegreeC";
-        public static string DegreeF = "DegreeF";
+        public static string DegreeC { get { return AldeNex.MainForm.DegreeC; } }
+        public static string DegreeF { get { return AldeNex.MainForm.DegreeF; } }
         /// <summary>Firmware revisions from which a feature works, compared as strings.</summary>
         public static string m_AlwaysHasBLEFWRevision = "7.30";
         public static string m_RecordAlarmWorkingFWRevision = "7.20";
@@ -107,8 +107,8 @@ namespace SynoNex
         public const int SECOND_PER_DAY = 86400;
         public const int SHIFT_TWO = 2;
         public const int SHIFT_SEVEN = 7;
-        public static byte REC_ENB = 0x80;
-        public static byte m_NeedMultiCalPoints_Revision = 4;
+        public static byte REC_ENB { get { return s_Device.REC_ENB; } }
+        public static byte m_NeedMultiCalPoints_Revision { get { return AldeNex.MainForm.m_NeedMultiCalPoints_Revision; } }
         public static ushort m_Number_For_NormalNonFastSpeed = 10;
         public static byte PRESSUREDISPLAYMENUENDFLAG { get { return UUTDevice.PRESSUREDISPLAYMENUENDFLAG; } }
         public const int Max_OverlappedFiles = 4;
@@ -119,10 +119,14 @@ namespace SynoNex
         #endregion
 
         #region Formats and texts
-        public static Encoding enc = Encoding.ASCII;
-        public static CultureInfo DefaultCulture = new CultureInfo("en-US");
+        public static Encoding enc { get { return AldeNex.MainForm.enc; } }
+        public static CultureInfo DefaultCulture { get { return AldeNex.MainForm.DefaultCulture; } }
         public static string m_DateFormat = "M/d/yyyy";
-        public static string m_Degree = DegreeC;
+        public static string m_Degree
+        {
+            get { return AldeNex.MainForm.m_Degree; }
+            set { AldeNex.MainForm.m_Degree = value; }
+        }
         public static string m_DegreeChecked = "°C";
         public static string m_PressureLable = "Pressure psi";
         public static string m_TemperatureLable = "Temperature °C";
@@ -139,7 +143,8 @@ namespace SynoNex
             "Trend", "Min/Max Value", "Time Above/Below", "Unit Tag"
         };
         public static string m_LCDFunction_Temp = "";
-        public static string[] m_PressureDisplayMenuFunctions =
+        public static string[] m_PressureDisplayMenuFunctions { get { return UUTDevice.m_PressureDisplayMenuFunctions; } }
+        static string[] s_PressureDisplayMenuTexts =
         {
             "Zero", "Units", "Decimal Places", "Date Format", "Time", "Date", "Battery",
             "Min/Max", "Reset Min/Max", "Backlight", "Lock Admin", "Bluetooth LE"
@@ -197,14 +202,30 @@ namespace SynoNex
         #endregion
 
         #region State
-        public static string m_LoggerName = "";
+        public static string m_LoggerName
+        {
+            get { return s_Device.m_UUT_Info.m_LoggerName; }
+            set { s_Device.m_UUT_Info.m_LoggerName = value; }
+        }
         public static bool m_ConfigLoad = false;
         public static bool m_ConfigFromPC = false;
-        public static bool m_DeviceHasBLE = false;
+        public static bool m_DeviceHasBLE
+        {
+            get { return s_Device.m_UUT_Info.m_DeviceHasBLE; }
+            set { s_Device.m_UUT_Info.m_DeviceHasBLE = value; }
+        }
         public static int m_HumResolution = LORESOLUTION;
-        public static int m_PressureScale = 4;
+        public static int m_PressureScale
+        {
+            get { return s_Device.m_PressureScale; }
+            set { s_Device.m_PressureScale = value; }
+        }
         public static int m_PrevPressurScale = 4;
-        public static bool m_Gauge = false;
+        public static bool m_Gauge
+        {
+            get { return s_Device.m_Gauge; }
+            set { s_Device.m_Gauge = value; }
+        }
         public static bool m_PreGauge = false;
         public static bool m_OnSendNow = false;
         public static bool m_TimeSynch = false;
@@ -216,11 +237,27 @@ namespace SynoNex
         public static bool m_Is64Process = Environment.Is64BitProcess;
         public static DateTime m_TimeAfterUpdateConfig = DateTime.Now;
         public static string m_BaseTimeS = "";
-        public static DateTime s_DTTime = DateTime.Now;
-        public static double m_BatteryValue = 0.0;
+        public static DateTime s_DTTime
+        {
+            get { return AldeNex.MainForm.s_DTTime; }
+            set { AldeNex.MainForm.s_DTTime = value; }
+        }
+        public static double m_BatteryValue
+        {
+            get { return s_Device.m_UUT_Info.m_BatteryValue; }
+            set { s_Device.m_UUT_Info.m_BatteryValue = value; }
+        }
         public static double m_BatteryDisplayValue = 0.0;
-        public static double m_BatteryGood = 3.0;
-        public static double m_BatteryLow = 2.6;
+        public static double m_BatteryGood
+        {
+            get { return s_Device.m_UUT_Info.m_BatteryGood; }
+            set { s_Device.m_UUT_Info.m_BatteryGood = value; }
+        }
+        public static double m_BatteryLow
+        {
+            get { return s_Device.m_UUT_Info.m_BatteryLow; }
+            set { s_Device.m_UUT_Info.m_BatteryLow = value; }
+        }
         public static AppDataStructureClass.STATE_TAG_LIST_S m_StateTagList = new AppDataStructureClass.STATE_TAG_LIST_S
         {
             ch1LoList = new ArrayList(), ch1HiList = new ArrayList(), ch2LoList = new ArrayList(), ch2HiList = new ArrayList()

@@ -26,6 +26,8 @@ namespace SynoNex
             s_MainForm = this;
             s_CdlPlot = cdlPlot;
             m_Beaconcursoryaxespanel = beaconcursoryaxespanel;
+            // No logger is attached at start.
+            SetText(s_USBConnectionTextBox, LangCVT[1]);
             ReadSetups();
             LoadConfigControl();
             RemoteReceiveData.RemoteReceiveInit();
