@@ -65,5 +65,28 @@ namespace Tests
             Assert.Equal("", MainForm.GetCodeFromSerialNumber("123456", true));
             Assert.Equal("", MainForm.GetCodeFromSerialNumber("1234AB", false));
         }
+
+        [Fact]
+        public void DefaultOutputScaleComesFromTheSerialCodeInTheLabelsUnit()
+        {
+            string before = MainForm.m_LoggerName;
+            try
+            {
+                // A transmitter's serial ends in its range code; "A0" is the 0..35 psi range.
+                MainForm.m_LoggerName = MainForm.PRESSUREDISPLAYTRANSMITTERLOGGER;
+                float full, zero;
+                MainForm.GetDefaultFullAndZeroScale("1234A0", MainForm.GetPressureType("psi"), out full, out zero);
+                Assert.Equal(35f, full, 3);
+                Assert.Equal(0f, zero, 3);
+                MainForm.GetDefaultFullAndZeroScale("1234A0", MainForm.GetPressureType("kPa"), out full, out zero);
+                Assert.Equal(241.3f, full, 1);
+                Assert.True(MainForm.IsValueOutOfRange("1234A0", 40f, MainForm.GetPressureType("psi"), out zero, out full));
+                Assert.False(MainForm.IsValueOutOfRange("1234A0", 20f, MainForm.GetPressureType("psi"), out zero, out full));
+            }
+            finally
+            {
+                MainForm.m_LoggerName = before;
+            }
+        }
     }
 }

@@ -264,7 +264,7 @@ namespace SynoNex
 
         #region Serial-number codes and unit ranges
         /// <summary>Unit-range file beside the program: code,maxScale,scale_type,type,0xHHHH per line.</summary>
-        public static string m_UnitRangeFileName = "UnitRange.txt";
+        public static string m_UnitRangeFileName = "UnitRanges.txt";
         static ArrayList s_UnitRangeList;
 
         static ArrayList UnitRanges

@@ -276,7 +276,7 @@ namespace SynoNex
         #endregion
 
         #region Files and folders
-        public static string AppPath = Application.StartupPath;
+        public static string AppPath = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
         public static string APPLICATIONDATAFOLDER = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SynoNex");
         public static string s_LogFilePath = Path.Combine(APPLICATIONDATAFOLDER, "Log.dat");
         public static string m_PreviousDirectory = "";
