@@ -65,7 +65,7 @@ namespace SynoNex
 
         #region BLE link
         public static ElneRel.MIBluetoothLEDevice mConnectedMIBLEDevice;
-        public static ElneRel.MIBluetoothLEWatcher mMIBLEWatcher;
+        public static ElneRel.MIBluetoothLEWatcher mMIBLEWatcher = new ElneRel.MIBluetoothLEWatcher();
 
         public static bool IsBLEDeviceConnected()
         {
