@@ -239,6 +239,7 @@ namespace SynoNex
         private System.Windows.Forms.Panel statuspanel;
         private System.Windows.Forms.TextBox usbconnectiontextBox;
         private System.Windows.Forms.Label unittagvalinfilelabel;
+        private System.Windows.Forms.MenuStrip mainmenuStrip;
 
         private void InitializeComponent()
         {
@@ -258,6 +259,7 @@ namespace SynoNex
             this.statuspanel = new System.Windows.Forms.Panel();
             this.usbconnectiontextBox = new System.Windows.Forms.TextBox();
             this.unittagvalinfilelabel = new System.Windows.Forms.Label();
+            this.mainmenuStrip = new System.Windows.Forms.MenuStrip();
             this.mainsplitContainer.Panel1.SuspendLayout();
             this.mainsplitContainer.Panel2.SuspendLayout();
             this.mainsplitContainer.SuspendLayout();
@@ -379,11 +381,17 @@ namespace SynoNex
             this.unittagvalinfilelabel.Name = "unittagvalinfilelabel";
             this.unittagvalinfilelabel.Size = new System.Drawing.Size(400, 16);
             //
+            // mainmenuStrip
+            //
+            this.mainmenuStrip.Name = "mainmenuStrip";
+            //
             // MainForm
             //
             this.ClientSize = new System.Drawing.Size(1000, 906);
             this.Controls.Add(this.mainsplitContainer);
             this.Controls.Add(this.statuspanel);
+            this.Controls.Add(this.mainmenuStrip);
+            this.MainMenuStrip = this.mainmenuStrip;
             this.Name = "MainForm";
             this.Text = "SynoNex";
             this.mainsplitContainer.Panel1.ResumeLayout(false);
