@@ -23,6 +23,7 @@ namespace SynoNex
         public MainForm()
         {
             InitializeComponent();
+            InitializeChartPlaces();
             s_MainForm = this;
             s_CdlPlot = cdlPlot;
             m_Beaconcursoryaxespanel = beaconcursoryaxespanel;
