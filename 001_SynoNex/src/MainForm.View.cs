@@ -22,9 +22,99 @@ namespace SynoNex
         public static System.Windows.Forms.FlowLayoutPanel s_BeaconCursorDisplayPanel;
         public static CursorPeriodSummaryCtl s_BeaconCursorPeriodSummary;
 
-        /// <summary>The places of the chart's screens in the main window.</summary>
+        private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem openfilesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem printToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem viewToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem channelsetupToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem activitylogToolStripMenuItem;
+        private System.Windows.Forms.TabPage worksheettabPage;
+        private WorkSheet dataWorkSheet;
+        private System.Windows.Forms.FlowLayoutPanel digitaldisplaypanel;
+        private System.Windows.Forms.FlowLayoutPanel overlappedfilespanel;
+
+        public static WorkSheet s_WorkSheet;
+        public static System.Windows.Forms.FlowLayoutPanel s_DigitalDisplayPanel;
+
+        /// <summary>
+        /// The places of the chart's screens in the main window: File (open files to overlay,
+        /// print), View (channel setup of the chart shown, activity log), the worksheet tab, the
+        /// digital readouts under the chart and the overlaid files beside the overlapped chart.
+        /// </summary>
         private void InitializeChartPlaces()
         {
+            this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openfilesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.printToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.viewToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.channelsetupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.activitylogToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.worksheettabPage = new System.Windows.Forms.TabPage();
+            this.dataWorkSheet = new WorkSheet();
+            this.digitaldisplaypanel = new System.Windows.Forms.FlowLayoutPanel();
+            this.overlappedfilespanel = new System.Windows.Forms.FlowLayoutPanel();
+            //
+            // fileToolStripMenuItem
+            //
+            this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.openfilesToolStripMenuItem,
+                this.printToolStripMenuItem});
+            this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
+            this.fileToolStripMenuItem.Text = LangCVT[6];
+            this.openfilesToolStripMenuItem.Name = "openfilesToolStripMenuItem";
+            this.openfilesToolStripMenuItem.Text = LangCVT[7] + " " + LangCVT[389] + "...";
+            this.openfilesToolStripMenuItem.Click += new System.EventHandler(this.openfilesToolStripMenuItem_Click);
+            this.printToolStripMenuItem.Name = "printToolStripMenuItem";
+            this.printToolStripMenuItem.Text = LangCVT[9] + "...";
+            this.printToolStripMenuItem.Click += new System.EventHandler(this.printToolStripMenuItem_Click);
+            //
+            // viewToolStripMenuItem
+            //
+            this.viewToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.channelsetupToolStripMenuItem,
+                this.activitylogToolStripMenuItem});
+            this.viewToolStripMenuItem.Name = "viewToolStripMenuItem";
+            this.viewToolStripMenuItem.Text = LangCVT[182];
+            this.channelsetupToolStripMenuItem.Name = "channelsetupToolStripMenuItem";
+            this.channelsetupToolStripMenuItem.Text = LangCVT[119] + " " + LangCVT[120] + "...";
+            this.channelsetupToolStripMenuItem.Click += new System.EventHandler(this.channelsetupToolStripMenuItem_Click);
+            this.activitylogToolStripMenuItem.Name = "activitylogToolStripMenuItem";
+            this.activitylogToolStripMenuItem.Text = LangCVT[432] + " " + LangCVT[431] + "...";
+            this.activitylogToolStripMenuItem.Click += new System.EventHandler(this.activitylogToolStripMenuItem_Click);
+            this.mainmenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.fileToolStripMenuItem,
+                this.viewToolStripMenuItem});
+            //
+            // worksheettabPage
+            //
+            this.dataWorkSheet.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataWorkSheet.Name = "dataWorkSheet";
+            this.worksheettabPage.Controls.Add(this.dataWorkSheet);
+            this.worksheettabPage.Name = "worksheettabPage";
+            this.worksheettabPage.Text = "Worksheet";
+            this.viewtabControl.Controls.Add(this.worksheettabPage);
+            //
+            // digitaldisplaypanel
+            //
+            this.digitaldisplaypanel.AutoScroll = true;
+            this.digitaldisplaypanel.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.digitaldisplaypanel.Name = "digitaldisplaypanel";
+            this.digitaldisplaypanel.Size = new System.Drawing.Size(1000, 60);
+            this.digitaldisplaypanel.Visible = false;
+            this.charttabPage.Controls.Add(this.digitaldisplaypanel);
+            //
+            // overlappedfilespanel
+            //
+            this.overlappedfilespanel.AutoScroll = true;
+            this.overlappedfilespanel.Dock = System.Windows.Forms.DockStyle.Left;
+            this.overlappedfilespanel.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this.overlappedfilespanel.Name = "overlappedfilespanel";
+            this.overlappedfilespanel.Size = new System.Drawing.Size(140, 240);
+            this.overlappedfilespanel.WrapContents = false;
+            this.overlappedtabPage.Controls.Add(this.overlappedfilespanel);
+
+            s_WorkSheet = this.dataWorkSheet;
+            s_DigitalDisplayPanel = this.digitaldisplaypanel;
             InitializeBeaconCursorPlaces();
         }
 
@@ -132,11 +222,13 @@ namespace SynoNex
                     c.Dispose();
                 m_Beaconcursoryaxespanel.Controls.Clear();
             }
-            if (s_BeaconCursorDisplayPanel != null)
+            foreach (Panel panel in new Panel[] { s_BeaconCursorDisplayPanel, s_DigitalDisplayPanel })
             {
-                foreach (Control c in s_BeaconCursorDisplayPanel.Controls)
+                if (panel == null)
+                    continue;
+                foreach (Control c in panel.Controls)
                     c.Dispose();
-                s_BeaconCursorDisplayPanel.Controls.Clear();
+                panel.Controls.Clear();
             }
 
             int ch = 0;
@@ -167,6 +259,7 @@ namespace SynoNex
                 s_CdlPlot.DataCursors.Channels[ch].PropertyChanged += BeaconDataCursor_PropertyChanged;
                 s_CdlPlot.DataCursors.Channels[ch].PropertyChanged += BeaconCursorReadouts_PropertyChanged;
                 AddBeaconCursorControls(trace, item.channelType);
+                AddDigitalDisplay(ch, item);
                 ch++;
             }
             if (s_CdlPlot.YAxes.Count == 0)
@@ -183,6 +276,9 @@ namespace SynoNex
                 SetVisible(s_BeaconCursorPanel, ch > 0);
             if (m_Beaconcursoryaxespanel != null)
                 SetVisible(m_Beaconcursoryaxespanel, ch > 0);
+            if (s_DigitalDisplayPanel != null)
+                SetVisible(s_DigitalDisplayPanel, ch > 0);
+            FillWorkSheet();
             UpdateBeaconCursorReadouts();
             if (viewTabControl2 != null)
                 viewTabControl2.SelectedIndex = 0;
@@ -274,6 +370,267 @@ namespace SynoNex
         static string FormatCursorValue(double value)
         {
             return double.IsNaN(value) ? "" : value.ToString("F" + m_Decimals.ToString());
+        }
+    
+        /// <summary>A channel's newest sample in a digital readout, coloured as m_ChannelsStruct says.</summary>
+        static void AddDigitalDisplay(int ch, BeaconItemPlot_S item)
+        {
+            if (s_DigitalDisplayPanel == null || item.plotValue.Count == 0 || item.plotDT.Count == 0)
+                return;
+            DigitalDisplayCtl display = new DigitalDisplayCtl();
+            display.Name = item.channelName;
+            display.m_ChanNum = ch < m_ChannelsStruct.Length ? ch : 0;
+            display.m_EngUnit = item.channelType == BeaconChannelType_E.Pressure ? "psi" : "";
+            display.channeldisplayDouble.Precision = m_Decimals;
+            display.channeldisplayDouble.BackColor = m_ChannelsStruct[display.m_ChanNum].digitalbackcolor;
+            display.channeldisplayDouble.ForeColor = m_ChannelsStruct[display.m_ChanNum].digitalforecolor;
+            display.channeldisplayDouble.Value = item.plotValue[item.plotValue.Count - 1];
+            display.timelabel.Text = item.channelName + "  " + ReturnCorrectDateFormat(item.plotDT[item.plotDT.Count - 1])
+                                     + " " + item.plotDT[item.plotDT.Count - 1].ToString("HH:mm:ss");
+            s_DigitalDisplayPanel.Controls.Add(display);
+        }
+
+        /// <summary>
+        /// The chart's samples in the worksheet: column 1 the sample time, then one column per
+        /// channel, one row per time any channel has a sample.
+        /// </summary>
+        public static void FillWorkSheet()
+        {
+            if (s_WorkSheet == null || s_CdlPlot == null)
+                return;
+            int cols = s_CdlPlot.Channels.Count + 1;
+            SortedDictionary<double, string[]> rows = new SortedDictionary<double, string[]>();
+            string[] header = new string[cols];
+            header[0] = "Date/Time";
+            for (int c = 0; c < s_CdlPlot.Channels.Count; c++)
+            {
+                PlotChannelTrace trace = s_CdlPlot.Channels.Trace[c];
+                header[c + 1] = trace.Name;
+                for (int k = 0; k < trace.Count; k++)
+                {
+                    string[] row;
+                    if (!rows.TryGetValue(trace[k].X, out row))
+                    {
+                        row = new string[cols];
+                        DateTime dt = DateTime.FromOADate(trace[k].X);
+                        row[0] = ReturnCorrectDateFormat(dt) + " " + dt.ToString("HH:mm:ss.fff");
+                        rows.Add(trace[k].X, row);
+                    }
+                    row[c + 1] = trace[k].Y.ToString("F" + m_Decimals.ToString());
+                }
+            }
+            s_WorkSheet.ColumnHeader = header;
+            s_WorkSheet.Data.Clear();
+            foreach (string[] row in rows.Values)
+                s_WorkSheet.Data.Add(row);
+            RedimGrid(s_WorkSheet.Grid, rows.Count + 1, cols + 1);
+            s_WorkSheet.Grid.Invalidate();
+        }
+
+        /// <summary>Style values of the chart's channels back from the channel dialog and onto the chart.</summary>
+        static void CopyChannelStyle(ref ChannelsPropertyStruct to, ChannelsPropertyStruct from)
+        {
+            to.visible = from.visible;
+            to.markerType = from.markerType;
+            to.markerSize = from.markerSize;
+            to.lineType = from.lineType;
+            to.lineThickness = from.lineThickness;
+            to.chanColor = from.chanColor;
+            to.alarmColor = from.alarmColor;
+            to.gridlineVisble = from.gridlineVisble;
+            to.gridlineColor = from.gridlineColor;
+        }
+
+        /// <summary>Shows each chart channel (colour, visibility) as m_ChannelsStruct says.</summary>
+        public static void ApplyChannelsStruct()
+        {
+            if (s_CdlPlot == null)
+                return;
+            for (int i = 0; i < s_CdlPlot.Channels.Count && i < m_ChannelsStruct.Length; i++)
+            {
+                s_CdlPlot.Channels[i].Color = m_ChannelsStruct[i].chanColor;
+                s_CdlPlot.Channels[i].Visible = m_ChannelsStruct[i].visible == 0;
+            }
+            s_CdlPlot.Invalidate();
+        }
+
+        private bool OverlappedTabShown
+        {
+            get { return viewtabControl.SelectedTab == overlappedtabPage; }
+        }
+
+        private void channelsetupToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (OverlappedTabShown)
+            {
+                ShowOverlappedChannelsDialog();
+                return;
+            }
+            bool beacon = s_CdlPlot.AccessibleName == BeaconDataView;
+            using (ChannelDialogBox dlg = beacon ? new ChannelDialogBox(m_ChannelsStruct, true) : new ChannelDialogBox())
+            {
+                for (int i = 0; i < s_CdlPlot.Channels.Count && i < m_ChannelsStruct.Length; i++)
+                    dlg.channelComboBox.Items.Add(s_CdlPlot.Channels[i].Name);
+                if (!beacon && m_DewPointTrace.plotted)
+                    dlg.channelComboBox.Items.Add(LangCVT[413]);
+                if (dlg.channelComboBox.Items.Count > 0)
+                    dlg.channelComboBox.SelectedIndex = 0;
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                for (int i = 0; i < m_ChannelsStruct.Length && i < dlg.Dialog_ChannelsStruct.Length; i++)
+                    CopyChannelStyle(ref m_ChannelsStruct[i], dlg.Dialog_ChannelsStruct[i]);
+                CopyChannelStyle(ref m_DewPointChannelsStruct, dlg.Dialog_DewPointStruct);
+            }
+            ApplyChannelsStruct();
+        }
+
+        private void ShowOverlappedChannelsDialog()
+        {
+            using (OverlappedChannelsDialogBox dlg = new OverlappedChannelsDialogBox())
+            {
+                foreach (ChannelsPropertyStruct ch in dlg.Dialog_OverlappedChannelsStruct)
+                    if (!string.IsNullOrEmpty(ch.channelName))
+                        dlg.channelComboBox.Items.Add(ch.channelName);
+                if (dlg.channelComboBox.Items.Count > 0)
+                    dlg.channelComboBox.SelectedIndex = 0;
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                foreach (ChannelsPropertyStruct ch in dlg.Dialog_OverlappedChannelsStruct)
+                {
+                    if (string.IsNullOrEmpty(ch.channelName))
+                        continue;
+                    for (int i = 0; i < m_OpendOverlappedFiles.Length; i++)
+                        for (int j = 0; j < m_OpendOverlappedFiles[i].channelsStruct.Length; j++)
+                            if (m_OpendOverlappedFiles[i].channelsStruct[j].channelName == ch.channelName)
+                                CopyChannelStyle(ref m_OpendOverlappedFiles[i].channelsStruct[j], ch);
+                }
+            }
+            OverlappedGraph_MatchYAisAndChannels(m_OpendOverlappedFiles, s_OverlappedPlot);
+        }
+
+        private void printToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (PrintDlg dlg = new PrintDlg())
+            {
+                dlg.m_IsOverlappedGraph = OverlappedTabShown;
+                dlg.m_MainFormPlot = dlg.m_IsOverlappedGraph ? s_OverlappedPlot : s_CdlPlot;
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                try
+                {
+                    PrintPlot(dlg);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Prints the plot the print dialog was opened for, with its printer and margins (kept in
+        /// m_PrinterSettings): the page shown, or the whole X range spread over the chosen number
+        /// of pages.
+        /// </summary>
+        public static void PrintPlot(PrintDlg dlg)
+        {
+            Iocomp.Instrumentation.Plotting.Plot plot = dlg.m_MainFormPlot;
+            m_PrinterSettings.printer = dlg.m_PrinterName ?? "";
+            m_PrinterSettings.marginTop = dlg.m_MarginTop;
+            m_PrinterSettings.marginBotton = dlg.m_MarginBottom;
+            m_PrinterSettings.marginLeft = dlg.m_MarginLeft;
+            m_PrinterSettings.marginRight = dlg.m_MarginRight;
+            plot.PrintAdapter.SizingStyle = PlotPrintSizingStyle.Standard;
+            plot.PrintAdapter.MarginTop = dlg.m_MarginTop;
+            plot.PrintAdapter.MarginBottom = dlg.m_MarginBottom;
+            plot.PrintAdapter.MarginLeft = dlg.m_MarginLeft;
+            plot.PrintAdapter.MarginRight = dlg.m_MarginRight;
+            plot.PrintAdapter.PrintDialog.PrinterSettings.PrinterName = m_PrinterSettings.printer;
+            plot.PrintAdapter.ShowPrintDialog = false;
+            PlotPrint_S pages = new PlotPrint_S { currentPage = dlg.currentpageradioButton.Checked, totalPages = dlg.m_totalPages };
+            if (dlg.m_IsOverlappedGraph)
+                m_OverlappedPlotPrintStuct = pages;
+            else
+                m_PlotPrintStuct = pages;
+
+            if (pages.currentPage || pages.totalPages <= 1)
+            {
+                plot.ToolBarAdapter.DoButtonClickPrint();
+                return;
+            }
+            double min = plot.XAxes[0].Min, span = plot.XAxes[0].Span;
+            try
+            {
+                for (int p = 0; p < pages.totalPages; p++)
+                {
+                    plot.XAxes[0].Min = min + span * p / pages.totalPages;
+                    plot.XAxes[0].Span = span / pages.totalPages;
+                    plot.ToolBarAdapter.DoButtonClickPrint();
+                }
+            }
+            finally
+            {
+                plot.XAxes[0].Min = min;
+                plot.XAxes[0].Span = span;
+            }
+        }
+
+        private void activitylogToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ViewLogDlg dlg = NewViewLogDlg();
+            dlg.ShowDialog(this);
+            if (!dlg.IsDisposed)
+                dlg.Dispose();
+        }
+
+        /// <summary>The activity log dialog with the entries WriteToLogFile wrote.</summary>
+        public static ViewLogDlg NewViewLogDlg()
+        {
+            ViewLogDlg dlg = new ViewLogDlg();
+            dlg.m_RememberDir = m_RememberDirectory;
+            try
+            {
+                if (System.IO.File.Exists(s_LogFilePath))
+                    foreach (string line in System.IO.File.ReadAllLines(s_LogFilePath))
+                        dlg.loglistBox.Items.Add(line);
+            }
+            catch { }
+            return dlg;
+        }
+
+        private void openfilesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OverlappedFile_S[] before = (OverlappedFile_S[])m_OpendOverlappedFiles.Clone();
+            using (OpenFilesDlg dlg = new OpenFilesDlg())
+            {
+                foreach (OverlappedFile_S file in m_OpendOverlappedFiles)
+                    if (file.m_FileFullNames != "")
+                        dlg.fileslistBox.Items.Add(file.m_FileNames);
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                {
+                    Array.Copy(before, m_OpendOverlappedFiles, before.Length);
+                    return;
+                }
+            }
+            ShowOverlappedFiles();
+        }
+
+        /// <summary>One box per overlaid file beside the overlapped chart.</summary>
+        public void ShowOverlappedFiles()
+        {
+            foreach (Control c in overlappedfilespanel.Controls)
+                c.Dispose();
+            overlappedfilespanel.Controls.Clear();
+            foreach (OverlappedFile_S file in m_OpendOverlappedFiles)
+            {
+                if (file.m_FileFullNames == "")
+                    continue;
+                OverlappedFileBoxCtl box = new OverlappedFileBoxCtl();
+                box.filenamelabel.Text = file.m_FileNames;
+                overlappedfilespanel.Controls.Add(box);
+            }
+            OverlappedGraph_MatchYAisAndChannels(m_OpendOverlappedFiles, s_OverlappedPlot);
+            viewtabControl.SelectedTab = overlappedtabPage;
         }
     }
 }

@@ -1,0 +1,279 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Iocomp.Classes;
+using SynoNex;
+using Xunit;
+
+namespace Tests
+{
+    public class SynoNexChartTests
+    {
+        static readonly DateTime T0 = new DateTime(2024, 5, 6, 10, 0, 0);
+
+        /// <summary>Beacon-like channels: a pressure channel with 5 samples a minute apart, a temperature channel with 3.</summary>
+        static List<BeaconItemPlot_S> BeaconItems()
+        {
+            BeaconItemPlot_S p = new BeaconItemPlot_S { isValid = true, channelName = "Pressure B1", channelType = BeaconChannelType_E.Pressure, plotDT = new List<DateTime>(), plotValue = new List<double>() };
+            double[] pv = { 10.0, 14.0, 12.0, 20.0, 11.0 };
+            for (int i = 0; i < pv.Length; i++) { p.plotDT.Add(T0.AddMinutes(i)); p.plotValue.Add(pv[i]); }
+            BeaconItemPlot_S t = new BeaconItemPlot_S { isValid = true, channelName = "Temperature B1", channelType = BeaconChannelType_E.Temperature, plotDT = new List<DateTime>(), plotValue = new List<double>() };
+            double[] tv = { 21.5, 22.0, 22.5 };
+            for (int i = 0; i < tv.Length; i++) { t.plotDT.Add(T0.AddMinutes(i).AddSeconds(30)); t.plotValue.Add(tv[i]); }
+            BeaconItemPlot_S invalid = new BeaconItemPlot_S { isValid = false, channelName = "Pressure B2", plotDT = new List<DateTime> { T0 }, plotValue = new List<double> { 1.0 } };
+            return new List<BeaconItemPlot_S> { p, invalid, t };
+        }
+
+        static void WithMainWindow(Action<MainForm> body)
+        {
+            string folder = MainForm.APPLICATIONDATAFOLDER, log = MainForm.s_LogFilePath;
+            ChannelsPropertyStruct[] styles = (ChannelsPropertyStruct[])MainForm.m_ChannelsStruct.Clone();
+            string temp = Path.Combine(Path.GetTempPath(), "synonex-chart-" + Guid.NewGuid().ToString("N"));
+            MainForm.APPLICATIONDATAFOLDER = temp;
+            MainForm.s_LogFilePath = Path.Combine(temp, "Log.dat");
+            MainForm form = new MainForm();
+            try
+            {
+                form.Show();
+                Application.DoEvents();
+                body(form);
+            }
+            finally
+            {
+                form.Close();
+                form.Dispose();
+                MainForm.m_RemoteReceiveThread.Join(5000);
+                MainForm.APPLICATIONDATAFOLDER = folder;
+                MainForm.s_LogFilePath = log;
+                Array.Copy(styles, MainForm.m_ChannelsStruct, styles.Length);
+                if (Directory.Exists(temp))
+                    Directory.Delete(temp, true);
+            }
+        }
+
+        /// <summary>Runs act on the next open form of type T once the modal loop that shows it runs.</summary>
+        static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            Timer timer = new Timer { Interval = 50 };
+            int ticks = 0;
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f is T && f.Visible)
+                    {
+                        timer.Stop();
+                        timer.Dispose();
+                        act((T)f);
+                        return;
+                    }
+                }
+                if (++ticks > 100)
+                {
+                    timer.Stop();
+                    foreach (Form f in Application.OpenForms)
+                        if (f.Modal) f.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        static void ClickMenu(MainForm form, string name)
+        {
+            foreach (ToolStripMenuItem top in form.MainMenuStrip.Items)
+                foreach (ToolStripItem item in top.DropDownItems)
+                    if (item.Name == name)
+                    {
+                        item.PerformClick();
+                        return;
+                    }
+            throw new ArgumentException(name);
+        }
+
+        [Fact]
+        public void BeaconPlotPutsValidChannelsOnTheChartAndCursorsReadTheirSamples()
+        {
+            WithMainWindow(form =>
+            {
+                MainForm.PlotBeaconItems(BeaconItems());
+                Application.DoEvents();
+
+                Assert.Equal(2, MainForm.s_CdlPlot.Channels.Count);
+                Assert.Equal("Pressure B1", MainForm.s_CdlPlot.Channels[0].Name);
+                Assert.Equal(5, MainForm.s_CdlPlot.Channels[0].Count);
+                Assert.Equal(T0.AddMinutes(3).ToOADate(), MainForm.s_CdlPlot.Channels.Trace[0][3].X);
+                Assert.Equal(MainForm.BeaconDataView, MainForm.s_CdlPlot.AccessibleName);
+                Assert.True(MainForm.m_Beaconcursoryaxespanel.Visible);
+                Assert.Equal(2, MainForm.m_Beaconcursoryaxespanel.Controls.Count);
+
+                // ValueXY: the single cursor reads the nearest pressure sample into that channel's readout.
+                MainForm.s_BeaconCursorValueXYBtn.PerformClick();
+                PlotDataCursorChannel cursor = MainForm.s_CdlPlot.DataCursors.Channel[0];
+                Assert.True(cursor.Visible);
+                Assert.Equal("Pressure B1", cursor.ChannelName);
+                cursor.Position = T0.AddMinutes(3).AddSeconds(5).ToOADate();
+                var display = (NavigatorCDL.BeaconCursorDigitalDisplay)MainForm.s_BeaconCursorDisplayPanel.Controls.Find("Pressure B1", false)[0];
+                Assert.Equal(20.0, display.cursordisplayDouble.Value);
+
+                // Choosing the temperature channel's button moves the cursor there.
+                RadioButton tempBtn = (RadioButton)MainForm.m_Beaconcursoryaxespanel.Controls.Find("Temperature B1", false)[0];
+                tempBtn.PerformClick();
+                Assert.Equal("Temperature B1", cursor.ChannelName);
+
+                // All channels: the channel buttons hide, every channel's cursor shows.
+                form.beaconDataCursorAllPtBtn.PerformClick();
+                Assert.True(MainForm.s_CdlPlot.DataCursors.Channels[1].Visible);
+                Assert.False(cursor.Visible);
+                Assert.False(MainForm.m_Beaconcursoryaxespanel.Visible);
+            });
+        }
+
+        [Fact]
+        public void CursorPeriodSummaryShowsMaxMinAvgOfTheSamplesBetweenTheLines()
+        {
+            WithMainWindow(form =>
+            {
+                MainForm.PlotBeaconItems(BeaconItems());
+                MainForm.s_BeaconCursorPeriodBtn.PerformClick();
+                PlotDataCursorChannel cursor = MainForm.s_CdlPlot.DataCursors.Channel[0];
+                Assert.True(MainForm.s_BeaconCursorPeriodBtn.Checked);
+                // Samples 1..3 of the pressure channel: 14, 12, 20.
+                cursor.Position = T0.AddMinutes(0.5).ToOADate();
+                cursor.Position2 = T0.AddMinutes(3.5).ToOADate();
+                CursorPeriodSummaryCtl summary = MainForm.s_BeaconCursorPeriodSummary;
+                Assert.True(summary.Visible);
+                Assert.Equal("Pressure B1", summary.chanlabel.Text);
+                Assert.Equal(20.0.ToString("F2"), summary.maxvallabel.Text);
+                Assert.Equal(12.0.ToString("F2"), summary.minvallabel.Text);
+                Assert.Equal((46.0 / 3).ToString("F2"), summary.avgvallabel.Text);
+
+                // Back to ValueXY: the summary goes.
+                MainForm.s_BeaconCursorValueXYBtn.PerformClick();
+                Assert.False(summary.Visible);
+            });
+        }
+
+        [Fact]
+        public void WorksheetListsTheChartSamplesOneRowPerSampleTime()
+        {
+            WithMainWindow(form =>
+            {
+                MainForm.PlotBeaconItems(BeaconItems());
+                WorkSheet ws = MainForm.s_WorkSheet;
+                Assert.Equal(new[] { "Date/Time", "Pressure B1", "Temperature B1" }, ws.ColumnHeader);
+                Assert.Equal(8, ws.Data.Count);
+                string[] row = (string[])ws.Data[2];
+                Assert.StartsWith(MainForm.ReturnCorrectDateFormat(T0) + " 10:01:00", row[0]);
+                Assert.Equal(14.0.ToString("F2"), row[1]);
+                Assert.Null(row[2]);
+                Assert.Equal(ws.Data.Count + 1, ws.Grid.RowsCount);
+                Assert.Equal((string)ws.Grid.GetCell(3, 1).GetValue(new SourceGrid2.Position(3, 1)), row[0]);
+            });
+        }
+
+        [Fact]
+        public void ChannelSetupChangesShowOnTheChartAndStayInTheChannelStyles()
+        {
+            WithMainWindow(form =>
+            {
+                MainForm.PlotBeaconItems(BeaconItems());
+                WhenShown<ChannelDialogBox>(dlg =>
+                {
+                    dlg.channelComboBox.SelectedIndex = 1;
+                    dlg.traceColor.BackColor = Color.Black;
+                    dlg.visibleBox.SelectedIndex = 1;
+                    dlg.applyButton.PerformClick();
+                });
+                ClickMenu(form, "channelsetupToolStripMenuItem");
+
+                Assert.Equal(Color.Black.ToArgb(), MainForm.s_CdlPlot.Channels[1].Color.ToArgb());
+                Assert.False(MainForm.s_CdlPlot.Channels[1].Visible);
+                Assert.True(MainForm.s_CdlPlot.Channels[0].Visible);
+                Assert.Equal(Color.Black.ToArgb(), MainForm.m_ChannelsStruct[1].chanColor.ToArgb());
+                Assert.Equal(1, MainForm.m_ChannelsStruct[1].visible);
+            });
+        }
+
+        [Fact]
+        public void DigitalDisplayShowsTheNewestSampleAndSetAsDefaultKeepsItsColours()
+        {
+            WithMainWindow(form =>
+            {
+                MainForm.m_ChannelsStruct[0].digitalbackcolor = Color.Navy;
+                MainForm.PlotBeaconItems(BeaconItems());
+                DigitalDisplayCtl display = (DigitalDisplayCtl)MainForm.s_DigitalDisplayPanel.Controls[0];
+                Assert.Equal(11.0, display.channeldisplayDouble.Value);
+                Assert.Equal(Color.Navy.ToArgb(), display.channeldisplayDouble.BackColor.ToArgb());
+
+                display.digitalsetAsDefaultToolStripMenuItem.PerformClick();
+                MainForm.m_ChannelsStruct[0].digitalbackcolor = Color.White;
+                MainForm.ReadSetups();
+                Assert.Equal(Color.Navy.ToArgb(), MainForm.m_ChannelsStruct[0].digitalbackcolor.ToArgb());
+            });
+        }
+
+        [Fact]
+        public void ActivityLogShowsTheEntriesWrittenToTheLog()
+        {
+            WithMainWindow(form =>
+            {
+                MainForm.WriteToLogFile("Configuration sent");
+                MainForm.WriteToLogFile("Connected");
+                string[] shown = null;
+                bool canSave = false;
+                WhenShown<ViewLogDlg>(dlg =>
+                {
+                    shown = new string[dlg.loglistBox.Items.Count];
+                    dlg.loglistBox.Items.CopyTo(shown, 0);
+                    canSave = dlg.savebtn.Enabled;
+                    dlg.okbtn.PerformClick();
+                });
+                ClickMenu(form, "activitylogToolStripMenuItem");
+
+                Assert.Equal(2, shown.Length);
+                Assert.EndsWith(" Configuration sent", shown[0]);
+                Assert.EndsWith(" Connected", shown[1]);
+                Assert.True(canSave);
+            });
+        }
+
+        [Fact]
+        public void PrintDialogMarginsTakeOnlyDigitsAndOnePointAndPageCountFollowsAll()
+        {
+            WithMainWindow(form =>
+            {
+                using (PrintDlg dlg = new PrintDlg())
+                {
+                    dlg.m_MainFormPlot = MainForm.s_CdlPlot;
+                    dlg.Show();
+                    MethodInfo keyPress = typeof(PrintDlg).GetMethod("margintoptextbox_KeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Func<string, char, bool> refused = (text, key) =>
+                    {
+                        dlg.margintoptextbox.Text = text;
+                        KeyPressEventArgs e = new KeyPressEventArgs(key);
+                        keyPress.Invoke(dlg, new object[] { dlg.margintoptextbox, e });
+                        return e.Handled;
+                    };
+                    Assert.False(refused("25", '.'));
+                    Assert.True(refused("2.5", '.'));
+                    Assert.False(refused("2.5", '7'));
+                    Assert.False(refused("2.5", '\b'));
+                    Assert.True(refused("2", 'a'));
+                    Assert.True(refused("2", '-'));
+
+                    dlg.currentpageradioButton.Checked = true;
+                    Assert.False(dlg.totalpagelabel.Enabled);
+                    dlg.allpageradioButton.Checked = true;
+                    Assert.True(dlg.totalpagelabel.Enabled);
+
+                    // The driver-properties button needs winspool; its own error path holds.
+                    dlg.propertybtn.PerformClick();
+                    dlg.Close();
+                }
+            });
+        }
+    }
+}
