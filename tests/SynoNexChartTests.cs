@@ -275,5 +275,42 @@ namespace Tests
                 }
             });
         }
+
+        [Fact]
+        public void PrintPreviewRendersTheChartPage()
+        {
+            // Mono's print system previews only for an installed printer (for example a CUPS-PDF queue).
+            if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0)
+                return;
+            WithMainWindow(form =>
+            {
+                MainForm.PlotBeaconItems(BeaconItems());
+                int pages = 0;
+                string header = null;
+                WhenShown<PrintDlg>(dlg =>
+                {
+                    dlg.printercomboBox.SelectedIndex = 0;
+                    dlg.margintoptextbox.Text = "0.75";
+                    WhenShown<PrintPreviewDialog>(preview =>
+                    {
+                        header = MainForm.s_CdlPlot.Labels[0].Text;
+                        preview.PrintPreviewControl.Document.PrintPage += delegate { pages++; };
+                        preview.PrintPreviewControl.InvalidatePreview();
+                        preview.PrintPreviewControl.Refresh();
+                        Application.DoEvents();
+                        preview.Close();
+                    });
+                    dlg.previewBtn.PerformClick();
+                    dlg.cancelbtn.PerformClick();
+                });
+                ClickMenu(form, "printToolStripMenuItem");
+
+                Assert.Equal(1, pages);
+                Assert.StartsWith("Data Date:", header);
+                Assert.False(MainForm.s_CdlPlot.Labels[0].Visible);
+                Assert.Equal(0.75, MainForm.s_CdlPlot.PrintAdapter.MarginTop);
+                Assert.Equal(0.75, MainForm.m_PrinterSettings.marginTop);
+            });
+        }
     }
 }
