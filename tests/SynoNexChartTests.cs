@@ -57,13 +57,18 @@ namespace Tests
         /// <summary>Runs act on the next open form of type T once the modal loop that shows it runs.</summary>
         static void WhenShown<T>(Action<T> act) where T : Form
         {
+            WhenShown<T>(act, f => true);
+        }
+
+        static void WhenShown<T>(Action<T> act, Func<Form, bool> which) where T : Form
+        {
             Timer timer = new Timer { Interval = 50 };
             int ticks = 0;
             timer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (f is T && f.Visible)
+                    if (f is T && f.Visible && which(f))
                     {
                         timer.Stop();
                         timer.Dispose();
@@ -74,7 +79,10 @@ namespace Tests
                 if (++ticks > 100)
                 {
                     timer.Stop();
+                    List<Form> open = new List<Form>();
                     foreach (Form f in Application.OpenForms)
+                        open.Add(f);
+                    foreach (Form f in open)
                         if (f.Modal) f.Close();
                 }
             };
@@ -310,6 +318,102 @@ namespace Tests
                 Assert.False(MainForm.s_CdlPlot.Labels[0].Visible);
                 Assert.Equal(0.75, MainForm.s_CdlPlot.PrintAdapter.MarginTop);
                 Assert.Equal(0.75, MainForm.m_PrinterSettings.marginTop);
+            });
+        }
+
+        /// <summary>Picks names in the open file dialog (Mono's own form) the way a user types them.</summary>
+        static void PickFiles(string names)
+        {
+            WhenShown<Form>(fd =>
+            {
+                foreach (Control c in fd.Controls)
+                    if (c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList)
+                        c.Text = names;
+                foreach (Control c in fd.Controls)
+                    if (c is Button && c.Text == "Open")
+                        ((Button)c).PerformClick();
+            }, f => f.GetType().Name == "DialogForm");
+        }
+
+        static void CloseMessageBox(Action seen)
+        {
+            WhenShown<Form>(mb => { seen(); mb.Close(); }, f => f.GetType().Name == "MessageBoxForm");
+        }
+
+        [Fact]
+        public void OpenFilesTakesFreeOverlaySlotsAndSkipsFilesAlreadyOpen()
+        {
+            WithMainWindow(form =>
+            {
+                string dir = MainForm.APPLICATIONDATAFOLDER;
+                Directory.CreateDirectory(dir);
+                foreach (string n in new[] { "a.dat", "b.dat", "c.dat", "d.dat" })
+                    File.WriteAllText(Path.Combine(dir, n), "");
+                bool remember = MainForm.m_RememberDirectory;
+                string previous = MainForm.m_PreviousDirectory;
+                MainForm.OverlappedFile_S[] slots = (MainForm.OverlappedFile_S[])MainForm.m_OpendOverlappedFiles.Clone();
+                try
+                {
+                    MainForm.m_RememberDirectory = true;
+                    MainForm.m_PreviousDirectory = dir;
+                    int listed = -1, full = -1, refusals = 0;
+                    WhenShown<OpenFilesDlg>(dlg =>
+                    {
+                        PickFiles("\"a.dat\" \"b.dat\"");
+                        dlg.openbtn.PerformClick();
+                        // a.dat again with c.dat: a.dat keeps its slot, c.dat takes the next free one.
+                        PickFiles("\"a.dat\" \"c.dat\"");
+                        dlg.openbtn.PerformClick();
+                        listed = dlg.fileslistBox.Items.Count;
+                        // b.dat alone is refused with a message; d.dat takes the last slot.
+                        CloseMessageBox(() => refusals++);
+                        PickFiles("b.dat");
+                        dlg.openbtn.PerformClick();
+                        PickFiles("d.dat");
+                        dlg.openbtn.PerformClick();
+                        // All slots used: a message instead of the file dialog.
+                        CloseMessageBox(() => refusals++);
+                        dlg.openbtn.PerformClick();
+                        full = dlg.fileslistBox.Items.Count;
+                        dlg.okbtn.PerformClick();
+                    });
+                    ClickMenu(form, "openfilesToolStripMenuItem");
+
+                    Assert.Equal(3, listed);
+                    Assert.Equal(Path.Combine(dir, "a.dat"), MainForm.m_OpendOverlappedFiles[0].m_FileFullNames);
+                    Assert.Equal(Path.Combine(dir, "b.dat"), MainForm.m_OpendOverlappedFiles[1].m_FileFullNames);
+                    Assert.Equal(Path.Combine(dir, "c.dat"), MainForm.m_OpendOverlappedFiles[2].m_FileFullNames);
+                    Assert.Equal(Path.Combine(dir, "d.dat"), MainForm.m_OpendOverlappedFiles[3].m_FileFullNames);
+                    Assert.Equal(4, full);
+                    Assert.Equal(2, refusals);
+                    // One file box per open file beside the overlapped chart.
+                    Assert.Equal(4, form.Controls.Find("overlappedfilespanel", true)[0].Controls.Count);
+                }
+                finally
+                {
+                    Array.Copy(slots, MainForm.m_OpendOverlappedFiles, slots.Length);
+                    MainForm.m_RememberDirectory = remember;
+                    MainForm.m_PreviousDirectory = previous;
+                }
+            });
+        }
+
+        [Fact]
+        public void ChannelSetupOnTheOverlappedTabEditsTheOverlaidFilesChannels()
+        {
+            WithMainWindow(form =>
+            {
+                TabControl tabs = MainForm.viewTabControl2;
+                tabs.SelectedIndex = 1;
+                int listed = -1;
+                WhenShown<OverlappedChannelsDialogBox>(dlg =>
+                {
+                    listed = dlg.channelComboBox.Items.Count;
+                    dlg.cancelButton.PerformClick();
+                });
+                ClickMenu(form, "channelsetupToolStripMenuItem");
+                // No file is overlaid, so the dialog lists no channel.
+                Assert.Equal(0, listed);
             });
         }
     }
