@@ -165,7 +165,11 @@ namespace Iocomp.Instrumentation.Plotting
                     float px = area.Left + area.Width * k / (float)TickCount;
                     float py = area.Top + area.Height * k / (float)TickCount;
                     g.DrawLine(grid, px, area.Top, px, area.Bottom);
-                    g.DrawLine(grid, area.Left, py, area.Right, py);
+                    // Rows of grid lines: those of each shown Y axis that draws them, in its colour.
+                    foreach (PlotAxis axis in yAxes)
+                        if (axis.GridLinesVisible)
+                            using (Pen row = new Pen(axis.GridLinesColor))
+                                g.DrawLine(row, area.Left, py, area.Right, py);
                     if (xAxis != null)
                     {
                         double v = xAxis.Min + xAxis.Span * k / TickCount;
@@ -267,7 +271,7 @@ namespace Iocomp.Instrumentation.Plotting
             PointD[] data = channel.Snapshot();
             bool digital = channel is PlotChannelDigital;
             List<PointF> run = new List<PointF>();
-            using (Pen pen = new Pen(channel.Color))
+            using (Pen pen = new Pen(channel.Color, channel.LineWidth) { DashStyle = channel.LineStyle })
             {
                 for (int i = 0; i <= data.Length; i++)
                 {
@@ -280,11 +284,37 @@ namespace Iocomp.Instrumentation.Plotting
                         run.Add(p);
                         continue;
                     }
+                    if (!digital && channel.MarkerStyle != Iocomp.Types.PlotMarkerStyle.None)
+                        DrawMarkers(g, channel, run);
                     if (run.Count == 1)
                         g.DrawRectangle(pen, run[0].X - 1, run[0].Y - 1, 2, 2);
                     else if (run.Count > 1)
                         g.DrawLines(pen, run.ToArray());
                     run.Clear();
+                }
+            }
+        }
+
+        /// <summary>The channel's marker at each point, filled in its colour.</summary>
+        private static void DrawMarkers(Graphics g, PlotChannelBase channel, List<PointF> points)
+        {
+            float r = channel.MarkerSize + 1;
+            using (SolidBrush brush = new SolidBrush(channel.Color))
+            {
+                foreach (PointF p in points)
+                {
+                    switch (channel.MarkerStyle)
+                    {
+                        case Iocomp.Types.PlotMarkerStyle.Circle:
+                            g.FillEllipse(brush, p.X - r, p.Y - r, 2 * r, 2 * r);
+                            break;
+                        case Iocomp.Types.PlotMarkerStyle.Square:
+                            g.FillRectangle(brush, p.X - r, p.Y - r, 2 * r, 2 * r);
+                            break;
+                        case Iocomp.Types.PlotMarkerStyle.Diamond:
+                            g.FillPolygon(brush, new[] { new PointF(p.X, p.Y - r), new PointF(p.X + r, p.Y), new PointF(p.X, p.Y + r), new PointF(p.X - r, p.Y) });
+                            break;
+                    }
                 }
             }
         }

@@ -13,6 +13,8 @@ namespace Iocomp.Classes
         private string m_Name;
         private double m_Min;
         private double m_Span;
+        private bool m_GridLinesVisible = true;
+        private System.Drawing.Color m_GridLinesColor = System.Drawing.Color.Gainsboro;
 
         internal PlotAxis(Plot plot, string name, bool horizontal)
         {
@@ -41,6 +43,20 @@ namespace Iocomp.Classes
         {
             get { return m_Span; }
             set { m_Span = value; m_Plot.Repaint(); }
+        }
+
+        /// <summary>Whether the axis draws grid lines across the plot at its ticks.</summary>
+        public bool GridLinesVisible
+        {
+            get { return m_GridLinesVisible; }
+            set { m_GridLinesVisible = value; m_Plot.Repaint(); }
+        }
+
+        /// <summary>Colour of the axis's grid lines.</summary>
+        public System.Drawing.Color GridLinesColor
+        {
+            get { return m_GridLinesColor; }
+            set { m_GridLinesColor = value; m_Plot.Repaint(); }
         }
 
         /// <summary>Highest value shown (Min + Span).</summary>

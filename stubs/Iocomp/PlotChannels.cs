@@ -24,6 +24,10 @@ namespace Iocomp.Classes
         private bool m_Visible = true;
         private string m_XAxisName;
         private string m_YAxisName;
+        private System.Drawing.Drawing2D.DashStyle m_LineStyle = System.Drawing.Drawing2D.DashStyle.Solid;
+        private int m_LineWidth = 1;
+        private Iocomp.Types.PlotMarkerStyle m_MarkerStyle = Iocomp.Types.PlotMarkerStyle.None;
+        private int m_MarkerSize = 1;
         internal readonly object m_Lock = new object();
         internal readonly PlotDataCursorChannels m_DataCursor;
 
@@ -67,6 +71,34 @@ namespace Iocomp.Classes
         {
             get { return m_YAxisName; }
             set { m_YAxisName = value; m_Plot.Repaint(); }
+        }
+
+        /// <summary>Dash style of the line joining the samples.</summary>
+        public System.Drawing.Drawing2D.DashStyle LineStyle
+        {
+            get { return m_LineStyle; }
+            set { m_LineStyle = value; m_Plot.Repaint(); }
+        }
+
+        /// <summary>Width of the line in pixels (at least 1).</summary>
+        public int LineWidth
+        {
+            get { return m_LineWidth; }
+            set { m_LineWidth = Math.Max(1, value); m_Plot.Repaint(); }
+        }
+
+        /// <summary>Shape drawn at each sample.</summary>
+        public Iocomp.Types.PlotMarkerStyle MarkerStyle
+        {
+            get { return m_MarkerStyle; }
+            set { m_MarkerStyle = value; m_Plot.Repaint(); }
+        }
+
+        /// <summary>Size of the sample markers (1 is the smallest).</summary>
+        public int MarkerSize
+        {
+            get { return m_MarkerSize; }
+            set { m_MarkerSize = Math.Max(1, value); m_Plot.Repaint(); }
         }
 
         /// <summary>Number of samples.</summary>

@@ -25,4 +25,13 @@ namespace Iocomp.Types
         /// <summary>Two lines; reads the highest sample between them.</summary>
         Peak
     }
+
+    /// <summary>Shape a channel draws at each of its samples.</summary>
+    public enum PlotMarkerStyle
+    {
+        None,
+        Circle,
+        Square,
+        Diamond
+    }
 }
