@@ -193,6 +193,9 @@ namespace Tests
                     dlg.channelComboBox.SelectedIndex = 1;
                     dlg.traceColor.BackColor = Color.Black;
                     dlg.visibleBox.SelectedIndex = 1;
+                    dlg.traceMarkerType.SelectedIndex = 3;
+                    dlg.traceLineType.SelectedIndex = 2;
+                    dlg.traceLineThickness.SelectedIndex = 2;
                     dlg.applyButton.PerformClick();
                 });
                 ClickMenu(form, "channelsetupToolStripMenuItem");
@@ -200,7 +203,11 @@ namespace Tests
                 Assert.Equal(Color.Black.ToArgb(), MainForm.s_CdlPlot.Channels[1].Color.ToArgb());
                 Assert.False(MainForm.s_CdlPlot.Channels[1].Visible);
                 Assert.True(MainForm.s_CdlPlot.Channels[0].Visible);
+                Assert.Equal(Iocomp.Types.PlotMarkerStyle.Diamond, MainForm.s_CdlPlot.Channels[1].MarkerStyle);
+                Assert.Equal(System.Drawing.Drawing2D.DashStyle.Dash, MainForm.s_CdlPlot.Channels[1].LineStyle);
+                Assert.Equal(3, MainForm.s_CdlPlot.Channels[1].LineWidth);
                 Assert.Equal(Color.Black.ToArgb(), MainForm.m_ChannelsStruct[1].chanColor.ToArgb());
+                Assert.Equal(LineType.Dash, MainForm.m_ChannelsStruct[1].lineType);
                 Assert.Equal(1, MainForm.m_ChannelsStruct[1].visible);
             });
         }

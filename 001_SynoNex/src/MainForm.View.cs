@@ -245,8 +245,7 @@ namespace SynoNex
                 if (ch < m_ChannelsStruct.Length)
                 {
                     m_ChannelsStruct[ch].channelName = item.channelName;
-                    trace.Color = m_ChannelsStruct[ch].chanColor;
-                    trace.Visible = m_ChannelsStruct[ch].visible == 0;
+                    ApplyChannelStyle(ch);
                 }
                 if (ch < m_AvailabelTraces.Length)
                 {
@@ -447,11 +446,37 @@ namespace SynoNex
             if (s_CdlPlot == null)
                 return;
             for (int i = 0; i < s_CdlPlot.Channels.Count && i < m_ChannelsStruct.Length; i++)
-            {
-                s_CdlPlot.Channels[i].Color = m_ChannelsStruct[i].chanColor;
-                s_CdlPlot.Channels[i].Visible = m_ChannelsStruct[i].visible == 0;
-            }
+                ApplyChannelStyle(i);
             s_CdlPlot.Invalidate();
+        }
+
+        /// <summary>
+        /// Chart channel i drawn as m_ChannelsStruct[i] says: shown or not, colour, marker, line
+        /// and the grid lines of its Y axis.
+        /// </summary>
+        static void ApplyChannelStyle(int i)
+        {
+            PlotChannelBase channel = s_CdlPlot.Channels[i];
+            ChannelsPropertyStruct style = m_ChannelsStruct[i];
+            channel.Visible = style.visible == 0;
+            channel.Color = style.chanColor;
+            channel.MarkerStyle = style.markerType == MarkerType.Circle ? PlotMarkerStyle.Circle
+                                : style.markerType == MarkerType.Square ? PlotMarkerStyle.Square
+                                : style.markerType == MarkerType.Diamond ? PlotMarkerStyle.Diamond : PlotMarkerStyle.None;
+            channel.MarkerSize = style.markerSize;
+            channel.LineStyle = style.lineType == LineType.Dot ? System.Drawing.Drawing2D.DashStyle.Dot
+                              : style.lineType == LineType.Dash ? System.Drawing.Drawing2D.DashStyle.Dash : System.Drawing.Drawing2D.DashStyle.Solid;
+            channel.LineWidth = style.lineThickness;
+            for (int a = 0; a < s_CdlPlot.YAxes.Count; a++)
+            {
+                if (s_CdlPlot.YAxes[a].Name != channel.YAxisName)
+                    continue;
+                s_CdlPlot.YAxes[a].GridLinesVisible = style.gridlineVisble == 0;
+                s_CdlPlot.YAxes[a].GridLinesColor = style.gridlineColor;
+            }
+            if (m_Beaconcursoryaxespanel != null)
+                foreach (Control c in m_Beaconcursoryaxespanel.Controls.Find(channel.Name, false))
+                    c.ForeColor = channel.Color;
         }
 
         private bool OverlappedTabShown
