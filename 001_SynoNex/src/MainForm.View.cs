@@ -99,7 +99,7 @@ namespace SynoNex
             this.digitaldisplaypanel.AutoScroll = true;
             this.digitaldisplaypanel.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.digitaldisplaypanel.Name = "digitaldisplaypanel";
-            this.digitaldisplaypanel.Size = new System.Drawing.Size(1000, 60);
+            this.digitaldisplaypanel.Size = new System.Drawing.Size(1000, 72);
             this.digitaldisplaypanel.Visible = false;
             this.charttabPage.Controls.Add(this.digitaldisplaypanel);
             //
@@ -168,7 +168,7 @@ namespace SynoNex
             this.beaconcursorpanel.Controls.Add(this.beaconcursormodepanel);
             this.beaconcursorpanel.Dock = System.Windows.Forms.DockStyle.Right;
             this.beaconcursorpanel.Name = "beaconcursorpanel";
-            this.beaconcursorpanel.Size = new System.Drawing.Size(180, 240);
+            this.beaconcursorpanel.Size = new System.Drawing.Size(200, 240);
             this.beaconcursorpanel.Visible = false;
             this.beaconcursoryaxespanel.AutoScroll = true;
             this.charttabPage.Controls.Add(this.beaconcursorpanel);
@@ -384,7 +384,7 @@ namespace SynoNex
             display.channeldisplayDouble.BackColor = m_ChannelsStruct[display.m_ChanNum].digitalbackcolor;
             display.channeldisplayDouble.ForeColor = m_ChannelsStruct[display.m_ChanNum].digitalforecolor;
             display.channeldisplayDouble.Value = item.plotValue[item.plotValue.Count - 1];
-            display.timelabel.Text = item.channelName + "  " + ReturnCorrectDateFormat(item.plotDT[item.plotDT.Count - 1])
+            display.timelabel.Text = ReturnCorrectDateFormat(item.plotDT[item.plotDT.Count - 1])
                                      + " " + item.plotDT[item.plotDT.Count - 1].ToString("HH:mm:ss");
             s_DigitalDisplayPanel.Controls.Add(display);
         }
@@ -423,6 +423,7 @@ namespace SynoNex
             foreach (string[] row in rows.Values)
                 s_WorkSheet.Data.Add(row);
             RedimGrid(s_WorkSheet.Grid, rows.Count + 1, cols + 1);
+            s_WorkSheet.Grid.AutoSizeView(true);
             s_WorkSheet.Grid.Invalidate();
         }
 
