@@ -404,7 +404,7 @@ namespace SynoNex
 
             MainForm.GetDeviceStaticInfoForTempVariable();
 
-            MainForm.CDLAppConfigSp.CopyConfig(MainForm.CDLAppConfig, MainForm.TempCDLAppConfig);
+            MainForm.CDLAppConfigSp.CopyConfig(MainForm.s_Device, MainForm.CDLAppConfig, MainForm.TempCDLAppConfig, MainForm.CDLAppCfgC, MainForm.CDLAppCfgC, MainForm.CDLOutputScale, MainForm.CDLOutputScale);
 
             // Force all device to enter configuration mode.	
             // Get the model # of the device to

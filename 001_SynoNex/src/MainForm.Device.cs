@@ -21,7 +21,7 @@ namespace SynoNex
         public static DCConfig.AppConfig CDLAppConfig = new DCConfig.AppConfig();
         public static DCConfig.AppConfig TempCDLAppConfig = new DCConfig.AppConfig();
         public static DCConfig.AppConfig ViewCDLAppConfig = new DCConfig.AppConfig();
-        public static AppConfigSpace CDLAppConfigSp = new AppConfigSpace();
+        public static AldeNex.AppConfigSpace CDLAppConfigSp = new AldeNex.AppConfigSpace();
         public static DCConfig.CData.STATIC_INFO CDLStaticInfo;
         public static DCConfig.CData.DYNAMIC_INFO CDLDynamicInfo;
         public static DCConfig.CData.STAT_CFG CDLStaticCfg;

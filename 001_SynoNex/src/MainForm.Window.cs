@@ -13,11 +13,12 @@ namespace SynoNex
 
         static MainForm()
         {
-            // The default configuration for the main, temporary and view copies, then the
-            // logger object, which takes the main copy over.
-            CDLAppConfigSp.SetupAppConfig();
-            CDLAppConfigSp.SetupAppConfigB();
+            // The logger object, which takes the main copy over, then the default configuration
+            // for the main, temporary and view copies.
             InitializeDevice();
+            SetupAppConfigDefaults(CDLAppConfig);
+            SetupAppConfigDefaults(TempCDLAppConfig);
+            SetupAppConfigDefaults(ViewCDLAppConfig);
         }
 
         public MainForm()
