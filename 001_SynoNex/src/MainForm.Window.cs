@@ -24,6 +24,7 @@ namespace SynoNex
         public MainForm()
         {
             InitializeComponent();
+            InitializeRestPlaces();
             s_MainForm = this;
             s_CdlPlot = cdlPlot;
             m_Beaconcursoryaxespanel = beaconcursoryaxespanel;
