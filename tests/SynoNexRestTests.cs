@@ -41,8 +41,10 @@ namespace Tests
                 MainForm.AppPath = folder;
                 // A file: URL reaches the same download as the stand-in server's http: address.
                 MainForm.m_SetupWizardAddress = new Uri(builtWizard).AbsoluteUri;
-                wizard = MainForm.StartSetupWizard();
+                int boxes;
+                wizard = StartClosingMessageBoxes(out boxes);
 
+                Assert.Equal(0, boxes);
                 Assert.NotNull(wizard);
                 Assert.False(wizard.WaitForExit(2000));
                 Assert.Equal(File.ReadAllBytes(builtWizard), File.ReadAllBytes(Path.Combine(folder, MainForm.SETUPWIZARDFILE)));
@@ -56,6 +58,57 @@ namespace Tests
                 MainForm.AppPath = savedAppPath;
                 MainForm.m_SetupWizardAddress = savedAddress;
                 try { Directory.Delete(folder, true); } catch { }
+            }
+        }
+
+        [Fact]
+        public void MissingSetupWizardWithNoAddressSetIsNotStarted()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "SynoNexRestTests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string savedAppPath = MainForm.AppPath, savedAddress = MainForm.m_SetupWizardAddress;
+            try
+            {
+                MainForm.AppPath = folder;
+                MainForm.m_SetupWizardAddress = "";
+                int boxes;
+                Assert.Null(StartClosingMessageBoxes(out boxes));
+                Assert.Equal(1, boxes);
+                Assert.False(File.Exists(Path.Combine(folder, MainForm.SETUPWIZARDFILE)));
+                foreach (Form f in Application.OpenForms)
+                    Assert.IsNotType<EndlessProgressBarDlg>(f);
+            }
+            finally
+            {
+                MainForm.AppPath = savedAppPath;
+                MainForm.m_SetupWizardAddress = savedAddress;
+                try { Directory.Delete(folder, true); } catch { }
+            }
+        }
+
+        /// <summary>StartSetupWizard, with every message box it shows closed and counted.</summary>
+        static Process StartClosingMessageBoxes(out int boxes)
+        {
+            int shown = 0;
+            using (Timer closer = new Timer())
+            {
+                closer.Interval = 100;
+                closer.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms)
+                    {
+                        if (f.Modal)
+                        {
+                            shown++;
+                            f.Close();
+                            break;
+                        }
+                    }
+                };
+                closer.Start();
+                Process p = MainForm.StartSetupWizard();
+                boxes = shown;
+                return p;
             }
         }
     }

@@ -2,7 +2,8 @@
 // AldeNex.exe is not beside it. A plain local HTTP file server: it answers GET /name with the
 // file of that name from one folder, and 404 for anything else.
 //   mono WizardServer.exe [folder] [prefix]
-// folder: where the files are (default: this program's folder, where the build puts AldeNex.exe);
+// folder: where the files are (default: the current folder; the build puts AldeNex.exe in
+// 001_SynoNex/bin/Release and 003_AldeNex/bin/Release);
 // prefix: what to listen on (default http://localhost:8089/). Point SynoNex's setting at it:
 //   SETUP_WIZARD_ADDRESS=http://localhost:8089/AldeNex.exe
 using System;
@@ -15,7 +16,7 @@ namespace WizardServer
     {
         static void Main(string[] args)
         {
-            string folder = args.Length > 0 ? args[0] : AppDomain.CurrentDomain.BaseDirectory;
+            string folder = args.Length > 0 ? args[0] : Directory.GetCurrentDirectory();
             string prefix = args.Length > 1 ? args[1] : "http://localhost:8089/";
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(prefix);
