@@ -116,8 +116,8 @@ namespace SynoNex
             
             if (aBeacon.DeviceName != null)
             {
-                BeaconPlot[0].channelName = "Pressure " + aBeacon.DeviceName;
-                BeaconPlot[1].channelName = "Temperature " + aBeacon.DeviceName;
+                BeaconPlot[1].channelName = "Pressure " + aBeacon.DeviceName;
+                BeaconPlot[0].channelName = "Temperature " + aBeacon.DeviceName;
             }
 
             if (BeaconPlot[0].channelName != "" && BeaconPlot[1].channelName != "")
@@ -230,16 +230,16 @@ namespace SynoNex
                     BeaconPlot[0].isValid = true;
                     BeaconPlot[0].plotDT.Add(UpdatedTime);
                     BeaconPlot[0].plotValue.Add(double.Parse(_numberonly)); //temp data
-                    BeaconPlot[0].channelType = BeaconChannelType_E.Pressure;
+                    BeaconPlot[0].channelType = BeaconChannelType_E.Temperature;
 
                     if(BeaconPlot[0].channelName == "" && BeaconItem.DeviceName != null)
                     {
-                        BeaconPlot[0].channelName = "Pressure " + BeaconItem.DeviceName.Trim();                    
+                        BeaconPlot[0].channelName = "Temperature " + BeaconItem.DeviceName.Trim();                    
                     }
 
                     if (BeaconPlot[0].channelType == BeaconChannelType_E.None)
                     {
-                        BeaconPlot[0].channelType = BeaconChannelType_E.Pressure;
+                        BeaconPlot[0].channelType = BeaconChannelType_E.Temperature;
                     }
                 }
                 #endregion
@@ -278,12 +278,12 @@ namespace SynoNex
 
                     if (BeaconPlot[1].channelName == "" && BeaconItem.DeviceName != null)
                     {
-                        BeaconPlot[1].channelName = "Temperature " + BeaconItem.DeviceName.Trim();
+                        BeaconPlot[1].channelName = "Pressure " + BeaconItem.DeviceName.Trim();
                     }
 
                     if (BeaconPlot[1].channelType == BeaconChannelType_E.None)
                     {
-                        BeaconPlot[1].channelType = BeaconChannelType_E.Temperature;
+                        BeaconPlot[1].channelType = BeaconChannelType_E.Pressure;
                     }
                 }
                 #endregion

@@ -235,21 +235,23 @@ namespace SynoNex
             TempCDLStaticCfg = s_Device.CDLStaticCfg;
         }
 
-        /// <summary>Reads the multi-point calibration (serial link only; no BLE transport here).</summary>
+        /// <summary>Reads the multi-point calibration over the BLE link or the serial link.</summary>
         public static bool SendGetMultiCalibrationPtsCmd_SerialOrBLE(bool useBLE)
         {
-            if (useBLE || !s_Device.SendGetMultiCalibrationPtsCmd())
+            byte obj = (byte)SerialCommands.SERCOMCMD.COM_MULTIPLE_POINTS_CALIBRATION_DATA;
+            if (!(useBLE ? SendGetCmdOverBLE(obj) : s_Device.SendGetMultiCalibrationPtsCmd()))
                 return false;
-            DecodeReceiveBuffer((byte)SerialCommands.SERCOMCMD.COM_MULTIPLE_POINTS_CALIBRATION_DATA);
+            DecodeReceiveBuffer(obj);
             return true;
         }
 
-        /// <summary>Reads the two-point calibration (serial link only; no BLE transport here).</summary>
+        /// <summary>Reads the two-point calibration over the BLE link or the serial link.</summary>
         public static bool SendGetCalibrationCmd_SerialOrBLE(bool useBLE)
         {
-            if (useBLE || !s_Device.SendGetCalibrationCmd())
+            byte obj = (byte)SerialCommands.SERCOMCMD.COM_CALIBR_DATA;
+            if (!(useBLE ? SendGetCmdOverBLE(obj) : s_Device.SendGetCalibrationCmd()))
                 return false;
-            DecodeReceiveBuffer((byte)SerialCommands.SERCOMCMD.COM_CALIBR_DATA);
+            DecodeReceiveBuffer(obj);
             return true;
         }
 

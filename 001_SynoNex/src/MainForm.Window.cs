@@ -24,6 +24,7 @@ namespace SynoNex
         {
             InitializeComponent();
             InitializeChartPlaces();
+            InitializeBlePlaces();
             s_MainForm = this;
             s_CdlPlot = cdlPlot;
             m_Beaconcursoryaxespanel = beaconcursoryaxespanel;

@@ -1,0 +1,215 @@
+// Tests of SynoNex's Bluetooth LE jobs: the BLE list with the simulated logger heard through the
+// radio stand-in (stubs/BluetoothLE), the configuration read over that link, the disconnect, and
+// the beacon list (stubs/UniversalBeacon) with its frames decoded and plotted on the chart.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AldeNex;
+using ElneRel;
+using SynoNex;
+using Xunit;
+using MainForm = SynoNex.MainForm;
+
+namespace Tests
+{
+    public class SynoNexBleTests : IDisposable
+    {
+        readonly SimulatedLogger m_before = SimulatedLogger.Attached;
+        readonly string m_loggerName = MainForm.m_LoggerName;
+
+        public void Dispose()
+        {
+            MainForm.mMIBLEWatcher.DisconnectADevice(false);
+            MainForm.mConnectedMIBLEDevice = null;
+            SimulatedLogger.Attached = m_before;
+            MainForm.m_LoggerName = m_loggerName;
+            MainForm.m_DeviceHasBLE = false;
+        }
+
+        /// <summary>Plugs in a pressure display logger (the model with the BLE button).</summary>
+        static SimulatedLogger PlugIn(string serial, string ble)
+        {
+            Dictionary<string, string> s = SimulatedLogger.ReadSettings(File.ReadAllLines(SimulatedLogger.SettingsFile));
+            s["model"] = AppDataStructureClass.PressureDisplayModel;
+            s["serial"] = serial;
+            s["ble"] = ble;
+            s["unittag"] = "Over the air";
+            SimulatedLogger logger = new SimulatedLogger(s);
+            SimulatedLogger.Attached = logger;
+            return logger;
+        }
+
+        static MIBluetoothLEDevice Heard(string serial)
+        {
+            MainForm.mMIBLEWatcher.StartListening();
+            return MainForm.mMIBLEWatcher.DiscoveredDevices.First(d => d.Name.EndsWith(serial));
+        }
+
+        static string Text(byte[] field)
+        {
+            string s = MainForm.enc.GetString(field);
+            int nul = s.IndexOf('\0');
+            return (nul < 0 ? s : s.Substring(0, nul)).Trim();
+        }
+
+        [Fact]
+        public void BleListShowsTheAdvertisingLoggerAndChoosingItClosesWithItsName()
+        {
+            PlugIn("BLE0401", "no");
+            using (BLEDeviceListForm quiet = new BLEDeviceListForm())
+            {
+                MainForm.ListBLEDevices(quiet);
+                // A logger without the BLE radio is not heard.
+                Assert.DoesNotContain(quiet.bledevicelistBox.Items.Cast<string>(), t => t.Contains("BLE0401"));
+            }
+
+            PlugIn("BLE0402", "yes");
+            using (BLEDeviceListForm list = new BLEDeviceListForm())
+            {
+                MainForm.ListBLEDevices(list);
+                list.Show();
+                int index = list.bledevicelistBox.Items.Cast<string>().ToList().FindIndex(t => t.StartsWith(AppDataStructureClass.PressureDisplayModel + " BLE0402  "));
+                Assert.True(index >= 0);
+                list.bledevicelistBox.SelectedIndex = index;
+                Assert.Equal(AppDataStructureClass.PressureDisplayModel + " BLE0402", list.mSelectedDeviceName);
+                Assert.Equal(DialogResult.OK, list.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void ConnectingReadsTheConfigurationOverBle()
+        {
+            SimulatedLogger logger = PlugIn("BLE0403", "yes");
+            MIBluetoothLEDevice dev = Heard("BLE0403");
+
+            Assert.True(MainForm.ConnectBLEDevice(dev));
+
+            Assert.True(MainForm.IsBLEDeviceConnected());
+            Assert.Same(dev, MainForm.mConnectedMIBLEDevice);
+            Assert.Equal("BLE0403", Text(MainForm.CDLDynamicInfo.b_serial));
+            Assert.Equal("Over the air", Text(MainForm.CDLAppConfig.m_Appl_Cfg.b_unittag));
+            Assert.Equal(MainForm.PRESSUREDISPLAYLOGGER, MainForm.m_LoggerName);
+            Assert.True(MainForm.m_DeviceHasBLE);
+            // The multi-point calibration came through SendGetMultiCalibrationPtsCmd_SerialOrBLE(true).
+            Assert.Equal(25344, MainForm.s_Device.CDLCalibrationMultipleCal.cal_points[1].adc_count);
+            // All of it over BLE: the serial line stayed shut.
+            Assert.True(MainForm.s_Device.s_ComPort == null || !MainForm.s_Device.s_ComPort.IsOpen);
+            Assert.True(logger.FramesReceived >= 10);
+        }
+
+        [Fact]
+        public void DisconnectInTheBleListDropsTheLink()
+        {
+            PlugIn("BLE0404", "yes");
+            MIBluetoothLEDevice dev = Heard("BLE0404");
+            Assert.True(MainForm.ConnectBLEDevice(dev));
+
+            using (BLEDeviceListForm list = new BLEDeviceListForm())
+            {
+                list.Show();
+                Assert.True(list.connectedBLEdevicepanel.Visible);
+                list.disconnect.PerformClick();
+                Assert.Equal(dev.Name + " is disconnected", list.connectedBLEDevicelabel.Text);
+            }
+
+            Assert.False(MainForm.IsBLEDeviceConnected());
+            Assert.Null(MainForm.mConnectedMIBLEDevice);
+            Assert.False(dev.Connected);
+            Assert.False(MainForm.SendGetCalibrationCmd_SerialOrBLE(true));
+        }
+
+        /// <summary>A beacon list hearing one beacon "Probe" that sends one frame; the item once it is listed.</summary>
+        static BeaconListItem ListBeacon(string frameHex, out BeaconListForm form, out string source)
+        {
+            source = Path.GetTempFileName();
+            File.WriteAllText(source, "beacon 11:22:33:44:55:66 Probe\nadv 0 -60 " + frameHex + "\n");
+            UniversalBeaconProvider.WindowsBluetoothPacketProvider.SourceFile = source;
+            form = new BeaconListForm();
+            form.Show();
+            Stopwatch watch = Stopwatch.StartNew();
+            while (form.beaconlistpanel.Controls.Count == 0 && watch.ElapsedMilliseconds < 5000)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return (BeaconListItem)form.beaconlistpanel.Controls[0];
+        }
+
+        [Theory]
+        [InlineData("34 00 31 30 31 33 2E 32 35 20", BeaconChannelType_E.Pressure, "Pressure Probe", 1013.25)]
+        [InlineData("36 00 32 33 2E 31 30 43", BeaconChannelType_E.Temperature, "Temperature Probe", 23.10)]
+        [InlineData("36 00", BeaconChannelType_E.None, null, 0)]
+        public void BeaconFrameIsDecodedIntoItsChannel(string frameHex, BeaconChannelType_E type, string channel, double value)
+        {
+            string saved = UniversalBeaconProvider.WindowsBluetoothPacketProvider.SourceFile;
+            BeaconListForm form = null;
+            string source = null;
+            try
+            {
+                BeaconListItem item = ListBeacon(frameHex, out form, out source);
+                BeaconItemPlot_S[] decoded = item.BeaconPlot.Where(p => p.isValid).ToArray();
+                if (channel == null)
+                {
+                    // Kind and separator only: nothing to decode.
+                    Assert.Empty(decoded);
+                    Assert.All(item.BeaconPlot, p => Assert.Empty(p.plotValue));
+                    return;
+                }
+                BeaconItemPlot_S plot = Assert.Single(decoded);
+                Assert.Equal(type, plot.channelType);
+                Assert.Equal(channel, plot.channelName);
+                Assert.Equal(new[] { value }, plot.plotValue);
+                Assert.Single(plot.plotDT);
+            }
+            finally
+            {
+                UniversalBeaconProvider.WindowsBluetoothPacketProvider.SourceFile = saved;
+                if (form != null)
+                    form.Dispose();
+                if (source != null)
+                    File.Delete(source);
+            }
+        }
+
+        [Fact]
+        public void PlotBeaconPutsTheCheckedBeaconsOnTheChartWithAReadout()
+        {
+            string saved = UniversalBeaconProvider.WindowsBluetoothPacketProvider.SourceFile;
+            MainForm main = new MainForm();
+            BeaconListForm form = null;
+            string source = null;
+            try
+            {
+                main.Show();
+                BeaconListItem item = ListBeacon("34 00 31 30 31 33 2E 32 35 20", out form, out source);
+                item.plotBeaconcheckBox.Checked = true;
+
+                MainForm.PlotChosenBeacons(form);
+
+                Iocomp.Classes.PlotChannelBase trace = MainForm.s_CdlPlot.Channels["Pressure Probe"];
+                Assert.NotNull(trace);
+                Assert.Equal(1, trace.Count);
+                Assert.True(MainForm.s_BeaconDigitalDisplayPanel.Visible);
+                BeaconDigitalDisplay readout = (BeaconDigitalDisplay)Assert.Single(MainForm.s_BeaconDigitalDisplayPanel.Controls.Cast<Control>());
+                Assert.Equal(1013.25, readout.channeldisplayDouble.Value);
+                Assert.Equal("psi", readout.engunitlabel.Text);
+                // The readout's check box shows and hides the trace.
+                readout.channelcheckBox.Checked = false;
+                Assert.False(trace.Visible);
+            }
+            finally
+            {
+                UniversalBeaconProvider.WindowsBluetoothPacketProvider.SourceFile = saved;
+                if (form != null)
+                    form.Dispose();
+                if (source != null)
+                    File.Delete(source);
+                main.Close();
+                main.Dispose();
+            }
+        }
+    }
+}
