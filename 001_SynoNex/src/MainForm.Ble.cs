@@ -52,7 +52,7 @@ namespace SynoNex
             this.beacondigitaldisplaypanel.AutoScroll = true;
             this.beacondigitaldisplaypanel.Dock = DockStyle.Top;
             this.beacondigitaldisplaypanel.Name = "beacondigitaldisplaypanel";
-            this.beacondigitaldisplaypanel.Size = new System.Drawing.Size(1000, 112);
+            this.beacondigitaldisplaypanel.Size = new System.Drawing.Size(1000, 120);
             this.beacondigitaldisplaypanel.Visible = false;
             this.beacondigitaldisplaypanel.WrapContents = false;
             this.charttabPage.Controls.Add(this.beacondigitaldisplaypanel);
@@ -209,6 +209,7 @@ namespace SynoNex
         {
             // Not disposed: its beacons keep adding samples to the lists the chart was given.
             BeaconListForm beacons = new BeaconListForm();
+            OfferBeaconPlot(beacons);
             DialogResult result = beacons.ShowDialog(this);
             if (result == DialogResult.Yes)
             {
@@ -230,6 +231,22 @@ namespace SynoNex
                 }
             }
             UpdateBLEConnectionText();
+        }
+
+        /// <summary>
+        /// The list's design hides its "Plot Beacon" button and each beacon's "Display Beacon on
+        /// Graph" box; the main window, which plots, shows them.
+        /// </summary>
+        public static void OfferBeaconPlot(BeaconListForm beacons)
+        {
+            foreach (Control button in beacons.Controls.Find("plotbeaconbutton", false))
+                button.Visible = true;
+            beacons.beaconlistpanel.ControlAdded += delegate (object sender, ControlEventArgs e)
+            {
+                BeaconListItem item = e.Control as BeaconListItem;
+                if (item != null)
+                    item.plotBeaconcheckBox.Visible = true;
+            };
         }
 
         /// <summary>The heard logger with this Bluetooth address, or null.</summary>
