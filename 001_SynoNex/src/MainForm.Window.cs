@@ -47,7 +47,6 @@ namespace SynoNex
             }
             m_ConfigControl = new ConfigControl();
             m_ConfigControl.m_SampleTime = s_Device.m_UUT_Info.m_SampleTime;
-            m_ConfigControl.DTTime = s_Device.m_UUT_Info.m_SampleTime;
             m_ConfigControl.m_TimeZoneVal = CDLAppConfig.m_Appl_Cfg.sw_timzone;
             // The settings pages (inputs, triggers, alarms, ...) are hidden until the host shows them.
             m_ConfigControl.tempHumidipanel.Visible = true;
