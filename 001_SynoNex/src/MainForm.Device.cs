@@ -4,10 +4,13 @@ using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using AldeNex;
 
 namespace SynoNex
 {
+    // Inside the namespace, so that where AldeNex has its own SerialPort (the stand-in, off
+    // Windows) that one is found before System.IO.Ports.SerialPort.
+    using AldeNex;
+
     /// <summary>
     /// The logger link. The main window owns one AldeNex.UUTDevice, which holds the serial link,
     /// the commands and the decoded data blocks. The blocks the windows edit stay fields here:
@@ -136,7 +139,14 @@ namespace SynoNex
             return s_Device.ConnectAVirtualSerialPort(portName, false);
         }
 
-        public static void CloseComPort() { s_Device.CloseComPort(); }
+        /// <summary>Closes the port and waits (at most 2 s) until it is closed, so it can be reopened at once.</summary>
+        public static void CloseComPort()
+        {
+            bool wasOpen = s_Device.s_ComPort != null && s_Device.s_ComPort.IsOpen;
+            s_Device.CloseComPort();
+            for (int i = 0; wasOpen && s_Device.s_ComPort != null && i < 200; i++)
+                Thread.Sleep(10);
+        }
         public static void ReInitializeCmd() { s_Device.ReInitializeCmd(); }
         public static bool SendGetRecordStatusCmd() { return s_Device.SendGetRecordStatusCmd(); }
         public static bool SendGetOutputScaleCmd() { return s_Device.SendGetOutputScaleCmd(); }
@@ -144,7 +154,7 @@ namespace SynoNex
         public static void GetVirtualSerialPorts()
         {
             s_SerialPortList.Clear();
-            foreach (string name in System.IO.Ports.SerialPort.GetPortNames())
+            foreach (string name in SerialPort.GetPortNames())
             {
                 SerialPort_S port = new SerialPort_S();
                 port.portName = name;
@@ -223,7 +233,8 @@ namespace SynoNex
 
         public static void GetDeviceStaticInfoForTempVariable()
         {
-            if (s_Device.SendGetStaticInfoCmd())
+            bool samePort;
+            if (ConnectVCPort(s_PortName, out samePort) && s_Device.SendGetStaticInfoCmd())
                 s_Device.DecodeReceiveBuffer((byte)SerialCommands.SERCOMCMD.COM_STATIC_INFO);
             TempCDLStaticInfo = s_Device.CDLStaticInfo;
         }
@@ -343,32 +354,5 @@ namespace SynoNex
             CDLAppConfig.m_Appl_Cfg.b_LCDto = 0;
         }
         #endregion
-
-        /// <summary>
-        /// Runs the job of a ConfigControl button, dispatched on the button's name. Jobs not yet
-        /// joined here hand the button back (enabled) so the screen stays usable.
-        /// </summary>
-        public static void ConfigButtonCallBack(object sender)
-        {
-            Control button = sender as Control;
-            string name = button == null ? "" : button.Name;
-            switch (name)
-            {
-                case "stoprecordbtn":
-                case "resumerecordbtn":
-                    bool samePort;
-                    if (s_PortName != "" && ConnectVCPort(s_PortName, out samePort))
-                    {
-                        WriteBackDeviceBlocks();
-                        s_Device.SendWriteRecordStatusCmd(name == "resumerecordbtn", false);
-                        CloseComPort();
-                    }
-                    break;
-                default:
-                    break;
-            }
-            if (button != null)
-                SetEnable(button, true);
-        }
     }
 }
