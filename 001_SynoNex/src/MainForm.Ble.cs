@@ -167,7 +167,7 @@ namespace SynoNex
         /// <summary>
         /// Reads the logger's configuration over the BLE link: identity, record status, the
         /// application blocks, the display menus or output scale of the models that have them,
-        /// the calibration and the BLE timing, each taken over as it arrives. False when a block
+        /// the calibration, the BLE timing and the clock, each taken over as it arrives. False when a block
         /// the configuration needs does not come.
         /// </summary>
         public static bool ReadConfigurationOverBLE()
@@ -200,6 +200,10 @@ namespace SynoNex
                 DecodeReceiveBuffer((byte)SerialCommands.SERCOMCMD.COM_BLE_TIMING);
                 m_DeviceHasBLE = CDLBLETiming.BLE_Ad_Time != 0;
             }
+            ViewCDLBLETiming = CDLBLETiming;
+            // The live sample (decoded as it arrives) carries the logger's clock.
+            if (SendGetCmdOverBLE((byte)SerialCommands.SERCOMCMD.COM_SAMPLE))
+                s_Device.m_UUT_Info.m_SampleTime = s_DTTime.AddSeconds(s_Device.CDLRealTimeSample.loctime);
             return true;
         }
         #endregion
