@@ -13,17 +13,20 @@ namespace SynoNex
 
         static MainForm()
         {
-            // The default configuration for the main, temporary and view copies, then the
-            // logger object, which takes the main copy over.
-            CDLAppConfigSp.SetupAppConfig();
-            CDLAppConfigSp.SetupAppConfigB();
+            // The logger object, which takes the main copy over, then the default configuration
+            // for the main, temporary and view copies.
             InitializeDevice();
+            SetupAppConfigDefaults(CDLAppConfig);
+            SetupAppConfigDefaults(TempCDLAppConfig);
+            SetupAppConfigDefaults(ViewCDLAppConfig);
         }
 
         public MainForm()
         {
             InitializeComponent();
             InitializeChartPlaces();
+            InitializeBlePlaces();
+            InitializeRestPlaces();
             s_MainForm = this;
             s_CdlPlot = cdlPlot;
             m_Beaconcursoryaxespanel = beaconcursoryaxespanel;
@@ -48,7 +51,6 @@ namespace SynoNex
             }
             m_ConfigControl = new ConfigControl();
             m_ConfigControl.m_SampleTime = s_Device.m_UUT_Info.m_SampleTime;
-            m_ConfigControl.DTTime = s_Device.m_UUT_Info.m_SampleTime;
             m_ConfigControl.m_TimeZoneVal = CDLAppConfig.m_Appl_Cfg.sw_timzone;
             // The settings pages (inputs, triggers, alarms, ...) are hidden until the host shows them.
             m_ConfigControl.tempHumidipanel.Visible = true;
