@@ -294,9 +294,7 @@ namespace Tests
         [Fact]
         public void PrintPreviewRendersTheChartPage()
         {
-            // Mono's print system previews only for an installed printer (for example a CUPS-PDF queue).
-            if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0)
-                return;
+            // Mono's print system previews only for an installed printer: build.sh sets up a CUPS-PDF queue.
             WithMainWindow(form =>
             {
                 MainForm.PlotBeaconItems(BeaconItems());
