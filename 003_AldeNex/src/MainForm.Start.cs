@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Configuration;
 using System.Drawing;
 using System.Globalization;
 using System.IO.Ports;
@@ -43,6 +44,14 @@ namespace AldeNex
         public ushort m_Number_For_NormalNonFastSpeed = 2;
 
         public ArrayList s_SerialPortListForDeviceChecking = new ArrayList();
+
+        /// <summary>
+        /// Where Manage Data downloads the data program's installer from when it is not installed:
+        /// the appSettings entry DataProgramDownloadAddress of AldeNex.exe.config, else the
+        /// program's own address.
+        /// </summary>
+        public static string DataProgramDownloadAddress = ConfigurationManager.AppSettings["DataProgramDownloadAddress"]
+            ?? "http://downloads.example/Files/Software/BrariVan Software/setup.exe";
         #endregion
 
         #region battery
@@ -396,12 +405,35 @@ namespace AldeNex
         }
 
         /// <summary>
-        /// Runs once after the start: when the CheckUpdate setting makes a check due, the check
-        /// time is brought forward.
+        /// Runs once, just after the start (Load enables it unless CheckUpdate is NEVER). A check
+        /// is due when the last one (UpdateDateTime) is a day, a week or a month ago, as CheckUpdate
+        /// says; then now becomes the new UpdateDateTime, which Setups.ini keeps at close. The
+        /// update itself (WebUpdate of wuw4.dll) is not called: the program names no address for it.
         /// </summary>
         private void autoUpdatetimer_Tick(object sender, EventArgs e)
         {
             autoUpdatetimer.Enabled = false;
+
+            DateTime due;
+            switch ((AppDataStructureClass.CHECKUPDATE)m_CheckUpdate)
+            {
+                case AppDataStructureClass.CHECKUPDATE.DAILY:
+                    due = m_UpdateDateTime.AddDays(1);
+                    break;
+                case AppDataStructureClass.CHECKUPDATE.WEEKLY:
+                    due = m_UpdateDateTime.AddDays(7);
+                    break;
+                case AppDataStructureClass.CHECKUPDATE.MONTHLY:
+                    due = m_UpdateDateTime.AddMonths(1);
+                    break;
+                default:
+                    return;
+            }
+
+            if (DateTime.Now >= due)
+            {
+                m_UpdateDateTime = DateTime.Now;
+            }
         }
         #endregion
 

@@ -70,7 +70,7 @@ namespace AldeNex
 
                     this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
-                    System.Uri DownloadAddress = new System.Uri("http://downloads.example/Files/Software/BrariVan Software/setup.exe");
+                    System.Uri DownloadAddress = new System.Uri(DataProgramDownloadAddress);
                     m_DownloadedPath = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "Temp\\DataLogger.exe");
 
                     try
