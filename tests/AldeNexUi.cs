@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -43,11 +44,23 @@ namespace Tests
 		{
 			SimulatedLogger.Attached = logger;
 			var form = new MainForm();
+			form.m_UnitRangeFileName = UnitRangeFileFromStartupPath();
 			form.Show();
 			var serial = Find<TextBox>(form, "loggerinfor2textBox");
 			PumpUntil(() => serial.Text != "", 10000);
 			Assert.NotEqual("", serial.Text);
 			return form;
+		}
+
+		/// <summary>
+		/// The program reads its unit-range file from its own folder (Application.StartupPath), which
+		/// in a test run is the runner's: the file copied beside the tests, as a path from there.
+		/// </summary>
+		static string UnitRangeFileFromStartupPath()
+		{
+			var from = new Uri(Path.Combine(Application.StartupPath, "x"));
+			var to = new Uri(Path.Combine(Path.GetDirectoryName(typeof(AldeNexUi).Assembly.Location), "UnitRanges.txt"));
+			return Uri.UnescapeDataString(from.MakeRelativeUri(to).ToString());
 		}
 
 		public static SimulatedLogger Logger(params string[] keyValues)
