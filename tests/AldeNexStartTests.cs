@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Diagnostics;
 using System.Windows.Forms;
 using AldeNex;
@@ -73,6 +76,65 @@ namespace Tests
 			{
 				form.Close();
 				SimulatedLogger.Attached = null;
+			}
+		}
+
+		// Help -> About shows the program's name and version.
+		[Fact]
+		public void HelpAboutShowsNameAndVersion()
+		{
+			SimulatedLogger.Attached = null;
+			var form = new MainForm();
+			form.Show();
+			try
+			{
+				var about = Find<MenuStrip>(form, "appmenuStrip").Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).First(i => i.Name == "aboutToolStripMenuItem");
+				using (var boxes = new MessageBoxAnswerer())
+				{
+					about.PerformClick();
+					Assert.Equal(new[] { "About|BrariVan Setup Wizard\r\nVersion " + Application.ProductVersion }, boxes.Shown);
+				}
+			}
+			finally
+			{
+				form.Close();
+			}
+		}
+
+		// The auto-update timer after the start: with CheckUpdate DAILY and the last check two days
+		// ago a check is due and its time becomes now; with WEEKLY it is not due yet.
+		[Fact]
+		public void AutoUpdateTimerTakesADueCheckFromCheckUpdate()
+		{
+			string saved = MainForm.APPLICATIONDATAFOLDER;
+			MainForm.APPLICATIONDATAFOLDER = Path.Combine(Path.GetTempPath(), "AldeNexUpdate" + Guid.NewGuid().ToString("N"));
+			SimulatedLogger.Attached = null;
+			DateTime twoDaysAgo = DateTime.Now.AddDays(-2);
+			twoDaysAgo = twoDaysAgo.AddTicks(-(twoDaysAgo.Ticks % TimeSpan.TicksPerSecond));
+			try
+			{
+				foreach (var checkUpdate in new[] { AppDataStructureClass.CHECKUPDATE.DAILY, AppDataStructureClass.CHECKUPDATE.WEEKLY })
+				{
+					var first = new MainForm();
+					first.Show();
+					first.m_CheckUpdate = (short)checkUpdate;
+					first.m_UpdateDateTime = twoDaysAgo;
+					first.Close();
+
+					var second = new MainForm();
+					second.Show();
+					AldeNexUi.PumpUntil(() => false, 600);
+					if (checkUpdate == AppDataStructureClass.CHECKUPDATE.DAILY)
+						Assert.Equal(DateTime.Now, second.m_UpdateDateTime, TimeSpan.FromSeconds(5));
+					else
+						Assert.Equal(twoDaysAgo, second.m_UpdateDateTime);
+					second.Close();
+				}
+			}
+			finally
+			{
+				Directory.Delete(MainForm.APPLICATIONDATAFOLDER, true);
+				MainForm.APPLICATIONDATAFOLDER = saved;
 			}
 		}
 	}

@@ -1,35 +1,15 @@
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using AdvancedWizardControl.Wizard;
 using AldeNex;
 using Xunit;
+using static Tests.AldeNexUi;
 
 namespace Tests
 {
 	public class AldeNexWizardTests
 	{
-		static T Find<T>(Form form, string name) where T : Control
-		{
-			return (T)form.Controls.Find(name, true)[0];
-		}
-
-		// Shows the form and pumps messages until the device poll has read the logger.
-		static MainForm OpenWithLogger(SimulatedLogger logger)
-		{
-			SimulatedLogger.Attached = logger;
-			var form = new MainForm();
-			form.Show();
-			var serial = Find<TextBox>(form, "loggerinfor2textBox");
-			var watch = Stopwatch.StartNew();
-			while (serial.Text == "" && watch.ElapsedMilliseconds < 10000)
-				Application.DoEvents();
-			Assert.NotEqual("", serial.Text);
-			return form;
-		}
-
 		// Setup Logger, four times Next, Record Now: the values edited on the pages reach the
 		// logger (UpdateConfig) and it records.
 		[Fact]
@@ -47,9 +27,7 @@ namespace Tests
 				Find<TextBox>(form, "tempHumidityPageChan1TagBox").Text = "Air";
 				Find<CheckBox>(form, "tempHumidityDisplayChan2pageEnablebox").Checked = false;
 
-				Button next = wizard.Controls.Find("wizardButtonBar", false)[0].Controls.OfType<Button>().First(b => b.Text == wizard.NextButtonText);
-				for (int i = 0; i < 4; i++)
-					next.PerformClick();
+				Next(form, 4);
 				Assert.Equal("recordemodeWizardPage", wizard.CurrentPage.Name);
 
 				Find<Button>(form, "recordNowBtn").PerformClick();
