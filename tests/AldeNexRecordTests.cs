@@ -110,7 +110,7 @@ namespace Tests
 		}
 
 		// Resume on the record-mode page switches a stopped logger's recording back on without
-		// writing its setup.
+		// writing its setup; EXIT on the finish page closes the program.
 		[Fact]
 		public void ResumeSwitchesRecordingBackOn()
 		{
@@ -125,6 +125,9 @@ namespace Tests
 				Assert.Equal("loggersetupfinishWizardPage", Page(form));
 				Assert.Equal(SimulatedLogger.REC_ON, logger.Block(SimulatedLogger.OBJ_REC_STATUS)[7] & SimulatedLogger.REC_ON);
 				Assert.Equal(before, logger.Block(SimulatedLogger.OBJ_APPL_CFG));
+
+				Find<Button>(form, "exitbtn").PerformClick();
+				Assert.True(form.IsDisposed);
 			}
 			finally
 			{

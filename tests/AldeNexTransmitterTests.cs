@@ -33,8 +33,8 @@ namespace Tests
 		}
 
 		// Default fills in the range of the serial number's code (B0: 150 PSI) from the unit-range
-		// file; choosing kPa converts both values; Record Now writes the scale (kept in kPa), the
-		// unit and the mA scale to the transmitter.
+		// file; choosing kPa converts both values; Record Now writes the scale (the typed value and
+		// the converted one, kept in kPa), the unit and the mA scale to the transmitter.
 		[Fact]
 		public void OutputScaleDefaultUnitChangeAndSend()
 		{
@@ -58,12 +58,13 @@ namespace Tests
 				Assert.Equal("99.97", zero.Text);
 				Assert.Equal("kPA", Find<Label>(form, "xmitterDisplayoutputscalepageoutputfullscaleunitlabel").Text);
 
+				full.Text = "1000.5";       // typed in kPa
 				Next(form, 1);
 				Find<Button>(form, "recordNowBtn").PerformClick();
 				Assert.Equal("loggersetupfinishWizardPage", Page(form));
 
 				var scale = Read<CData.OUTPUT_SCALE>(logger, SimulatedLogger.OBJ_SCALE_P);
-				Assert.Equal(1034.21f, Float(scale.full_scale), 2);
+				Assert.Equal(1000.5f, Float(scale.full_scale), 2);
 				Assert.Equal(99.97f, Float(scale.zero_scale), 2);
 				var mA = Read<CData.OUTPUT_SCALE>(logger, SimulatedLogger.OBJ_SCALE_I);
 				Assert.Equal(20.0f, Float(mA.full_scale));

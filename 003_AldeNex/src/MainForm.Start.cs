@@ -664,11 +664,23 @@ namespace AldeNex
             if (name == AppDataStructureClass.PRESSUREDISPLAYTRANSMITTERLOGGER)
             {
                 // Back through MPa into pressure index 1, the unit the logger keeps its scale in.
-                float value = MPAToOtherScale(OtherScaleToMPA(m_OutputFullScaleRealValue, m_OutputScaleUnitBeforeChange), 1);
+                float value = MPAToOtherScale(OtherScaleToMPA(OutputScaleValue(xmitterDisplayoutputscalepageoutputfullscaletextBox, m_OutputFullScaleRealValue), m_OutputScaleUnitBeforeChange), 1);
                 device.CDLOutputScale.full_scale = BitConverter.ToInt32(BitConverter.GetBytes(value), 0);
-                value = MPAToOtherScale(OtherScaleToMPA(m_OutputLoScaleRealValue, m_OutputScaleUnitBeforeChange), 1);
+                value = MPAToOtherScale(OtherScaleToMPA(OutputScaleValue(xmitterDisplayoutputscalepageoutputloscaletextBox, m_OutputLoScaleRealValue), m_OutputScaleUnitBeforeChange), 1);
                 device.CDLOutputScale.zero_scale = BitConverter.ToInt32(BitConverter.GetBytes(value), 0);
             }
+        }
+
+        /// <summary>
+        /// An output-scale box's value: the unrounded value kept for it while the box still shows
+        /// that value rounded, otherwise the number typed into it.
+        /// </summary>
+        private float OutputScaleValue(TextBox box, float kept)
+        {
+            float typed;
+            if (box.Text.Trim() == kept.ToString("F" + m_Decimals.ToString()) || !float.TryParse(box.Text.Trim(), out typed))
+                return kept;
+            return typed;
         }
 
         /// <summary>
