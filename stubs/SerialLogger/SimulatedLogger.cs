@@ -139,7 +139,7 @@ namespace AldeNex
 
             Put(OBJ_APPL_CFG, DefaultApplCfg(max, Get(s, "unittag", "Unit Tag"), Numbers(Get(s, "channels", "1,3"), max.NCHANS)));
             m_clockAtSet = BitConverter.ToUInt32(m_blocks[OBJ_APPL_CFG], 0);
-            Put(OBJ_APPL_CFG_B, DefaultApplCfgB(max));
+            Put(OBJ_APPL_CFG_B, DefaultApplCfgB(max, Numbers(Get(s, "inputs", "255,255"), max.NEXTINPS)));
 
             CData.CAL_PARMS cal = new CData.CAL_PARMS();
             cal.cb = new CData.CALBLK[max.NADINPS];
@@ -388,7 +388,7 @@ namespace AldeNex
             return c;
         }
 
-        AppConfig.APPL_CFG_B DefaultApplCfgB(MAX max)
+        AppConfig.APPL_CFG_B DefaultApplCfgB(MAX max, ushort[] inputTypes)
         {
             AppConfig.APPL_CFG_B b = new AppConfig.APPL_CFG_B();
             b.inp_sel = new byte[max.NCHANS];
@@ -399,7 +399,7 @@ namespace AldeNex
             for (int i = 0; i < max.NCHANS; i++)
             {
                 b.inp_sel[i] = (byte)(i + 1);
-                b.ext_inp[i].inputtyp = 0xFF;
+                b.ext_inp[i].inputtyp = (byte)inputTypes[i];     // 255: no external input
                 b.ext_inp[i].decpt = 1;
                 b.ext_inp[i].unitsscale = 4800;     // 1000 units at full A/D span
                 b.e_u[i].e_units = Text("units", max.NEUNITSZ + 1);
