@@ -24,7 +24,7 @@ export MONO_IOMAP=all
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 out=$(mktemp)
 set +e
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Release/Tests.dll -noappdomain -parallel none | tee "$out"
+timeout 1800 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" tests/bin/Release/Tests.dll -noappdomain -parallel none | tee "$out"
 rc=${PIPESTATUS[0]}
 set -e
 line=$(grep -aE '^=== TEST EXECUTION SUMMARY ===|Total: [0-9]+' "$out" | tail -1)

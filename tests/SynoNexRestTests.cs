@@ -54,7 +54,13 @@ namespace Tests
             finally
             {
                 if (wizard != null && !wizard.HasExited)
+                {
+                    // Its window must be gone before the next test opens one: Mono's pointer query
+                    // loops on a window that another program is still tearing down.
                     wizard.Kill();
+                    wizard.WaitForExit();
+                    System.Threading.Thread.Sleep(1000);
+                }
                 MainForm.AppPath = savedAppPath;
                 MainForm.m_SetupWizardAddress = savedAddress;
                 try { Directory.Delete(folder, true); } catch { }
