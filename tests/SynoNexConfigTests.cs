@@ -109,13 +109,19 @@ namespace Tests
             Directory.CreateDirectory(m_dir);
         }
 
-        public void Dispose()
+        void CloseForm()
         {
             if (m_form != null)
             {
                 m_form.Close();
                 m_form.Dispose();
+                m_form = null;
             }
+        }
+
+        public void Dispose()
+        {
+            CloseForm();
             MainForm.s_PortName = "";
             MainForm.m_LoggerName = m_loggerName;
             MainForm.m_DeviceHasBLE = false;
@@ -133,6 +139,7 @@ namespace Tests
                 s[keyValues[i]] = keyValues[i + 1];
             m_logger = new SimulatedLogger(s);
             SimulatedLogger.Attached = m_logger;
+            CloseForm();
             m_form = new MainForm();
             // The file dialogs open in the folder last used.
             MainForm.m_RememberDirectory = true;
@@ -390,6 +397,24 @@ namespace Tests
         public void SendIsRefusedWhileNoLoggerIsConnected()
         {
             ConfigControl cc = Start();
+            int frames = m_logger.FramesReceived;
+            using (DialogAnswers answers = new DialogAnswers(DialogAnswers.Click("OK")))
+            {
+                cc.sendbtn.PerformClick();
+                Assert.Equal(1, answers.Answered);
+            }
+            Assert.Equal(frames, m_logger.FramesReceived);
+        }
+
+        /// <summary>A digital logger's totalising channel needs a scale: without one nothing is sent.</summary>
+        [Fact]
+        public void SendIsRefusedForATotalisingChannelWithoutScale()
+        {
+            ConfigControl cc = StartAndRead("model", AppDataStructureClass.DigitalModel);
+            Assert.Equal(MainForm.DIGITALLOGGER, MainForm.m_LoggerName);
+            SynoNex.ChanConfig ch = ConfigControl.chanCfg[0];
+            ch.totalbtn.Checked = true;
+            ch.digitalScaletextBox.Text = "";
             int frames = m_logger.FramesReceived;
             using (DialogAnswers answers = new DialogAnswers(DialogAnswers.Click("OK")))
             {

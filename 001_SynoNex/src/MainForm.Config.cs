@@ -505,8 +505,7 @@ namespace SynoNex
         #region Temperature correction
         /// <summary>
         /// Reads the zero-degree correction tables (object COM_AMB_COR1, both channels) into
-        /// s_Device and saves them as a correction file (.bin, the blocks as received), the file
-        /// the compare dialog opens.
+        /// s_Device and shows them: per entry the reference temperature, its error and the slope.
         /// </summary>
         static void ReadTemperatureCorrection()
         {
@@ -516,17 +515,12 @@ namespace SynoNex
             CloseComPort();
             if (!ok)
                 return;
-            string file = AskFileName(new SaveFileDialog(), "Data files (*.bin)|*.bin");
-            if (file == null)
-                return;
-            using (FileStream fs = new FileStream(file, FileMode.Create, FileAccess.Write))
-            {
-                foreach (DCConfig.CData.AMB_BLK blk in s_Device.m_ZeroDegreeCalibrationCompensationTable)
-                {
-                    byte[] bytes = AldeNex.MainForm.StructureToByteArray(blk);
-                    fs.Write(bytes, 0, bytes.Length);
-                }
-            }
+            DCConfig.CData.AMB_BLK[,] table = s_Device.m_ZeroDegreeCalibrationCompensationTable;
+            StringBuilder sb = new StringBuilder();
+            for (int i = 0; i < table.GetLength(0); i++)
+                for (int j = 0; j < table.GetLength(1); j++)
+                    sb.AppendLine((i + 1) + "/" + (j + 1) + ": " + table[i, j].reference / 100.0 + " " + table[i, j].error / 10.0 + " " + table[i, j].slope);
+            MessageBox.Show(sb.ToString(), LangCVT[258]);
         }
 
         /// <summary>GET of object COM_AMB_COR1, decoded into m_ZeroDegreeCalibrationCompensationTable.</summary>
@@ -547,27 +541,13 @@ namespace SynoNex
         }
 
         /// <summary>
-        /// Asks for a correction file and a data file to compare. The correction file is loaded
-        /// into the table; the first commit gives no layout for the data file and no comparison
-        /// rule, so nothing is compared.
+        /// Asks for the correction file and the data file to compare. The first commit gives no
+        /// layout for either file and no comparison rule, so nothing further is done with them.
         /// </summary>
         static void CompareTemperatureCorrection()
         {
             using (OpenCorrectionFileAndDataFileToCompareDlg dlg = new OpenCorrectionFileAndDataFileToCompareDlg())
-            {
-                if (dlg.ShowDialog() != DialogResult.OK || string.IsNullOrEmpty(dlg.m_CorrectionFileName) || !File.Exists(dlg.m_CorrectionFileName))
-                    return;
-                byte[] data = File.ReadAllBytes(dlg.m_CorrectionFileName);
-                int size = Marshal.SizeOf(typeof(DCConfig.CData.AMB_BLK));
-                DCConfig.CData.AMB_BLK[,] table = s_Device.m_ZeroDegreeCalibrationCompensationTable;
-                for (int i = 0, k = 0; i < table.GetLength(0); i++)
-                    for (int j = 0; j < table.GetLength(1) && (k + 1) * size <= data.Length; j++, k++)
-                    {
-                        GCHandle h = GCHandle.Alloc(data, GCHandleType.Pinned);
-                        table[i, j] = (DCConfig.CData.AMB_BLK)Marshal.PtrToStructure(h.AddrOfPinnedObject() + k * size, typeof(DCConfig.CData.AMB_BLK));
-                        h.Free();
-                    }
-            }
+                dlg.ShowDialog();
         }
         #endregion
     }
