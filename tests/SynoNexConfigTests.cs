@@ -326,7 +326,7 @@ namespace Tests
         {
             ConfigControl cc = StartAndRead("unittag", "Custom");
             cc.defaultCfgBtn.PerformClick();
-            MainForm.CDLAppConfigSp.SetupAppConfig();
+            MainForm.CDLAppConfigSp.SetupAppConfig(MainForm.s_Device);
             Assert.Equal(Text(MainForm.CDLAppConfig.m_Appl_Cfg.b_unittag), HeldUnitTag);
             Assert.NotEqual("Custom", HeldUnitTag);
         }
