@@ -11,22 +11,8 @@ namespace Tests
 {
 	// Setup Logger builds the wizard's pages for the model it reads, and refuses a logger whose
 	// inputs the wizard does not support.
-	public class AldeNexModelPagesTests : IDisposable
+	public class AldeNexModelPagesTests : AldeNexDataFolder
 	{
-		readonly string m_savedFolder = MainForm.APPLICATIONDATAFOLDER;
-
-		public AldeNexModelPagesTests()
-		{
-			MainForm.APPLICATIONDATAFOLDER = Path.Combine(Path.GetTempPath(), "AldeNexModels" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(MainForm.APPLICATIONDATAFOLDER);
-		}
-
-		public void Dispose()
-		{
-			SimulatedLogger.Attached = null;
-			Directory.Delete(MainForm.APPLICATIONDATAFOLDER, true);
-			MainForm.APPLICATIONDATAFOLDER = m_savedFolder;
-		}
 
 		[Theory]
 		[InlineData("CDL B/T", "255,255", "barometricChan1WizardPage barometricChan2WizardPage")]

@@ -9,22 +9,8 @@ using static Tests.AldeNexUi;
 
 namespace Tests
 {
-	public class AldeNexRecordTests : IDisposable
+	public class AldeNexRecordTests : AldeNexDataFolder
 	{
-		readonly string m_savedFolder = MainForm.APPLICATIONDATAFOLDER;
-
-		public AldeNexRecordTests()
-		{
-			MainForm.APPLICATIONDATAFOLDER = Path.Combine(Path.GetTempPath(), "AldeNexRecord" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(MainForm.APPLICATIONDATAFOLDER);
-		}
-
-		public void Dispose()
-		{
-			SimulatedLogger.Attached = null;
-			Directory.Delete(MainForm.APPLICATIONDATAFOLDER, true);
-			MainForm.APPLICATIONDATAFOLDER = m_savedFolder;
-		}
 
 		// Setup Logger, Next to the record-mode page, Record Later, a start time, Send: the logger
 		// holds the pages' setup, a delayed start at that time, its clock set to now, and its

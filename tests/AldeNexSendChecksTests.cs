@@ -10,22 +10,8 @@ namespace Tests
 {
 	// The checks Record Now makes before it writes a setup (Pre_SendConfigToDevice,
 	// CheckMemoryAndContinue) and the limits of the tags it writes.
-	public class AldeNexSendChecksTests : IDisposable
+	public class AldeNexSendChecksTests : AldeNexDataFolder
 	{
-		readonly string m_savedFolder = MainForm.APPLICATIONDATAFOLDER;
-
-		public AldeNexSendChecksTests()
-		{
-			MainForm.APPLICATIONDATAFOLDER = Path.Combine(Path.GetTempPath(), "AldeNexSend" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(MainForm.APPLICATIONDATAFOLDER);
-		}
-
-		public void Dispose()
-		{
-			SimulatedLogger.Attached = null;
-			Directory.Delete(MainForm.APPLICATIONDATAFOLDER, true);
-			MainForm.APPLICATIONDATAFOLDER = m_savedFolder;
-		}
 
 		/// <summary>Setup Logger on a T/H logger with a new unit tag, then Next to the record-mode page.</summary>
 		static void SetupToRecordMode(MainForm form, string unitTag)

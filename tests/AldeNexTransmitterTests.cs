@@ -10,22 +10,8 @@ using static Tests.AldeNexUi;
 namespace Tests
 {
 	// The transmitter model's output-scale page: the pressures given for 20 mA and 4 mA.
-	public class AldeNexTransmitterTests : IDisposable
+	public class AldeNexTransmitterTests : AldeNexDataFolder
 	{
-		readonly string m_savedFolder = MainForm.APPLICATIONDATAFOLDER;
-
-		public AldeNexTransmitterTests()
-		{
-			MainForm.APPLICATIONDATAFOLDER = Path.Combine(Path.GetTempPath(), "AldeNexXmitter" + Guid.NewGuid().ToString("N"));
-			Directory.CreateDirectory(MainForm.APPLICATIONDATAFOLDER);
-		}
-
-		public void Dispose()
-		{
-			SimulatedLogger.Attached = null;
-			Directory.Delete(MainForm.APPLICATIONDATAFOLDER, true);
-			MainForm.APPLICATIONDATAFOLDER = m_savedFolder;
-		}
 
 		static float Float(int bits)
 		{

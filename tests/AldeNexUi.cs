@@ -14,6 +14,25 @@ using Xunit;
 
 namespace Tests
 {
+	// Each test gets its own data folder for the program, and unplugs its logger when done.
+	public abstract class AldeNexDataFolder : IDisposable
+	{
+		readonly string m_savedFolder = MainForm.APPLICATIONDATAFOLDER;
+
+		protected AldeNexDataFolder()
+		{
+			MainForm.APPLICATIONDATAFOLDER = Path.Combine(Path.GetTempPath(), GetType().Name + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(MainForm.APPLICATIONDATAFOLDER);
+		}
+
+		public void Dispose()
+		{
+			SimulatedLogger.Attached = null;
+			Directory.Delete(MainForm.APPLICATIONDATAFOLDER, true);
+			MainForm.APPLICATIONDATAFOLDER = m_savedFolder;
+		}
+	}
+
 	static class AldeNexUi
 	{
 		public static T Find<T>(Form form, string name) where T : Control
