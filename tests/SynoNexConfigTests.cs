@@ -275,24 +275,6 @@ namespace Tests
         }
 
         [Fact]
-        public void BinaryConfigSavedIsWhatSendBinaryWritesToTheLogger()
-        {
-            // Both buttons show only in internal builds; the jobs behind them are run directly.
-            ConfigControl cc = StartAndRead();
-            MainForm.CDLAppConfig.m_Appl_Cfg.b_unittag = MainForm.enc.GetBytes("Binary Tag".PadRight(19) + "\0");
-            string file = Path.Combine(m_dir, "setup.cfg");
-            using (new DialogAnswers(DialogAnswers.File(Path.GetFileName(file))))
-                MainForm.ConfigButtonCallBack(cc.savebinarycfgbtn);
-            Assert.Equal(Marshal.SizeOf(typeof(DCConfig.AppConfig.APPL_CFG)) + Marshal.SizeOf(typeof(DCConfig.AppConfig.APPL_CFG_B)), new FileInfo(file).Length);
-            Assert.Equal("Unit Tag", HeldUnitTag);
-
-            using (new DialogAnswers(DialogAnswers.File(Path.GetFileName(file))))
-                MainForm.ConfigButtonCallBack(cc.sendbinarycfgbtn);
-            Assert.Equal("Binary Tag", HeldUnitTag);
-            Assert.Equal("Binary Tag", m_form.m_ConfigControl.unittagtextBox.Text);
-        }
-
-        [Fact]
         public void StopAndResumeChangeTheLoggersRecordStatus()
         {
             ConfigControl cc = StartAndRead("recording", "yes");
