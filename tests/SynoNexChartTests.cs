@@ -33,7 +33,7 @@ namespace Tests
             ChannelsPropertyStruct[] styles = (ChannelsPropertyStruct[])MainForm.m_ChannelsStruct.Clone();
             string temp = Path.Combine(Path.GetTempPath(), "synonex-chart-" + Guid.NewGuid().ToString("N"));
             MainForm.APPLICATIONDATAFOLDER = temp;
-            MainForm.s_LogFilePath = Path.Combine(temp, "Log.dat");
+            MainForm.s_LogFilePath = temp;
             MainForm form = new MainForm();
             try
             {
@@ -231,7 +231,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ActivityLogShowsTheEntriesWrittenToTheLog()
+        public void ActivityLogShowsTheEntriesWrittenToTheLogAndDeletesIt()
         {
             WithMainWindow(form =>
             {
@@ -239,11 +239,21 @@ namespace Tests
                 MainForm.WriteToLogFile("Connected");
                 string[] shown = null;
                 bool canSave = false;
+                int left = -1;
                 WhenShown<ViewLogDlg>(dlg =>
                 {
                     shown = new string[dlg.loglistBox.Items.Count];
                     dlg.loglistBox.Items.CopyTo(shown, 0);
                     canSave = dlg.savebtn.Enabled;
+                    // Delete asks first; Yes removes the log and empties the list.
+                    WhenShown<Form>(box =>
+                    {
+                        foreach (Control c in box.Controls)
+                            if (c is Button && c.Text.Replace("&", "") == "Yes")
+                                ((Button)c).PerformClick();
+                    }, f => f != dlg && f.Modal);
+                    dlg.deletebtn.PerformClick();
+                    left = dlg.loglistBox.Items.Count;
                     dlg.okbtn.PerformClick();
                 });
                 ClickMenu(form, "activitylogToolStripMenuItem");
@@ -252,6 +262,8 @@ namespace Tests
                 Assert.EndsWith(" Configuration sent", shown[0]);
                 Assert.EndsWith(" Connected", shown[1]);
                 Assert.True(canSave);
+                Assert.Equal(0, left);
+                Assert.False(File.Exists(Path.Combine(MainForm.s_LogFilePath, "Log.dat")));
             });
         }
 

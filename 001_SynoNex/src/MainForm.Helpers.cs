@@ -120,8 +120,8 @@ namespace SynoNex
         {
             try
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(s_LogFilePath));
-                using (StreamWriter sw = File.AppendText(s_LogFilePath))
+                Directory.CreateDirectory(s_LogFilePath);
+                using (StreamWriter sw = File.AppendText(Path.Combine(s_LogFilePath, "Log.dat")))
                 {
                     sw.WriteLine(ReturnCorrectDateFormat(DateTime.Now) + " " + DateTime.Now.ToString("HH:mm:ss") + " " + entry);
                 }

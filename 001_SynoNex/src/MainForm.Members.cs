@@ -278,7 +278,7 @@ namespace SynoNex
         #region Files and folders
         public static string AppPath = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
         public static string APPLICATIONDATAFOLDER = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SynoNex");
-        public static string s_LogFilePath = Path.Combine(APPLICATIONDATAFOLDER, "Log.dat");
+        public static string s_LogFilePath = APPLICATIONDATAFOLDER;   // the folder of Log.dat, as ViewLogDlg reads it
         public static string m_PreviousDirectory = "";
         public static string s_OpenedFileName = "";
         #endregion

@@ -616,8 +616,9 @@ namespace SynoNex
             dlg.m_RememberDir = m_RememberDirectory;
             try
             {
-                if (System.IO.File.Exists(s_LogFilePath))
-                    foreach (string line in System.IO.File.ReadAllLines(s_LogFilePath))
+                string log = System.IO.Path.Combine(s_LogFilePath, "Log.dat");
+                if (System.IO.File.Exists(log))
+                    foreach (string line in System.IO.File.ReadAllLines(log))
                         dlg.loglistBox.Items.Add(line);
             }
             catch { }
