@@ -47,7 +47,7 @@ namespace Tests
 
 				var cfg = Read<AppConfig.APPL_CFG>(logger, SimulatedLogger.OBJ_APPL_CFG);
 				Assert.Equal("Later 1", Text(cfg.b_unittag));
-				Assert.Equal(6 / 2, cfg.w_sampleper);                     // the rate's key over the base period
+				Assert.Equal(30 / 2, cfg.w_sampleper);                    // the rate's seconds over the base period
 				Assert.Equal(0x8000, cfg.w_rec_mod_trig & 0x8000);          // overwrite when full
 				Assert.Equal("Damp", Text(cfg.ch[1].b_chtag));
 				Assert.Equal(0x0100, cfg.w_rec_mod_trig & 0x0100);          // timer 1 starts the recording
@@ -118,6 +118,60 @@ namespace Tests
 			finally
 			{
 				form.Close();
+			}
+		}
+
+		// Setup Logger shows the logger's rate (w_sampleper 5: 10 s); the rate chosen is the rate
+		// the logger gets, and Setup and the Start Recording page show it again.
+		[Fact]
+		public void TheRecordRateChosenIsTheRateSentAndShownAgain()
+		{
+			var logger = Logger("model", "CDL T/H");
+			var form = OpenWithLogger(logger);
+			try
+			{
+				Find<Button>(form, "configbtn").PerformClick();
+				var rate = Find<ComboBox>(form, "recordratepageratebox");
+				Assert.Equal("10", rate.SelectedItem);
+				rate.SelectedItem = "20";
+				Next(form, 4);
+				Find<Button>(form, "recordNowBtn").PerformClick();
+				Assert.Equal(20 / 2, Read<AppConfig.APPL_CFG>(logger, SimulatedLogger.OBJ_APPL_CFG).w_sampleper);
+
+				Find<Button>(form, "homebtn").PerformClick();
+				var setup = Find<Button>(form, "configbtn");
+				PumpUntil(() => setup.Enabled, 10000);
+				setup.PerformClick();
+				Assert.Equal("20", rate.SelectedItem);
+
+				Find<Button>(form, "homebtn").PerformClick();
+				Find<Button>(form, "startrecordingBtn").PerformClick();
+				Assert.Equal(MainForm.LangCVT[28] + ": 20 Sec", Find<TextBox>(form, "recordemodeWizardPagesampleratetextBox").Text);
+			}
+			finally
+			{
+				form.Close();
+			}
+		}
+
+		// The home page's free memory comes from the logger's recorded count: blue above half,
+		// yellow below.
+		[Fact]
+		public void TheHomePageShowsTheFreeMemoryOfTheRecordedCount()
+		{
+			foreach (var (memory, recorded, shown, colour) in new[] { ("256", "1234", "96", MainForm.DARKBLUE_COLOR), ("128", "12000", "27", MainForm.YELLOW_COLOR) })
+			{
+				var form = OpenWithLogger(Logger("model", "CDL T/H", "memory", memory, "recorded", recorded));
+				try
+				{
+					var box = Find<TextBox>(form, "loggerMemorytextBox");
+					Assert.Equal(MainForm.LangCVT[12] + ":  " + shown + "% " + MainForm.LangCVT[13], box.Text);
+					Assert.Equal(colour, box.BackColor);
+				}
+				finally
+				{
+					form.Close();
+				}
 			}
 		}
 	}

@@ -228,7 +228,10 @@ namespace AldeNex
             if (!aDevice.ConnectAVirtualSerialPort(aDevice.s_PortName, false))
                 return false;
 
-            GetDeviceSomeInfor(aDevice, true, true, true, true, true, true, true, true);
+            // The free memory is worked out in the static-info part from the record status and the
+            // configuration, so those are read first and the static info again after them.
+            GetDeviceSomeInfor(aDevice, true, true, true, false, false, true, false, false);
+            GetDeviceSomeInfor(aDevice, false, true, false, true, true, false, true, true);
 
             return aDevice.m_CommunicationOK;
         }
@@ -553,8 +556,10 @@ namespace AldeNex
                 {
                     if (m_RecordRateCollection[key] == (string)recordratepageratebox.SelectedItem)
                     {
-                        if (key < 0)
-                            device.CDLAppConfig.m_Appl_Cfg.w_sampleper = unchecked((ushort)(Int16)key);
+                        // A rate under 2 s is sent as ConfigControl sends it: the 1 s fast code,
+                        // or 1 on a logger at the normal non-fast base period.
+                        if (key < 2)
+                            device.CDLAppConfig.m_Appl_Cfg.w_sampleper = (ushort)(device.CDLStaticInfo.w_base_per == m_Number_For_NormalNonFastSpeed ? 1 : 65526);
                         else
                             device.CDLAppConfig.m_Appl_Cfg.w_sampleper = (ushort)(key / device.CDLAppConfig.MaxLimit.BASEPERIOD);
                         break;

@@ -79,17 +79,17 @@ namespace AldeNex
             {10000.0f}, {4014.631f}, {7500.617f}, {7500.617f}, {295.2999f}, {750.0617f}
         };
         /// <summary>
-        /// The keys 0..6 map a rate index to the text shown for it. For example, key 3 gives "10".
-        /// A new rate needs the next free key.
+        /// Each key is the record rate in seconds that its text shows. For example, key 10 gives "10".
+        /// A new rate is keyed by its own seconds.
         /// </summary>
         public Dictionary<int, string> m_RecordRateCollection = new Dictionary<int, string>{
-        { 0, "1"},
-        { 1, "2"},
-        { 2, "5"},
-        { 3, "10"},
-        { 4, "15"},
-        { 5, "20"},
-        { 6, "30"},
+        { 1, "1"},
+        { 2, "2"},
+        { 5, "5"},
+        { 10, "10"},
+        { 15, "15"},
+        { 20, "20"},
+        { 30, "30"},
         };
 
         /// <summary>
