@@ -251,6 +251,57 @@ namespace Tests
             Assert.True(ConfigControl.almCfg[0].enablecheckBox.Checked);
         }
 
+        /// <summary>Channel 1 in °F with alarm 1 at 25 °F and a deadband of 23 °F.</summary>
+        static void EditFahrenheitAlarm()
+        {
+            ConfigControl.chanCfg[0].tempunitdegFbtn.Checked = true;
+            SynoNex.AlarmConfig alarm = ConfigControl.almCfg[0];
+            alarm.enablecheckBox.Checked = true;
+            alarm.setptnumericUpDown.Value = 25;
+            alarm.deadbandnumericUpDown.Value = 23;
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void AFahrenheitAlarmIsSentInCelsiusAndReadBackInFahrenheit()
+        {
+            ConfigControl cc = StartAndRead();
+            EditFahrenheitAlarm();
+            cc.sendbtn.PerformClick();
+
+            DCConfig.CData.ALM held = Held<DCConfig.AppConfig.APPL_CFG>(SimulatedLogger.OBJ_APPL_CFG).alm[0];
+            byte sensor = MainForm.CDLStaticCfg.b_senstyp[0];
+            // 25 °F and 23 °F in °C (hundredths, truncated as the send path converts them).
+            Assert.Equal(-3.89, MainForm.Sens_to_Temp(held.w_setpoint, sensor) / 100.0, 0.02);
+            Assert.Equal(-5.00, MainForm.Sens_to_Temp(held.w_deadband, sensor) / 100.0, 0.02);
+
+            cc.readbtn.PerformClick();
+            Assert.Equal(25.0, (double)ConfigControl.almCfg[0].setptnumericUpDown.Value, 1);
+            Assert.Equal(23.0, (double)ConfigControl.almCfg[0].deadbandnumericUpDown.Value, 1);
+        }
+
+        [Fact]
+        public void AFahrenheitAlarmKeepsItsValueThroughSaveAndLoad()
+        {
+            ConfigControl cc = StartAndRead();
+            EditFahrenheitAlarm();
+            string file = Path.Combine(m_dir, "fahrenheit.xml");
+            using (new DialogAnswers(DialogAnswers.File(Path.GetFileName(file))))
+                cc.savebtn.PerformClick();
+            ConfigControl.almCfg[0].setptnumericUpDown.Value = 40;
+            using (new DialogAnswers(DialogAnswers.File(Path.GetFileName(file))))
+                cc.loadFromPCBtn.PerformClick();
+            Assert.Equal(25.0, (double)ConfigControl.almCfg[0].setptnumericUpDown.Value, 1);
+        }
+
+        [Fact]
+        public void ReadShowsTheBatteryState()
+        {
+            ConfigControl cc = StartAndRead("battery", "180");
+            Assert.Equal(MainForm.LangCVT[(int)SynoNex.LanguageTags.LTAG_BATTERYGOOD], cc.batterystatuslabel.Text);
+            Assert.True(cc.batterystatuslabel.Visible);
+        }
+
         [Fact]
         public void SaveToPcThenLoadFromPcRestoresTheSetup()
         {

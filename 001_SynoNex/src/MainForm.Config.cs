@@ -124,7 +124,11 @@ namespace SynoNex
                 if (ok) DecodeReceiveBuffer((byte)SerialCommands.SERCOMCMD.COM_SCALE_P2I_P);
             }
             ok = ok && d.SendGetRecordStatusCmd();
-            if (ok) DecodeReceiveBuffer((byte)SerialCommands.SERCOMCMD.COM_REC_STATUS);
+            if (ok)
+            {
+                DecodeReceiveBuffer((byte)SerialCommands.SERCOMCMD.COM_REC_STATUS);
+                m_BatteryValue = AldeNex.MainForm.CalculateBatteryValue(d, out m_BatteryDisplayValue);
+            }
             if (ok)
             {
                 m_DeviceHasBLE = d.SendGetBLETiming(Marshal.SizeOf(CDLBLETiming) + 3, true);

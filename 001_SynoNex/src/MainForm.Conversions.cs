@@ -21,7 +21,7 @@ namespace SynoNex
         public static double FarenheitToCelsius(double t) { return (t - 32.0) * 5.0 / 9.0; }
 
         /// <summary>Hundredths of a degree from a raw count (AldeNex's conversion).</summary>
-        public static short Sens_to_Temp(ushort sens, byte sensorType) { return s_Device.Sens_to_Temp(sens, sensorType); }
+        public static double Sens_to_Temp(ushort sens, byte sensorType) { return s_Device.Sens_to_Temp(sens, sensorType); }
 
         /// <summary>Raw count for a temperature in hundredths of a degree: the inverse of Sens_to_Temp.</summary>
         public static int Temp_to_Sens_Binary(ushort tempX100, byte sensorType)

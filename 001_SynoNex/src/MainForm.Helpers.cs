@@ -73,14 +73,15 @@ namespace SynoNex
 
         /// <summary>
         /// Enables or disables the main window's controls while a configuration is sent, so no
-        /// other command starts meanwhile.
+        /// other command starts meanwhile. The configuration area keeps its own state: the send
+        /// reads it.
         /// </summary>
         public static void EnableDisableControls(bool enable)
         {
             if (s_MainForm == null)
                 return;
             foreach (Control c in s_MainForm.Controls)
-                SetEnable(c, enable);
+                SetEnable(c == s_MainForm.mainsplitContainer ? s_MainForm.mainsplitContainer.Panel1 : c, enable);
         }
         #endregion
 

@@ -445,7 +445,7 @@ namespace AldeNex
             sr = null;
         }
 
-        public double CalculateBatteryValue(UUTDevice aDevice, out double displayBatteryValue)
+        public static double CalculateBatteryValue(UUTDevice aDevice, out double displayBatteryValue)
         {
             double batteryVoltage = 0;
             displayBatteryValue = batteryVoltage;
@@ -555,7 +555,7 @@ namespace AldeNex
         /// 4.0) at sens 150 gives m = 0.01, b = 2.0, result 3.5. The UInt16 difference is taken as
         /// int, so x2 &lt; x1 gives a negative slope. When x1 == x2 the result is -999.99.
         /// </summary>
-        public double CalculateValueByMandB(System.UInt16 sens, System.UInt16 x1, float y1, System.UInt16 x2, float y2)
+        public static double CalculateValueByMandB(System.UInt16 sens, System.UInt16 x1, float y1, System.UInt16 x2, float y2)
         {
             double returnSens = -999.99;
             float m = (float)1.0;

@@ -72,8 +72,8 @@ namespace AldeNex
         public double m_OldBatteryGood = 3.0;                           // firmware below NEWBATTERYFMREVISION
         public double m_OldBatteryLow = 2.7;
 
-        public double m_BatteryDisplayMultiple = 1.0;
-        public double m_BatteryDisplayMultiple_PressureDisplay = 1.0;
+        public static double m_BatteryDisplayMultiple = 1.0;
+        public static double m_BatteryDisplayMultiple_PressureDisplay = 1.0;
 
         public static double NEWBATTERYHWREVISION = 2.0;
         public static double NEWBATTERYHWREVISION_PRESSUREDISPLAYLOGGER = 2.0;
