@@ -121,6 +121,53 @@ namespace Tests
             Assert.False(MainForm.SendGetCalibrationCmd_SerialOrBLE(true));
         }
 
+        /// <summary>
+        /// The configuration commands of the main window go over the BLE link of the default
+        /// simulated logger (a T/H logger that advertises), recording: Send with a new
+        /// unit tag (logged), Read shows it back, Stop Recording stops the logger; the status box
+        /// keeps the link's text and the serial line stays shut.
+        /// </summary>
+        [Fact]
+        public void ConfigurationCommandsGoOverTheBleLink()
+        {
+            Dictionary<string, string> s = SimulatedLogger.ReadSettings(File.ReadAllLines(SimulatedLogger.SettingsFile));
+            s["serial"] = "BLE0405";
+            s["recording"] = "yes";
+            SimulatedLogger logger = new SimulatedLogger(s);
+            SimulatedLogger.Attached = logger;
+            string log = MainForm.s_LogFilePath;
+            MainForm.s_LogFilePath = Path.Combine(Path.GetTempPath(), "synonex-ble-" + Guid.NewGuid().ToString("N"));
+            MainForm main = new MainForm();
+            try
+            {
+                main.Show();
+                Assert.True(MainForm.ConnectBLEDevice(Heard("BLE0405")));
+                string linked = MainForm.s_USBConnectionTextBox.Text;
+
+                main.m_ConfigControl.unittagtextBox.Text = "Sent by air";
+                main.m_ConfigControl.sendbtn.PerformClick();
+                Assert.Equal("Sent by air", Text(AldeNexUi.Read<DCConfig.AppConfig.APPL_CFG>(logger, SimulatedLogger.OBJ_APPL_CFG).b_unittag));
+                Assert.Contains("Send Config", File.ReadAllText(Path.Combine(MainForm.s_LogFilePath, "Log.dat")));
+
+                main.m_ConfigControl.unittagtextBox.Text = "Edited";
+                main.m_ConfigControl.readbtn.PerformClick();
+                Assert.Equal("Sent by air", main.m_ConfigControl.unittagtextBox.Text);
+                Assert.Equal(linked, MainForm.s_USBConnectionTextBox.Text);
+
+                main.m_ConfigControl.stoprecordbtn.PerformClick();
+                Assert.Equal(0, logger.Block(SimulatedLogger.OBJ_REC_STATUS)[7] & SimulatedLogger.REC_ENB);
+                Assert.True(MainForm.s_Device.s_ComPort == null || !MainForm.s_Device.s_ComPort.IsOpen);
+            }
+            finally
+            {
+                main.Close();
+                main.Dispose();
+                if (Directory.Exists(MainForm.s_LogFilePath))
+                    Directory.Delete(MainForm.s_LogFilePath, true);
+                MainForm.s_LogFilePath = log;
+            }
+        }
+
         /// <summary>A beacon list hearing one beacon "Probe" that sends one frame; the item once it is listed.</summary>
         static BeaconListItem ListBeacon(string frameHex, out BeaconListForm form, out string source)
         {
@@ -193,6 +240,9 @@ namespace Tests
                 Assert.NotNull(trace);
                 Assert.Equal(1, trace.Count);
                 Assert.True(MainForm.s_BeaconDigitalDisplayPanel.Visible);
+                // At the window's start size the chart shows with the readouts.
+                Application.DoEvents();
+                Assert.True(MainForm.s_CdlPlot.Height >= 100, "chart height " + MainForm.s_CdlPlot.Height);
                 BeaconDigitalDisplay readout = (BeaconDigitalDisplay)Assert.Single(MainForm.s_BeaconDigitalDisplayPanel.Controls.Cast<Control>());
                 Assert.Equal(1013.25, readout.channeldisplayDouble.Value);
                 Assert.Equal("psi", readout.engunitlabel.Text);

@@ -40,9 +40,17 @@ namespace SynoNex
             }
         }
 
-        /// <summary>Opens the logger's port; false (and the window shows no logger) when it cannot.</summary>
+        /// <summary>
+        /// Opens the logger's port; false (and the window shows no logger) when it cannot. While a
+        /// BLE link is up, the logger's frames go over that link instead.
+        /// </summary>
         static bool OpenLoggerPort()
         {
+            if (IsBLEDeviceConnected())
+            {
+                s_Device.m_LinkWrite = mConnectedMIBLEDevice.SendData;
+                return true;
+            }
             bool samePort;
             if (ConnectVCPort(s_PortName, out samePort))
                 return true;
@@ -148,7 +156,7 @@ namespace SynoNex
                 return false;
             }
             m_ConfigFromPC = false;
-            SetText(s_USBConnectionTextBox, LangCVT[520] + " " + m_LoggerName + " " + TextOf(CDLDynamicInfo.b_serial));
+            SetText(s_USBConnectionTextBox, IsBLEDeviceConnected() ? s_BLEConnectionText : LangCVT[520] + " " + m_LoggerName + " " + TextOf(CDLDynamicInfo.b_serial));
             ReloadConfigArea();
             return true;
         }

@@ -278,7 +278,7 @@ namespace SynoNex
             this.mainsplitContainer.Panel1.Controls.Add(this.viewtabControl);
             this.mainsplitContainer.Panel2.Controls.Add(this.configpanel);
             this.mainsplitContainer.Size = new System.Drawing.Size(1000, 880);
-            this.mainsplitContainer.SplitterDistance = 270;
+            this.mainsplitContainer.SplitterDistance = 347;
             //
             // viewtabControl
             //

@@ -128,11 +128,13 @@ namespace SynoNex
 
         #region Serial link (UUTDevice)
         /// <summary>
-        /// Opens portName. isSamePort tells whether it was already the open port. False when no
-        /// port is named, the port cannot be opened or the line says it is no logger (CTS held).
+        /// Opens portName, and the logger's frames go to it again. isSamePort tells whether it was
+        /// already the open port. False when no port is named, the port cannot be opened or the
+        /// line says it is no logger (CTS held).
         /// </summary>
         public static bool ConnectVCPort(string portName, out bool isSamePort)
         {
+            s_Device.m_LinkWrite = null;
             isSamePort = s_Device.s_ComPort != null && s_Device.s_ComPort.IsOpen && s_Device.s_PortName == portName;
             if (string.IsNullOrEmpty(portName))
                 return false;
@@ -233,8 +235,7 @@ namespace SynoNex
 
         public static void GetDeviceStaticInfoForTempVariable()
         {
-            bool samePort;
-            if (ConnectVCPort(s_PortName, out samePort) && s_Device.SendGetStaticInfoCmd())
+            if (OpenLoggerPort() && s_Device.SendGetStaticInfoCmd())
                 s_Device.DecodeReceiveBuffer((byte)SerialCommands.SERCOMCMD.COM_STATIC_INFO);
             TempCDLStaticInfo = s_Device.CDLStaticInfo;
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
@@ -191,6 +192,8 @@ namespace AldeNex
 
         public string s_PortName;
         public SerialPort s_ComPort;
+        /// <summary>While set, each frame goes to this link (a BLE link) instead of the serial port.</summary>
+        public Func<Byte[], Boolean> m_LinkWrite;
         public Byte[] OUTBuffer;
         public Byte[] INBuffer;
         public AppDataStructureClass.COMMAND s_Command;
@@ -2171,6 +2174,9 @@ namespace AldeNex
                     this.WatchDog.Enabled = false;	//the cmd handler should never call this method, because this is also used by GetRealTime()
                     this.m_CommunicationOK = true;
                     Boolean sendFailed = false;
+                    if (m_LinkWrite != null)
+                        sendFailed = !m_LinkWrite(s_Command.cmdBuffer.Take(j).ToArray());
+                    else
                     for (i = 0; i < j; i++)
                     {
                         if (this.xc_putc(s_Command.cmdBuffer[i]) == false)
