@@ -107,8 +107,7 @@ namespace SynoNex
                 SetText(s_USBConnectionTextBox, s_BLEConnectionText);
             if (!ReadConfigurationOverBLE())
                 return false;
-            if (s_MainForm != null)
-                s_MainForm.LoadConfigControl();
+            ReloadConfigArea();
             return true;
         }
 
@@ -131,10 +130,9 @@ namespace SynoNex
         }
 
         /// <summary>
-        /// Sends a GET of object obj over the BLE link, built as UUTDevice builds it for the
-        /// serial line (STX, length 3, GET, object, checksum), and waits up to 5 s, as its
-        /// Send...Cmd methods do, for the data frame of that object. An ACK instead of data
-        /// means the logger does not hold the object.
+        /// Sends the GET frame of object obj (BuildGetFrame) over the BLE link, and waits up to
+        /// 5 s, as UUTDevice's Send...Cmd methods do, for the data frame of that object. An ACK
+        /// instead of data means the logger does not hold the object.
         /// </summary>
         public static bool SendGetCmdOverBLE(byte obj)
         {
@@ -142,12 +140,7 @@ namespace SynoNex
                 return false;
             UUTDevice d = s_Device;
             byte get = (byte)SerialCommands.SERCOMFUNC.CCF_READ;
-            d.ReInitializeCmd();
-            d.ReinitializeCmdBuffer();
-            d.GetCommandLength(3);
-            d.s_Command.cmdBuffer[3] = get;
-            d.s_Command.cmdBuffer[4] = obj;
-            d.s_Command.cmdBuffer[5] = (byte)(0 - (d.s_Command.cmdBuffer[0] + d.s_Command.cmdBuffer[1] + d.s_Command.cmdBuffer[2] + d.s_Command.cmdBuffer[3] + d.s_Command.cmdBuffer[4]));
+            BuildGetFrame(obj);
             d.s_Command.cmdFunc = get;
             d.s_Command.objName = obj;
             d.s_Command.cmdPacketRcved = false;

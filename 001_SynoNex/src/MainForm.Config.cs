@@ -468,7 +468,6 @@ namespace SynoNex
 
         static void TakeOverFileBlocks()
         {
-            CDLAppConfig = s_Device.CDLAppConfig;
             CDLAppCfgC = s_Device.CDLAppCfgC;
             CDLStaticInfo = s_Device.CDLStaticInfo;
             CDLStaticCfg = s_Device.CDLStaticCfg;
@@ -534,16 +533,26 @@ namespace SynoNex
             MessageBox.Show(sb.ToString(), LangCVT[258]);
         }
 
+        /// <summary>
+        /// Builds the GET frame of object obj in the device's command buffer, as UUTDevice builds
+        /// it for the serial line: STX, length 3, GET, object, checksum.
+        /// </summary>
+        static void BuildGetFrame(byte obj)
+        {
+            UUTDevice d = s_Device;
+            d.ReInitializeCmd();
+            d.ReinitializeCmdBuffer();
+            d.GetCommandLength(3);
+            d.s_Command.cmdBuffer[3] = (byte)SerialCommands.SERCOMFUNC.CCF_READ;
+            d.s_Command.cmdBuffer[4] = obj;
+            d.s_Command.cmdBuffer[5] = (byte)(0 - (d.s_Command.cmdBuffer[0] + d.s_Command.cmdBuffer[1] + d.s_Command.cmdBuffer[2] + d.s_Command.cmdBuffer[3] + obj));
+        }
+
         /// <summary>GET of object COM_AMB_COR1, decoded into m_ZeroDegreeCalibrationCompensationTable.</summary>
         public static bool SendGetTemperatureCorrectionCmd()
         {
             byte obj = (byte)SerialCommands.SERCOMCMD.COM_AMB_COR1;
-            s_Device.ReInitializeCmd();
-            s_Device.ReinitializeCmdBuffer();
-            s_Device.GetCommandLength(3);
-            s_Device.s_Command.cmdBuffer[3] = (byte)SerialCommands.SERCOMFUNC.CCF_READ;
-            s_Device.s_Command.cmdBuffer[4] = obj;
-            s_Device.s_Command.cmdBuffer[5] = (byte)(0 - (s_Device.s_Command.cmdBuffer[0] + s_Device.s_Command.cmdBuffer[1] + s_Device.s_Command.cmdBuffer[2] + s_Device.s_Command.cmdBuffer[3] + obj));
+            BuildGetFrame(obj);
             if (!s_Device.SendCommand((byte)SerialCommands.SERCOMFUNC.CCF_READ, obj, false)
                 || s_Device.s_Command.decodeBuffer[0] != (byte)SerialCommands.SERCOMFUNC.CCF_READ || s_Device.s_Command.decodeBuffer[1] != obj)
                 return false;

@@ -302,10 +302,6 @@ namespace SynoNex
             //
             // beaconcursoryaxespanel
             //
-            this.beaconcursoryaxespanel.Controls.Add(this.beaconDataCursorXYBtn);
-            this.beaconcursoryaxespanel.Controls.Add(this.beaconDataCursorPeroidBtn);
-            this.beaconcursoryaxespanel.Controls.Add(this.beaconDataCursorPeakBtn);
-            this.beaconcursoryaxespanel.Controls.Add(this.beaconDataCursorAllPtBtn);
             this.beaconcursoryaxespanel.Dock = System.Windows.Forms.DockStyle.Right;
             this.beaconcursoryaxespanel.Name = "beaconcursoryaxespanel";
             this.beaconcursoryaxespanel.Size = new System.Drawing.Size(110, 240);

@@ -119,7 +119,6 @@ namespace SynoNex
         /// <summary>Hands the edited blocks back to the device before they are written.</summary>
         public static void WriteBackDeviceBlocks()
         {
-            s_Device.CDLAppConfig = CDLAppConfig;
             s_Device.CDLAppCfgC = CDLAppCfgC;
             s_Device.CDLBLETiming = CDLBLETiming;
             s_Device.CDLOutputScale = CDLOutputScale;
@@ -202,11 +201,7 @@ namespace SynoNex
             if (s_Device.SendGetDynamicInfoCmd())
             {
                 DecodeReceiveBuffer((byte)SerialCommands.SERCOMCMD.COM_DYNAMIC_INFO);
-                serial = enc.GetString(CDLDynamicInfo.b_serial);
-                int zero = serial.IndexOf('\0');
-                if (zero != -1)
-                    serial = serial.Substring(0, zero);
-                serial = serial.Trim();
+                serial = TextOf(CDLDynamicInfo.b_serial);
             }
         }
 

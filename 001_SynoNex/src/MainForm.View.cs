@@ -135,10 +135,6 @@ namespace SynoNex
             //
             // beaconcursormodepanel
             //
-            this.beaconcursoryaxespanel.Controls.Remove(this.beaconDataCursorXYBtn);
-            this.beaconcursoryaxespanel.Controls.Remove(this.beaconDataCursorPeroidBtn);
-            this.beaconcursoryaxespanel.Controls.Remove(this.beaconDataCursorPeakBtn);
-            this.beaconcursoryaxespanel.Controls.Remove(this.beaconDataCursorAllPtBtn);
             this.beaconcursormodepanel.Controls.Add(this.beaconDataCursorXYBtn);
             this.beaconcursormodepanel.Controls.Add(this.beaconDataCursorPeroidBtn);
             this.beaconcursormodepanel.Controls.Add(this.beaconDataCursorPeakBtn);

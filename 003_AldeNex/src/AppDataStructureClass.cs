@@ -447,19 +447,19 @@ namespace AldeNex
         };
 
         /// <summary>
-        /// Pressure display units, as bit positions of the availableUnits mask (the order of
-        /// DCConfig.CData.PRESSUREDISPLAY_UNITS). UNIT_IN is inches of mercury.
+        /// Pressure display units, as bit positions of the availableUnits mask
+        /// (DCConfig.CData.PRESSUREDISPLAY_UNITS). UNIT_IN is inches of mercury.
         /// </summary>
-        public const UInt32 UNIT_PSI = 0;
-        public const UInt32 UNIT_KPA = 1;
-        public const UInt32 UNIT_MPA = 2;
-        public const UInt32 UNIT_BAR = 3;
-        public const UInt32 UNIT_MMHG = 6;
-        public const UInt32 UNIT_CMHG = 7;
-        public const UInt32 UNIT_INHG = 8;
+        public const UInt32 UNIT_PSI = (UInt32)DCConfig.CData.PRESSUREDISPLAY_UNITS.PSI;
+        public const UInt32 UNIT_KPA = (UInt32)DCConfig.CData.PRESSUREDISPLAY_UNITS.KPA;
+        public const UInt32 UNIT_MPA = (UInt32)DCConfig.CData.PRESSUREDISPLAY_UNITS.MPA;
+        public const UInt32 UNIT_BAR = (UInt32)DCConfig.CData.PRESSUREDISPLAY_UNITS.BAR;
+        public const UInt32 UNIT_MMHG = (UInt32)DCConfig.CData.PRESSUREDISPLAY_UNITS.MMHG;
+        public const UInt32 UNIT_CMHG = (UInt32)DCConfig.CData.PRESSUREDISPLAY_UNITS.CMHG;
+        public const UInt32 UNIT_INHG = (UInt32)DCConfig.CData.PRESSUREDISPLAY_UNITS.INHG;
         public const UInt32 UNIT_IN = UNIT_INHG;
-        public const UInt32 UNIT_MBAR = 9;
-        public const UInt32 UNIT_H2O = 10;
+        public const UInt32 UNIT_MBAR = (UInt32)DCConfig.CData.PRESSUREDISPLAY_UNITS.MILIBAR;
+        public const UInt32 UNIT_H2O = (UInt32)DCConfig.CData.PRESSUREDISPLAY_UNITS.INCH_H2O;
 
         /// <summary>
         /// Analog channels of a logger (the two state-tag lists ch1/ch2).
