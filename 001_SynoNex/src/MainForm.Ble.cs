@@ -284,9 +284,7 @@ namespace SynoNex
         {
             if (s_BeaconDigitalDisplayPanel == null)
                 return;
-            foreach (Control c in s_BeaconDigitalDisplayPanel.Controls)
-                c.Dispose();
-            s_BeaconDigitalDisplayPanel.Controls.Clear();
+            DisposeChildren(s_BeaconDigitalDisplayPanel);
             foreach (BeaconItemPlot_S plot in plots)
             {
                 if (!plot.isValid || plot.plotValue.Count == 0 || s_CdlPlot.Channels[plot.channelName] == null)

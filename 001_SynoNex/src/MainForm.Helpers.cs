@@ -83,6 +83,13 @@ namespace SynoNex
             foreach (Control c in s_MainForm.Controls)
                 SetEnable(c == s_MainForm.mainsplitContainer ? s_MainForm.mainsplitContainer.Panel1 : c, enable);
         }
+
+        /// <summary>Disposes every child of parent; each one leaves parent's controls as it goes.</summary>
+        static void DisposeChildren(Control parent)
+        {
+            while (parent.Controls.Count > 0)
+                parent.Controls[0].Dispose();
+        }
         #endregion
 
         #region Dates and times

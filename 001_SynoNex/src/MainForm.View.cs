@@ -212,19 +212,10 @@ namespace SynoNex
             for (int i = 0; i < m_AvailabelTraces.Length; i++)
                 m_AvailabelTraces[i].available = false;
             m_DewPointTrace.plotted = false;
-            if (m_Beaconcursoryaxespanel != null)
+            foreach (Panel panel in new Panel[] { m_Beaconcursoryaxespanel, s_BeaconCursorDisplayPanel, s_DigitalDisplayPanel })
             {
-                foreach (Control c in m_Beaconcursoryaxespanel.Controls)
-                    c.Dispose();
-                m_Beaconcursoryaxespanel.Controls.Clear();
-            }
-            foreach (Panel panel in new Panel[] { s_BeaconCursorDisplayPanel, s_DigitalDisplayPanel })
-            {
-                if (panel == null)
-                    continue;
-                foreach (Control c in panel.Controls)
-                    c.Dispose();
-                panel.Controls.Clear();
+                if (panel != null)
+                    DisposeChildren(panel);
             }
 
             int ch = 0;
@@ -641,9 +632,7 @@ namespace SynoNex
         /// <summary>One box per overlaid file beside the overlapped chart.</summary>
         public void ShowOverlappedFiles()
         {
-            foreach (Control c in overlappedfilespanel.Controls)
-                c.Dispose();
-            overlappedfilespanel.Controls.Clear();
+            DisposeChildren(overlappedfilespanel);
             foreach (OverlappedFile_S file in m_OpendOverlappedFiles)
             {
                 if (file.m_FileFullNames == "")
