@@ -426,10 +426,9 @@ namespace Tests
             Assert.NotEqual("Unknown", cc.unittagtextBox.Text);
         }
 
-        [Fact]
-        public void SendIsRefusedWhileNoLoggerIsConnected()
+        /// <summary>Send shows one message and no frame reaches the logger.</summary>
+        void AssertSendIsRefused(ConfigControl cc)
         {
-            ConfigControl cc = Start();
             int frames = m_logger.FramesReceived;
             using (DialogAnswers answers = new DialogAnswers(DialogAnswers.Click("OK")))
             {
@@ -437,6 +436,13 @@ namespace Tests
                 Assert.Equal(1, answers.Answered);
             }
             Assert.Equal(frames, m_logger.FramesReceived);
+        }
+
+        [Fact]
+        public void SendIsRefusedWhileNoLoggerIsConnected()
+        {
+            ConfigControl cc = Start();
+            AssertSendIsRefused(cc);
         }
 
         /// <summary>A digital logger's totalising channel needs a scale: without one nothing is sent.</summary>
@@ -448,13 +454,7 @@ namespace Tests
             SynoNex.ChanConfig ch = ConfigControl.chanCfg[0];
             ch.totalbtn.Checked = true;
             ch.digitalScaletextBox.Text = "";
-            int frames = m_logger.FramesReceived;
-            using (DialogAnswers answers = new DialogAnswers(DialogAnswers.Click("OK")))
-            {
-                cc.sendbtn.PerformClick();
-                Assert.Equal(1, answers.Answered);
-            }
-            Assert.Equal(frames, m_logger.FramesReceived);
+            AssertSendIsRefused(cc);
         }
 
         [Fact]
