@@ -295,10 +295,11 @@ namespace Tests
         }
 
         [Fact]
-        public void ReadShowsTheBatteryState()
+        public void ReadShowsTheBatteryBandFromTheModelsThresholds()
         {
-            ConfigControl cc = StartAndRead("battery", "180");
-            Assert.Equal(MainForm.LangCVT[(int)SynoNex.LanguageTags.LTAG_BATTERYGOOD], cc.batterystatuslabel.Text);
+            // T/H, firmware 7.20: 120 is 3.09 V, below good 3.3 V and at or above low 3.0 V.
+            ConfigControl cc = StartAndRead("battery", "120");
+            Assert.Equal(MainForm.LangCVT[(int)SynoNex.LanguageTags.LTAG_BATTERYLOW], cc.batterystatuslabel.Text);
             Assert.True(cc.batterystatuslabel.Visible);
         }
 

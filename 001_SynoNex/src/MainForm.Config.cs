@@ -136,6 +136,7 @@ namespace SynoNex
             {
                 DecodeReceiveBuffer((byte)SerialCommands.SERCOMCMD.COM_REC_STATUS);
                 m_BatteryValue = AldeNex.MainForm.CalculateBatteryValue(d, out m_BatteryDisplayValue);
+                AldeNex.MainForm.SetBatteryThresholds(d);
             }
             if (ok)
             {

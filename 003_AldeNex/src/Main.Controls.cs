@@ -15,6 +15,95 @@ namespace AldeNex
     public partial class MainForm
     {
         /// <summary>
+        /// Sets aDevice's battery thresholds for its model, firmware and configuration revision.
+        /// Returns true where a zero battery value means m_PressureIsZeroAfterNewFM.
+        /// </summary>
+        public static bool SetBatteryThresholds(UUTDevice aDevice)
+        {
+            bool pressureIsZero = false;
+
+            // Battery thresholds depend on the model. Extreme models always use one fixed
+            // pair, whatever their firmware or configuration revision.
+            if (aDevice.m_UUT_Info.m_LoggerName == AppDataStructureClass.EXTREMETEMPLOGGER ||
+                aDevice.m_UUT_Info.m_LoggerName == AppDataStructureClass.EXTENTTEMPHUMIDITYLOGGER ||
+                aDevice.m_UUT_Info.m_LoggerName == AppDataStructureClass.EXTREMETEMPTWOCHANNELLOGGER ||
+                aDevice.m_UUT_Info.m_LoggerName == AppDataStructureClass.EXTREMETEMPPRESSURELOGGER)
+            {
+                aDevice.m_UUT_Info.m_BatteryGood = m_ExtremeLoggerBatteryGood;
+                aDevice.m_UUT_Info.m_BatteryLow = m_ExtremeLoggerBatteryLow;
+            }
+            else if (aDevice.m_UUT_Info.m_LoggerName == AppDataStructureClass.PRESSUREDISPLAYLOGGER ||
+                     aDevice.m_UUT_Info.m_LoggerName == AppDataStructureClass.PRESSUREDISPLAYTRANSMITTERLOGGER)//! [1.1.0.4] Adding Pressure Transmitter Logger support
+            {
+                // For pressure display models, the configuration revision picks the threshold
+                // pair. Revisions below m_NeedMultiCalPoints_Revision use the _1 pair.
+                if (aDevice.CDLStaticCfg.b_cfgrev < m_NeedMultiCalPoints_Revision)
+                {
+                    aDevice.m_UUT_Info.m_BatteryGood = m_PressureDisplayLoggerBatteryGood_1;
+                    aDevice.m_UUT_Info.m_BatteryLow = m_PressureDisplayLoggerBatteryLow_1;
+                }
+                else
+                {
+                    aDevice.m_UUT_Info.m_BatteryGood = m_PressureDisplayLoggerBatteryGood;
+                    aDevice.m_UUT_Info.m_BatteryLow = m_PressureDisplayLoggerBatteryLow;
+                }
+
+                // A battery value of 0 sets m_PressureIsZeroAfterNewFM. GetDeviceSomeInfor only
+                // ever sets the flag and never clears it.
+                if (aDevice.m_UUT_Info.m_BatteryValue == 0)
+                {
+                    pressureIsZero = true;
+                }
+            }
+            else
+            {
+                int index;
+                string firmware_rev = enc.GetString(aDevice.CDLStaticInfo.b_FWrev);
+
+                //Get the null index
+                index = firmware_rev.IndexOf('\0');
+
+                //Remove the null
+                if (index != -1)
+                {
+                    firmware_rev = firmware_rev.Substring(0, index);
+                }
+
+                if (Convert.ToDouble(firmware_rev, System.Globalization.CultureInfo.InvariantCulture) < NEWBATTERYFMREVISION)
+                {
+                    aDevice.m_UUT_Info.m_BatteryGood = m_OldBatteryGood;
+                    aDevice.m_UUT_Info.m_BatteryLow = m_OldBatteryLow;
+                }
+                else
+                {
+                    if (aDevice.m_UUT_Info.m_LoggerName == AppDataStructureClass.PRESSURELOGGER)
+                    {
+                        aDevice.m_UUT_Info.m_BatteryGood = m_PressureLoggerBatteryGood;
+                        aDevice.m_UUT_Info.m_BatteryLow = m_PressureLoggerBatteryLow;
+
+                        if (aDevice.m_UUT_Info.m_BatteryValue == 0)
+                        {
+                            pressureIsZero = true;
+                        }
+                    }
+                    else if (aDevice.m_UUT_Info.m_LoggerName == AppDataStructureClass.HIGHTEMPONLYLOGGER)
+                    {
+
+                        aDevice.m_UUT_Info.m_BatteryGood = m_RuggedLoggerBatteryGood;
+                        aDevice.m_UUT_Info.m_BatteryLow = m_RuggedLoggerBatteryLow;
+                    }
+                    else
+                    {
+                        aDevice.m_UUT_Info.m_BatteryGood = m_USBLoggerBatteryGood;
+                        aDevice.m_UUT_Info.m_BatteryLow = m_USBLoggerBatteryLow;
+                    }
+                }
+            }
+
+            return pressureIsZero;
+        }
+
+        /// <summary>
         /// Each flag sends one read command and decodes its reply into aDevice. The blocks depend
         /// on each other. m_LoggerName is set only by the static-info block, and the record-status,
         /// dynamic-info, app-config and calibration blocks all branch on it. b_cfgrev from the
@@ -170,81 +259,9 @@ namespace AldeNex
                 //? Battery Voltage
                 aDevice.m_UUT_Info.m_BatteryValue = CalculateBatteryValue(aDevice, out double batteryUncompensatedFloat);
                 
-                // Battery thresholds depend on the model. Extreme models always use one fixed
-                // pair, whatever their firmware or configuration revision.
-                if (aDevice.m_UUT_Info.m_LoggerName == AppDataStructureClass.EXTREMETEMPLOGGER ||
-                    aDevice.m_UUT_Info.m_LoggerName == AppDataStructureClass.EXTENTTEMPHUMIDITYLOGGER ||
-                    aDevice.m_UUT_Info.m_LoggerName == AppDataStructureClass.EXTREMETEMPTWOCHANNELLOGGER ||
-                    aDevice.m_UUT_Info.m_LoggerName == AppDataStructureClass.EXTREMETEMPPRESSURELOGGER)
+                if (SetBatteryThresholds(aDevice))
                 {
-                    aDevice.m_UUT_Info.m_BatteryGood = m_ExtremeLoggerBatteryGood;
-                    aDevice.m_UUT_Info.m_BatteryLow = m_ExtremeLoggerBatteryLow;
-                }
-                else if (aDevice.m_UUT_Info.m_LoggerName == AppDataStructureClass.PRESSUREDISPLAYLOGGER ||
-                         aDevice.m_UUT_Info.m_LoggerName == AppDataStructureClass.PRESSUREDISPLAYTRANSMITTERLOGGER)//! [1.1.0.4] Adding Pressure Transmitter Logger support
-                {
-                    // For pressure display models, the configuration revision picks the threshold
-                    // pair. Revisions below m_NeedMultiCalPoints_Revision use the _1 pair.
-                    if (aDevice.CDLStaticCfg.b_cfgrev < m_NeedMultiCalPoints_Revision)
-                    {
-                        aDevice.m_UUT_Info.m_BatteryGood = m_PressureDisplayLoggerBatteryGood_1;
-                        aDevice.m_UUT_Info.m_BatteryLow = m_PressureDisplayLoggerBatteryLow_1;
-                    }
-                    else
-                    {
-                        aDevice.m_UUT_Info.m_BatteryGood = m_PressureDisplayLoggerBatteryGood;
-                        aDevice.m_UUT_Info.m_BatteryLow = m_PressureDisplayLoggerBatteryLow;
-                    }
-
-                    // A battery value of 0 sets m_PressureIsZeroAfterNewFM. This method only ever
-                    // sets the flag and never clears it.
-                    if (aDevice.m_UUT_Info.m_BatteryValue == 0)
-                    {
-                        m_PressureIsZeroAfterNewFM = true;
-                    }
-                }
-                else
-                {
-                    string firmware_rev = enc.GetString(aDevice.CDLStaticInfo.b_FWrev);
-
-                    //Get the null index
-                    index = firmware_rev.IndexOf('\0');
-
-                    //Remove the null
-                    if (index != -1)
-                    {
-                        firmware_rev = firmware_rev.Substring(0, index);
-                    }
-
-                    if (Convert.ToDouble(firmware_rev, System.Globalization.CultureInfo.InvariantCulture) < NEWBATTERYFMREVISION)
-                    {
-                        aDevice.m_UUT_Info.m_BatteryGood = m_OldBatteryGood;
-                        aDevice.m_UUT_Info.m_BatteryLow = m_OldBatteryLow;
-                    }
-                    else
-                    {
-                        if (aDevice.m_UUT_Info.m_LoggerName == AppDataStructureClass.PRESSURELOGGER)
-                        {
-                            aDevice.m_UUT_Info.m_BatteryGood = m_PressureLoggerBatteryGood;
-                            aDevice.m_UUT_Info.m_BatteryLow = m_PressureLoggerBatteryLow;
-
-                            if (aDevice.m_UUT_Info.m_BatteryValue == 0)
-                            {
-                                m_PressureIsZeroAfterNewFM = true;
-                            }
-                        }
-                        else if (aDevice.m_UUT_Info.m_LoggerName == AppDataStructureClass.HIGHTEMPONLYLOGGER)
-                        {
-
-                            aDevice.m_UUT_Info.m_BatteryGood = m_RuggedLoggerBatteryGood;
-                            aDevice.m_UUT_Info.m_BatteryLow = m_RuggedLoggerBatteryLow;
-                        }
-                        else
-                        {
-                            aDevice.m_UUT_Info.m_BatteryGood = m_USBLoggerBatteryGood;
-                            aDevice.m_UUT_Info.m_BatteryLow = m_USBLoggerBatteryLow;
-                        }
-                    }
+                    m_PressureIsZeroAfterNewFM = true;
                 }
             }
 

@@ -57,20 +57,20 @@ namespace AldeNex
         #region battery
         // Voltages as CalculateBatteryValue returns them. At or above Good the battery shows
         // LangCVT[7], at or above Low LangCVT[9], below Low LangCVT[8].
-        public double m_ExtremeLoggerBatteryGood = 3.4;
-        public double m_ExtremeLoggerBatteryLow = 3.1;
-        public double m_PressureDisplayLoggerBatteryGood = 3.3;
-        public double m_PressureDisplayLoggerBatteryLow = 3.0;
-        public double m_PressureDisplayLoggerBatteryGood_1 = 3.0;       // configuration revision below m_NeedMultiCalPoints_Revision
-        public double m_PressureDisplayLoggerBatteryLow_1 = 2.7;
-        public double m_PressureLoggerBatteryGood = 3.3;
-        public double m_PressureLoggerBatteryLow = 3.0;
-        public double m_RuggedLoggerBatteryGood = 3.3;
-        public double m_RuggedLoggerBatteryLow = 3.0;
-        public double m_USBLoggerBatteryGood = 3.3;
-        public double m_USBLoggerBatteryLow = 3.0;
-        public double m_OldBatteryGood = 3.0;                           // firmware below NEWBATTERYFMREVISION
-        public double m_OldBatteryLow = 2.7;
+        public static double m_ExtremeLoggerBatteryGood = 3.4;
+        public static double m_ExtremeLoggerBatteryLow = 3.1;
+        public static double m_PressureDisplayLoggerBatteryGood = 3.3;
+        public static double m_PressureDisplayLoggerBatteryLow = 3.0;
+        public static double m_PressureDisplayLoggerBatteryGood_1 = 3.0;       // configuration revision below m_NeedMultiCalPoints_Revision
+        public static double m_PressureDisplayLoggerBatteryLow_1 = 2.7;
+        public static double m_PressureLoggerBatteryGood = 3.3;
+        public static double m_PressureLoggerBatteryLow = 3.0;
+        public static double m_RuggedLoggerBatteryGood = 3.3;
+        public static double m_RuggedLoggerBatteryLow = 3.0;
+        public static double m_USBLoggerBatteryGood = 3.3;
+        public static double m_USBLoggerBatteryLow = 3.0;
+        public static double m_OldBatteryGood = 3.0;                           // firmware below NEWBATTERYFMREVISION
+        public static double m_OldBatteryLow = 2.7;
 
         public static double m_BatteryDisplayMultiple = 1.0;
         public static double m_BatteryDisplayMultiple_PressureDisplay = 1.0;
