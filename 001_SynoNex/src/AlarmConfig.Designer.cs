@@ -646,7 +646,7 @@ namespace SynoNex
                 if ((obj != null) && (obj.GetType().ToString() == "SynoNex.ConfigControl"))
                 {
                     ConfigControl configCntrl = (ConfigControl)obj;
-                    TabPage tabPg = (TabPage)recordenablecheckBox.Parent.Parent;
+                    TabPage tabPg = (TabPage)recordenablecheckBox.Parent.Parent.Parent;
                     short tabPageNumber = short.Parse(tabPg.Text.Substring((tabPg.Text.Length) - 1));
                     TimerConfig tmrCfg = (TimerConfig)configCntrl.timertabControl.TabPages[0].Controls[0];
                     if (tabPageNumber == 1)
