@@ -91,7 +91,8 @@ namespace SynoNex
                     fontStream.Read(fontdata, 0, (int)fontLength);
                     Marshal.Copy(fontdata, 0, fontMemPointer, fontLength);
                     m_pfc.AddMemoryFont(fontMemPointer, (int)fontLength);
-                    Marshal.FreeCoTaskMem(fontMemPointer);
+                    // The block stays allocated while the collection uses it and is freed with the control.
+                    this.Disposed += delegate { Marshal.FreeCoTaskMem(fontMemPointer); };
 
                     SetCustomFont();
                 }
