@@ -202,23 +202,23 @@ namespace SynoNex
                                             // Only these five icon_sel codes check a unit button.
                                             // Any other value leaves the unit buttons as they
                                             // were.
-                                            if (MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].icon_sel == 0x0001)
+                                            if (MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[start].icon_sel == 0x0001)
                                             {
                                                 baroBarBtn.Checked = true;
                                             }
-                                            else if (MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].icon_sel == 0x0003)
+                                            else if (MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[start].icon_sel == 0x0003)
                                             {
                                                 baromBarBtn.Checked = true;
                                             }
-                                            else if (MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].icon_sel == 0x0018)
+                                            else if (MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[start].icon_sel == 0x0018)
                                             {
                                                 baroAtmBtn.Checked = true;
                                             }
-                                            else if (MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].icon_sel == 0x0080)
+                                            else if (MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[start].icon_sel == 0x0080)
                                             {
                                                 baroinHgBtn.Checked = true;
                                             }
-                                            else if (MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].icon_sel == 0x0800)
+                                            else if (MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[start].icon_sel == 0x0800)
                                             {
                                                 barommHgBtn.Checked = true;
                                             }
