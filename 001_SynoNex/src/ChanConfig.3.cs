@@ -30,6 +30,7 @@ namespace SynoNex
                 //get m_ScaleTotalDigit,fullscalenumericUpDown maxvalue
                 m_ScaleTotalDigit = 4;
                 fullscalenumericUpDown.Maximum = 9999;
+                zeroscalenumericUpDown.Maximum = 9999;
                 //set zeroscalenumericUpDown enable
                 zeroscalenumericUpDown.Enabled = true;
                 zeroscalelabel.Enabled = true;
