@@ -99,12 +99,12 @@ namespace SynoNex
                                         setptscalchg = MainForm.FarenheitToCelsius(setptscaldis);
 
                                     // Celsius goes in as hundredths of a degree, truncated by the
-                                    // cast, so 25.379 °C becomes 2537. Values below 0 or above
-                                    // 655.35 °C do not fit a ushort, and in an unchecked context
-                                    // the cast result is then unspecified rather than an error.
+                                    // cast, so 25.379 °C becomes 2537. The value passes through
+                                    // int, so values below 0 keep their 16-bit two's complement
+                                    // form in the ushort.
                                     // The trip to the sensor code and back leaves only a value the
                                     // sensor code can hold.
-                                    spn = (ushort)MainForm.Temp_to_Sens_Binary((ushort)(setptscalchg * 100), sensortype);
+                                    spn = (ushort)MainForm.Temp_to_Sens_Binary((ushort)(int)(setptscalchg * 100), sensortype);
                                 }
 
                                 // Decoded back from hundredths to degrees Celsius.
@@ -136,7 +136,7 @@ namespace SynoNex
                                     else
                                         dbtemp = MainForm.FarenheitToCelsius(dbtempdis);
 
-                                    spn = (ushort)MainForm.Temp_to_Sens_Binary((ushort)(dbtemp * 100), sensortype);
+                                    spn = (ushort)MainForm.Temp_to_Sens_Binary((ushort)(int)(dbtemp * 100), sensortype);
                                 }
 
                                 dbtempdis = MainForm.Sens_to_Temp(spn, sensortype)/100;
@@ -386,7 +386,7 @@ namespace SynoNex
                                         if(MainForm.m_PreGauge!=MainForm.m_Gauge)
                                         {
                                             if ((MainForm.m_LoggerName == MainForm.PRESSURELOGGER) || (MainForm.m_LoggerName == MainForm.PRESSUREDISPLAYLOGGER) || (MainForm.m_LoggerName == MainForm.PRESSUREDISPLAYTRANSMITTERLOGGER))
-                                                sitempchg = MainForm.SwitchBetweenGaugeAndAbsolute((float)(sitempchg), selectedpressurescale);
+                                                sitempchg = MainForm.SwitchBetweenGaugeAndAbsolute((float)(sitempchg), (int)prepressurescale);
                                         }
 
                                         // Pressure models convert the old value through MPa, from
@@ -990,7 +990,7 @@ namespace SynoNex
                                     {
                                         if (MainForm.m_PreGauge != MainForm.m_Gauge)
                                         {
-                                            sitempchg = MainForm.SwitchBetweenGaugeAndAbsolute((float)(sitempchg), selectedpressurescale);
+                                            sitempchg = MainForm.SwitchBetweenGaugeAndAbsolute((float)(sitempchg), (int)prepressurescale);
                                         }
 
                                         spm = MainForm.MPAToOtherScale(MainForm.OtherScaleToMPA((float)(sitempchg), (int)prepressurescale), selectedpressurescale);
@@ -1139,7 +1139,7 @@ namespace SynoNex
 
                                     // Celsius goes in as hundredths of a degree and is truncated
                                     // by the ushort cast, as in the digital logger branch.
-                                    spn = (ushort)MainForm.Temp_to_Sens_Binary((ushort)(setptscalchg * 100), sensortype);
+                                    spn = (ushort)MainForm.Temp_to_Sens_Binary((ushort)(int)(setptscalchg * 100), sensortype);
                                 }
 
                                 sitempchg = MainForm.Sens_to_Temp(spn, sensortype) / 100;
@@ -1167,7 +1167,7 @@ namespace SynoNex
                                     else
                                         dbtemp = MainForm.FarenheitToCelsius(dbtempdis);
 
-                                    spn = (ushort)MainForm.Temp_to_Sens_Binary((ushort)(dbtemp * 100), sensortype);
+                                    spn = (ushort)MainForm.Temp_to_Sens_Binary((ushort)(int)(dbtemp * 100), sensortype);
                                 }
 
                                 dbtempdis = MainForm.Sens_to_Temp(spn, sensortype) / 100;
