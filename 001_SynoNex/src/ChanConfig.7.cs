@@ -924,10 +924,14 @@ namespace SynoNex
                                 {
                                     ac.setptlabel.Enabled = false;
                                     ac.setptnumericUpDown.Enabled = false;
+                                    ac.setptnumericUpDown.Maximum = 0;
+                                    ac.setptnumericUpDown.Minimum = 0;
                                     ac.setptnumericUpDown.Value = 0;
 
                                     ac.deadbandlabel.Enabled = false;
                                     ac.deadbandnumericUpDown.Enabled = false;
+                                    ac.deadbandnumericUpDown.Maximum = 0;
+                                    ac.deadbandnumericUpDown.Minimum = 0;
                                     ac.deadbandnumericUpDown.Value = 0;
                                     ac.setptunitlabel.Enabled = false;
                                     ac.deadbandunitlabel.Enabled = false;
