@@ -2565,12 +2565,12 @@ namespace SynoNex
                             }
                             else if(MainForm.m_LoggerName == MainForm.EXTREMETEMPPRESSURELOGGER)
                             {
-                                MainForm.MPAToOtherScale((float)MainForm.OtherScaleToMPA(MainForm.m_ExtremeTempPressureLoggerAlarmMax, 4), defaultPresoolDecPlaces);
-                                MainForm.MPAToOtherScale(MainForm.OtherScaleToMPA(MainForm.m_ExtremeTempPressureLoggerAlarmMin, 4), defaultPresoolDecPlaces);
+                                float maxAlarmVal = MainForm.MPAToOtherScale((float)MainForm.OtherScaleToMPA(MainForm.m_ExtremeTempPressureLoggerAlarmMax, 4), defaultPresoolDecPlaces);
+                                float minAlarmVal = MainForm.MPAToOtherScale(MainForm.OtherScaleToMPA(MainForm.m_ExtremeTempPressureLoggerAlarmMin, 4), defaultPresoolDecPlaces);
 
                                 // Widened by 1 below and 2 above the configured limits.
-                                almCfg[k].setptnumericUpDown.Minimum = (decimal)(MainForm.m_ExtremeTempPressureLoggerAlarmMin - 1.0);
-                                almCfg[k].setptnumericUpDown.Maximum = (decimal)(MainForm.m_ExtremeTempPressureLoggerAlarmMax + 2.0);
+                                almCfg[k].setptnumericUpDown.Minimum = (decimal)(minAlarmVal - 1.0);
+                                almCfg[k].setptnumericUpDown.Maximum = (decimal)(maxAlarmVal + 2.0);
                             }
                             else if (MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[1].inputtyp == 255 || MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[1].inputtyp == 254)
                             {
