@@ -249,6 +249,14 @@ namespace Tests
             Assert.Equal("Dock 7", cc.unittagtextBox.Text);
             Assert.Equal(60f, cc.GetSampleRate());
             Assert.True(ConfigControl.almCfg[0].enablecheckBox.Checked);
+
+            // A low alarm on the first channel of a digital logger goes out as a low alarm.
+            cc = StartAndRead("model", AppDataStructureClass.DigitalModel);
+            Assert.Equal("DIGITAL LOGGER", MainForm.m_LoggerName);
+            ConfigControl.almCfg[0].almlowbtn.Checked = true;
+            Edit(cc, "Dock 8", 60, 5);
+            cc.sendbtn.PerformClick();
+            Assert.Equal(0x80, Held<DCConfig.AppConfig.APPL_CFG>(SimulatedLogger.OBJ_APPL_CFG).alm[0].b_ctl_ch & 0x80);
         }
 
         /// <summary>Channel 1 in °F with alarm 1 at 25 °F and a deadband of 23 °F.</summary>

@@ -2224,6 +2224,7 @@ namespace SynoNex
                         }
                         else if (MainForm.m_LoggerName == "DIGITAL LOGGER")
                         {//digital logger
+                            senstyp = (byte)MainForm.CDLStaticCfg.b_senstyp[1];
                             if (MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[1].inputtyp == (byte)ExtInput.IsInternal)
                             {
                                 MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_setpoint = MainForm.Humid_to_Sens((ushort)(sp_val * 100), senstyp);
@@ -2259,9 +2260,9 @@ namespace SynoNex
                         }
                     }
 
-                    // The digital logger is excluded here; it adds these bits only in its
-                    // channel-2 internal branch above.
-                    if (MainForm.m_LoggerName != "DIGITAL LOGGER")
+                    // On the digital logger only channel-1 alarms take these bits here; channel 2
+                    // adds them in its internal branch above.
+                    if (MainForm.m_LoggerName != "DIGITAL LOGGER" || alarmConfig.chan1btn.Checked)
                     {
                         if (alarmConfig.almlowbtn.Checked)
                         {
