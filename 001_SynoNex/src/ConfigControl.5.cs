@@ -364,7 +364,7 @@ namespace SynoNex
 
 					if (trigger2FillMem)
 					{
-						timr[0].w_repmodulo = 1;
+						timr[1].w_repmodulo = 1;
 					}
 
 					if ((trigSrc & 0x04) == 0x04 || (trigSrc & 0x08) == 0x08)
