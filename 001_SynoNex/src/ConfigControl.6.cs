@@ -82,7 +82,7 @@ namespace SynoNex
                     // 58 s.
                     if (dist.TotalSeconds == 59)
                     {
-                        TimeSpan givenSeconds = TimeSpan.FromSeconds(2.0 * Math.Floor((timeOfDaySpan.TotalSeconds - 60) / 2.0));
+                        TimeSpan givenSeconds = TimeSpan.FromSeconds(Math.Max(0.0, 2.0 * Math.Floor((timeOfDaySpan.TotalSeconds - 60) / 2.0)));
                         sampleratepicker.Value = sampleratepicker.Value.Date + givenSeconds;
                     }
                     else if (sampleratepicker.Value > m_prevTimePicker)
