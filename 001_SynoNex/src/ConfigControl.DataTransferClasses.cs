@@ -449,7 +449,7 @@ namespace SynoNex
 								MainForm.m_DegreeChecked = ((!(MainForm.m_Degree == "DegreeC")) ? "°F" : "°C");
 								if (MainForm.CDLStaticCfg.b_senstyp[i] == 12 && MainForm.m_HumResolution == MainForm.HIRESOLUTION)
 								{
-									MainForm.CDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = 254;
+									MainForm.ViewCDLAppConfig.m_Appl_Cfg_B.ext_inp[i].inputtyp = 254;
 								}
 							}
 						}
@@ -1300,7 +1300,7 @@ namespace SynoNex
 					}
 					MainForm.ViewCDLAppConfig.m_Appl_Cfg.timr[i].w_repmodulo = 0;
 					MainForm.ViewCDLAppConfig.m_Appl_Cfg.timr[i].b_daysofwk = 0;
-					MainForm.CDLAppConfig.m_Appl_Cfg.timr[i].b_ctl = 0;
+					MainForm.ViewCDLAppConfig.m_Appl_Cfg.timr[i].b_ctl = 0;
 					byte daysOfWeek = 0;
 					bool hasDays = false;
 					if (timerConfig2.trigsuncheckBox.Checked)
@@ -1380,10 +1380,10 @@ namespace SynoNex
 				for (int i = 0; i < alarmtabControl.Controls.Count; i++)
 				{
 					AlarmConfig alarmConfig = (AlarmConfig)alarmtabControl.Controls[i].Controls[0];
-					// Alarm texts are parsed with the invariant culture, so they must use '.' as
-					// the decimal separator.
-					double setpoint = double.Parse(alarmConfig.setptnumericUpDown.Text, CultureInfo.InvariantCulture);
-					double deadband = double.Parse(alarmConfig.deadbandnumericUpDown.Text, CultureInfo.InvariantCulture);
+					// Alarm texts are parsed with the current culture, the same culture the boxes
+					// use to format them.
+					double setpoint = double.Parse(alarmConfig.setptnumericUpDown.Text, CultureInfo.CurrentCulture);
+					double deadband = double.Parse(alarmConfig.deadbandnumericUpDown.Text, CultureInfo.CurrentCulture);
 					double celsius = 0.0;
 					if (alarmConfig.chan1btn.Checked)
 					{
