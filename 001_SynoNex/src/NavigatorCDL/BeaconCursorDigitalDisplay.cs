@@ -16,11 +16,21 @@ namespace NavigatorCDL
         /// font is applied again.
         /// </summary>
         public float m_DigitalFont = 17.0f;
+        private IntPtr m_pFontBuff = IntPtr.Zero;
 
         public BeaconCursorDigitalDisplay()
         {
             InitializeComponent();
             m_pfc = new PrivateFontCollection();
+            this.Disposed += (s, e) =>
+            {
+                if (m_pFontBuff != IntPtr.Zero)
+                {
+                    m_pfc.Dispose();
+                    Marshal.FreeCoTaskMem(m_pFontBuff);
+                    m_pFontBuff = IntPtr.Zero;
+                }
+            };
         }
 
         /// <summary>
@@ -73,7 +83,7 @@ namespace NavigatorCDL
 
 					Marshal.Copy(fontData, 0, pFontBuff, fontLength);
 					m_pfc.AddMemoryFont(pFontBuff, fontLength);
-					Marshal.FreeCoTaskMem(pFontBuff);
+					m_pFontBuff = pFontBuff;
 
 					SetCustomFont();
 				}
