@@ -24,6 +24,7 @@ namespace SynoNex
         public OpenFilesDlg()
         {
             InitializeComponent();
+            OpenFilesDlgReloadLanguage();
         }
 
         private void OpenFilesDlgReloadLanguage()
