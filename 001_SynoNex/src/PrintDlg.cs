@@ -404,10 +404,10 @@ namespace SynoNex
 
 				
 				// Saved margins replace the 0.5 defaults set in the designer.
-				marginbottomtextBox.Text   = MainForm.m_PrinterSettings.marginBotton.ToString();
-				margintoptextbox.Text      = MainForm.m_PrinterSettings.marginTop.ToString();
-				marginrighttextBox.Text    = MainForm.m_PrinterSettings.marginRight.ToString();
-				marginletftextBox.Text     = MainForm.m_PrinterSettings.marginLeft.ToString();
+				marginbottomtextBox.Text   = MainForm.m_PrinterSettings.marginBotton.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				margintoptextbox.Text      = MainForm.m_PrinterSettings.marginTop.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				marginrighttextBox.Text    = MainForm.m_PrinterSettings.marginRight.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				marginletftextBox.Text     = MainForm.m_PrinterSettings.marginLeft.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch (Exception xe)
 			{
@@ -507,12 +507,26 @@ namespace SynoNex
 			this.Close();
 		}
 
+		private bool MarginTextsParse()
+		{
+			System.Globalization.NumberStyles ns = System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands;
+			System.Globalization.CultureInfo ci = System.Globalization.CultureInfo.InvariantCulture;
+			double d;
+			return Double.TryParse(this.marginbottomtextBox.Text.Trim(), ns, ci, out d)
+				&& Double.TryParse(this.margintoptextbox.Text.Trim(), ns, ci, out d)
+				&& Double.TryParse(this.marginletftextBox.Text.Trim(), ns, ci, out d)
+				&& Double.TryParse(this.marginrighttextBox.Text.Trim(), ns, ci, out d);
+		}
+
 		/// <summary>
 		/// Preview pushes the margins and printer into the chosen plot's print adapter and into
 		/// MainForm's saved settings, so they also persist when the preview is cancelled.
 		/// </summary>
 		private void previewBtn_Click(object sender, System.EventArgs e)
 		{
+			if (!MarginTextsParse())
+				return;
+
 			if (this.m_IsOverlappedGraph == false)
 			{
 				MainForm.s_CdlPlot.PrintAdapter.SizingStyle = Iocomp.Types.PlotPrintSizingStyle.Standard;
