@@ -15,6 +15,8 @@ namespace Tests
             short saved = MainForm.CDLAppConfig.m_Appl_Cfg.sw_timzone;
             MainForm.CDLAppConfig.m_Appl_Cfg.sw_timzone = -300;
             TimeSetupDlg dlg = new TimeSetupDlg();
+            // The calendar already shows this date, so only the initial time gives it.
+            dlg.m_InitialTime = dlg.timemonthCalendar.SelectionStart;
             try
             {
                 dlg.Show();
@@ -33,6 +35,7 @@ namespace Tests
                 dlg.okbtn.PerformClick();
                 Assert.Equal(DialogResult.OK, dlg.DialogResult);
                 Assert.Equal(60, dlg.m_TimeZone);
+                Assert.Equal(dlg.m_InitialTime.Date, dlg.m_FinalTime.Date);
             }
             finally
             {

@@ -49,8 +49,8 @@ namespace SynoNex
 				int fyear = m_FinalTime.Year;
 				int fmonth = m_FinalTime.Month;
 				int fday = m_FinalTime.Day;
-				// The date comes from m_FinalTime, which only the calendar's DateChanged handler
-				// updates, and the time of day comes from the picker; the picker's own date part
+				// The date comes from m_FinalTime, which Load seeds from m_InitialTime and the calendar's
+				// DateChanged handler updates, and the time of day comes from the picker; the picker's own date part
 				// is dropped.
 				m_FinalTime = new DateTime(fyear, fmonth, fday, hour, minute, second, millsecond);
 
@@ -107,6 +107,7 @@ namespace SynoNex
 				
 				// The caller sets m_InitialTime before showing the dialog; otherwise both controls
 				// start at 1970-01-01 00:00:00.
+				m_FinalTime = m_InitialTime;
 				timemonthCalendar.SelectionStart = m_InitialTime;
 				timemonthCalendar.SelectionEnd = m_InitialTime;
 				dateTimePicker.Value = m_InitialTime;
