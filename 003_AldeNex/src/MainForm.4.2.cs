@@ -573,6 +573,7 @@ namespace AldeNex
                 applicationwzard.NextButtonText = "Home";
                 applicationwzard.FinishButton = true;
             }
+            applicationwzard.ResumeLayout();
         }
 
         /// <summary>
