@@ -357,7 +357,7 @@ namespace AldeNex
 
                 if (device.m_UUT_Info.m_LoggerName == AppDataStructureClass.PRESSURELOGGER)
                 {
-                    SetText(doorknobchan1tagtextBox, tempStr2);
+                    SetText(doorknobchan1tagtextBox, tempStr1);
                     doorknobchan1enablecheckBox.Checked = chan1PTSEnable;
 
                     if (device.m_UUT_Info.m_Code == "A0")
