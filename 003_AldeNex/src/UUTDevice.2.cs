@@ -1636,6 +1636,7 @@ namespace AldeNex
 
                         MessageBox.Show("check sum error");    
                         CheckSum = 0x00;
+                        return;
 					}
 
                     #region CommandPacket Analysis
@@ -2007,6 +2008,7 @@ namespace AldeNex
                 tmpCB = (DCConfig.CData.CALBLK_B)Marshal.PtrToStructure(hd2.AddrOfPinnedObject(), typeof(DCConfig.CData.CALBLK_B));
                 hd2.Free();
                 m_CalibrationBs_Chan2.Add(tmpCB);
+                indexOfArray += tmpB.Length;
             }
 
         }
@@ -2847,6 +2849,7 @@ namespace AldeNex
                             outBar = Sens_to_Pressure_Combine_TwoPt_and_MultiPts(CDLStaticCfg.b_cfgrev, sp_sample, CDLStaticCfg.b_senstyp[0], m_PressureScale, m_Gauge, 0);
                         }
                         outUnit = outBar;
+                        m_SampleValue_Channel_1 = (float)outUnit;
                     }
 
 
@@ -2864,6 +2867,7 @@ namespace AldeNex
                         {
                             outUnit /= 100;
                         }
+                        m_SampleValue_Channel_2 = (float)outUnit;
                     }
                 }
             }
@@ -3261,9 +3265,10 @@ namespace AldeNex
                     return;
                 }
 
-                // ReadConfig's result is not checked. If the file cannot be read, whatever
-                // CDLAppConfig already holds is written.
-                ReadConfig(cfgFileName);
+                if (!ReadConfig(cfgFileName))
+                {
+                    return;
+                }
 
                 //Have to set LCD Timeout to zero, if not, the logger will show PRESS --KEYS when connect to device.
                 if ((m_UUT_Info.m_LoggerName == AppDataStructureClass.PRESSUREDISPLAYLOGGER) || (m_UUT_Info.m_LoggerName == AppDataStructureClass.PRESSUREDISPLAYTRANSMITTERLOGGER))
@@ -3300,11 +3305,17 @@ namespace AldeNex
             }
             s_Command.cmdBuffer[index] = (byte)-s_Command.cmdBuffer[index];
             SendCommand(AppDataStructureClass.CMD_SET, AppDataStructureClass.SERIALCOMMSETDACOUTPUTCMD, false);
-            // This wait has no count limit; it returns only after a matching reply has been
-            // decoded.
+            // This wait returns after a matching reply has been decoded, or gives up after about
+            // 10 s.
+            int k = 1000;
             while ((s_Command.decodeBuffer[0] != AppDataStructureClass.CMD_SET) || (s_Command.decodeBuffer[1] != AppDataStructureClass.SERIALCOMMSETDACOUTPUTCMD))
             {
                 Thread.Sleep(10);
+                k--;
+                if (k == 0)
+                {
+                    break;
+                }
             }
         }
 
@@ -3335,9 +3346,15 @@ namespace AldeNex
             }
             s_Command.cmdBuffer[index] = (byte)-s_Command.cmdBuffer[index];
             SendCommand(AppDataStructureClass.CMD_SET, AppDataStructureClass.SERIALCOMMSETDACCALIBRATECMD, false);
+            int k = 1000;
             while ((s_Command.decodeBuffer[0] != AppDataStructureClass.CMD_SET) || (s_Command.decodeBuffer[1] != AppDataStructureClass.SERIALCOMMSETDACCALIBRATECMD))
             {
                 Thread.Sleep(10);
+                k--;
+                if (k == 0)
+                {
+                    break;
+                }
             }
         }
 
@@ -3364,9 +3381,15 @@ namespace AldeNex
             }
             s_Command.cmdBuffer[index] = (byte)-s_Command.cmdBuffer[index];
             SendCommand(AppDataStructureClass.CMD_SET, AppDataStructureClass.SERIALCOMMVERIFYDACOUTPUTCMD, false);
+            int k = 1000;
             while ((s_Command.decodeBuffer[0] != AppDataStructureClass.CMD_SET) || (s_Command.decodeBuffer[1] != AppDataStructureClass.SERIALCOMMVERIFYDACOUTPUTCMD))
             {
                 Thread.Sleep(10);
+                k--;
+                if (k == 0)
+                {
+                    break;
+                }
             }
         }
 
@@ -3389,9 +3412,15 @@ namespace AldeNex
                                             + s_Command.cmdBuffer[4]); //AppDataStructureClass.CMD_GET //SERIALCOMMGETSTEPSCOUNTCMD
             s_Command.cmdBuffer[5] = (byte)-s_Command.cmdBuffer[5];
             SendCommand(AppDataStructureClass.CMD_GET, AppDataStructureClass.SERIALCOMMGETSTEPSCOUNTCMD, false);
+            int k = 1000;
             while ((s_Command.decodeBuffer[0] != AppDataStructureClass.CMD_GET) || (s_Command.decodeBuffer[1] != AppDataStructureClass.SERIALCOMMGETSTEPSCOUNTCMD))
             {
                 Thread.Sleep(10);
+                k--;
+                if (k == 0)
+                {
+                    break;
+                }
             }
         }
 
@@ -3415,9 +3444,15 @@ namespace AldeNex
             }
             s_Command.cmdBuffer[index] = (byte)-s_Command.cmdBuffer[index];
             SendCommand(AppDataStructureClass.CMD_SET, AppDataStructureClass.SERIALCOMMSETSTEPSCOUNTCMD, false);
+            int k = 1000;
             while ((s_Command.decodeBuffer[0] != AppDataStructureClass.CMD_SET) || (s_Command.decodeBuffer[1] != AppDataStructureClass.SERIALCOMMSETSTEPSCOUNTCMD))
             {
                 Thread.Sleep(10);
+                k--;
+                if (k == 0)
+                {
+                    break;
+                }
             }
         }
 
