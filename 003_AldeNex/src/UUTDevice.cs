@@ -1716,6 +1716,7 @@ namespace AldeNex
                         s_Command.buildingPk = false;
                         MessageBox.Show("check sum error");
                         this.CheckSum = 0;
+                        return;
                     }
 
                     // check if this is ack/nack packet
@@ -2931,6 +2932,7 @@ namespace AldeNex
                             pressure = Sens_to_Pressure_Combine_TwoPt_and_MultiPts(this.CDLStaticCfg.b_cfgrev, (UInt16)data, CDLStaticCfg.b_senstyp[0], m_PressureScale, m_Gauge, 0);
                         }
                         pressure_InOtherScale = pressure;
+                        m_SampleValue_Channel_1 = (float)pressure_InOtherScale;
                     }
 
                     data = this.CDLRealTimeSample.ch_data[1];
@@ -2950,6 +2952,7 @@ namespace AldeNex
                         {
                             temperature = temperature / 100.0;
                         }
+                        m_SampleValue_Channel_2 = (float)temperature;
                     }
                 }
             }
@@ -3379,7 +3382,10 @@ namespace AldeNex
                     MessageBox.Show(cfgFileName + " is missing. Please make sure it exists.");
                     return;
                 }
-                ReadConfig(cfgFileName);
+                if (!ReadConfig(cfgFileName))
+                {
+                    return;
+                }
                 if (m_UUT_Info.m_LoggerName == AppDataStructureClass.PRESSUREDISPLAYLOGGER || m_UUT_Info.m_LoggerName == AppDataStructureClass.PRESSUREDISPLAYTRANSMITTERLOGGER)
                 {
                     CDLAppConfig.m_Appl_Cfg.b_LCDto = 0; //Never times out
@@ -3414,11 +3420,16 @@ namespace AldeNex
             s_Command.cmdBuffer[conLen] = (byte)(0 - s_Command.cmdBuffer[conLen]);
 
             SendCommand((byte)AppDataStructureClass.cmds.S_SET_INFO, (byte)AppDataStructureClass.serCmds.WIZARD_SET_DAC_OUPUT, false);
-            // This wait has no limit. The call blocks until a frame echoing the function and
-            // object arrives.
+            // Waits up to 1000 × 10 ms = 10 s for a frame echoing the function and object.
+            int retryCount = 1000;
             while ((s_Command.decodeBuffer[0] != (byte)AppDataStructureClass.cmds.S_SET_INFO) || (s_Command.decodeBuffer[1] != (byte)AppDataStructureClass.serCmds.WIZARD_SET_DAC_OUPUT))
             {
                 Thread.Sleep(10);
+                retryCount--;
+                if (retryCount == 0)
+                {
+                    break;
+                }
             }
         }
 
@@ -3447,9 +3458,15 @@ namespace AldeNex
             s_Command.cmdBuffer[conLen] = (byte)(0 - s_Command.cmdBuffer[conLen]);
             SendCommand((byte)AppDataStructureClass.cmds.S_SET_INFO, (byte)AppDataStructureClass.serCmds.WIZARD_SET_DAC_CALIBRATION, false);
 
+            int retryCount = 1000;
             while ((s_Command.decodeBuffer[0] != (byte)AppDataStructureClass.cmds.S_SET_INFO) || (s_Command.decodeBuffer[1] != (byte)AppDataStructureClass.serCmds.WIZARD_SET_DAC_CALIBRATION))
             {
                 Thread.Sleep(10);
+                retryCount--;
+                if (retryCount == 0)
+                {
+                    break;
+                }
             }
         }
 
@@ -3476,11 +3493,16 @@ namespace AldeNex
             s_Command.cmdBuffer[conLen] = (byte)(0 - s_Command.cmdBuffer[conLen]);
 
             SendCommand((byte)AppDataStructureClass.cmds.S_SET_INFO, (byte)AppDataStructureClass.serCmds.WIZARD_SET_DAC_VERIFY, false);
-            // Like the other DAC commands, this blocks with no limit until the echoed header
-            // arrives.
+            // Like the other DAC commands, this waits up to 10 s for the echoed header.
+            int retryCount = 1000;
             while ((s_Command.decodeBuffer[0] != (byte)AppDataStructureClass.cmds.S_SET_INFO) || (s_Command.decodeBuffer[1] != (byte)AppDataStructureClass.serCmds.WIZARD_SET_DAC_VERIFY))
             {
                 Thread.Sleep(10);
+                retryCount--;
+                if (retryCount == 0)
+                {
+                    break;
+                }
             }
         }
 
@@ -3501,10 +3523,16 @@ namespace AldeNex
 
             SendCommand((byte)AppDataStructureClass.cmds.S_GET_INFO, (byte)AppDataStructureClass.serCmds.WIZARD_GET_STEP_COUNT, false);
 
-            // Blocks with no limit until a frame echoing GET and the step-count object arrives.
+            // Waits up to 10 s for a frame echoing GET and the step-count object.
+            int retryCount = 1000;
             while ((s_Command.decodeBuffer[0] != (byte)AppDataStructureClass.cmds.S_GET_INFO) || (s_Command.decodeBuffer[1] != (byte)AppDataStructureClass.serCmds.WIZARD_GET_STEP_COUNT))
             {
                 Thread.Sleep(10);
+                retryCount--;
+                if (retryCount == 0)
+                {
+                    break;
+                }
             }
         }
 
@@ -3528,10 +3556,16 @@ namespace AldeNex
 
             SendCommand((byte)AppDataStructureClass.cmds.S_SET_INFO, (byte)AppDataStructureClass.serCmds.WIZARD_GET_STEP_COUNT, false);
 
-            // Blocks with no limit until the echoed SET header arrives.
+            // Waits up to 10 s for the echoed SET header.
+            int retryCount = 1000;
             while ((s_Command.decodeBuffer[0] != (byte)AppDataStructureClass.cmds.S_SET_INFO) || (s_Command.decodeBuffer[1] != (byte)AppDataStructureClass.serCmds.WIZARD_GET_STEP_COUNT))
             {
                 Thread.Sleep(10);
+                retryCount--;
+                if (retryCount == 0)
+                {
+                    break;
+                }
             }
         }
 
