@@ -66,7 +66,8 @@ namespace SynoNex
 					manifestResourceStream.Read(array, 0, num);
 					Marshal.Copy(array, 0, copyptr, num);
 					m_pfc.AddMemoryFont(copyptr, num);
-					Marshal.FreeCoTaskMem(copyptr);
+					// The block stays allocated while the collection uses it and is freed with the control.
+					base.Disposed += delegate { Marshal.FreeCoTaskMem(copyptr); };
 					SetCustomFont();
 				}
 			}
