@@ -658,6 +658,7 @@ namespace AldeNex
                 applicationwzard.NextButtonText = "Home";
                 applicationwzard.FinishButton = true;
             }
+            applicationwzard.ResumeLayout();
         }
 
         public void PreSetupWizardPage()
