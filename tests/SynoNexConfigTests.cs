@@ -286,6 +286,23 @@ namespace Tests
             cc.readbtn.PerformClick();
             Assert.Equal(25.0, (double)ConfigControl.almCfg[0].setptnumericUpDown.Value, 1);
             Assert.Equal(23.0, (double)ConfigControl.almCfg[0].deadbandnumericUpDown.Value, 1);
+
+            // Under a culture with a decimal comma the boxes show "25,0" and the same alarm goes out.
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                cc = StartAndRead();
+                EditFahrenheitAlarm();
+                cc.sendbtn.PerformClick();
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            DCConfig.CData.ALM sent = Held<DCConfig.AppConfig.APPL_CFG>(SimulatedLogger.OBJ_APPL_CFG).alm[0];
+            Assert.Equal(held.w_setpoint, sent.w_setpoint);
+            Assert.Equal(held.w_deadband, sent.w_deadband);
         }
 
         [Fact]

@@ -1727,11 +1727,11 @@ namespace SynoNex
                 for (i = 0; i < alarmtabControl.Controls.Count; i++)
                 {
                     AlarmConfig alarmConfig = (AlarmConfig)alarmtabControl.Controls[i].Controls[0];
-                    // Both values are parsed from the displayed text with invariant culture, so
-                    // the text must use '.' as the decimal separator. A format error lands in the
-                    // outer catch.
-                    double sp_val = double.Parse(alarmConfig.setptnumericUpDown.Text, System.Globalization.CultureInfo.InvariantCulture);
-                    double db_val = double.Parse(alarmConfig.deadbandnumericUpDown.Text, System.Globalization.CultureInfo.InvariantCulture);
+                    // Both values are parsed from the displayed text with the current culture,
+                    // the culture the boxes format it with. A format error lands in the outer
+                    // catch.
+                    double sp_val = double.Parse(alarmConfig.setptnumericUpDown.Text, System.Globalization.CultureInfo.CurrentCulture);
+                    double db_val = double.Parse(alarmConfig.deadbandnumericUpDown.Text, System.Globalization.CultureInfo.CurrentCulture);
                     byte senstyp = 0;
                     double alarmTemperature = 0f;
                     if (alarmConfig.chan1btn.Checked)
