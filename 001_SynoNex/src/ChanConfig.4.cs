@@ -298,10 +298,11 @@ namespace SynoNex
                                     {
                                         dtemp = MainForm.FarenheitToCelsius(temperature_value);
                                     }
-                                    // The UInt16 cast holds hundredths of a degree Celsius, so
-                                    // only 0 to 655.35 °C fits. For example, 25.5 °C becomes 2550
-                                    // before the conversion to the raw sensor word.
-                                    var = (UInt16)MainForm.Temp_to_Sens_Binary((UInt16)(dtemp * 100), b_type);
+                                    // The UInt16 cast holds hundredths of a degree Celsius; through
+                                    // int, values below 0 keep their 16-bit two's complement form.
+                                    // For example, 25.5 °C becomes 2550 before the conversion to
+                                    // the raw sensor word.
+                                    var = (UInt16)MainForm.Temp_to_Sens_Binary((UInt16)(int)(dtemp * 100), b_type);
                                 }
 
                                 // Sens_to_Temp works in hundredths of a degree Celsius, matching
@@ -329,7 +330,7 @@ namespace SynoNex
                                     {
                                         dtemp = MainForm.FarenheitToCelsius(temperature_value);
                                     }
-                                    var = (UInt16)MainForm.Temp_to_Sens_Binary((UInt16)(dtemp * 100), b_type);
+                                    var = (UInt16)MainForm.Temp_to_Sens_Binary((UInt16)(int)(dtemp * 100), b_type);
                                 }
 
                                 double ddval = MainForm.Sens_to_Temp(var, b_type) / 100.0;

@@ -1936,7 +1936,7 @@ namespace SynoNex
                                 }
                                 // The temperature is passed in hundredths of a degree: 25.5 °C
                                 // becomes 2550. The ushort cast truncates, so 25.567 becomes 2556.
-                                MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_setpoint = (UInt16)MainForm.Temp_to_Sens_Binary((ushort)(alarmTemperature * 100), senstyp);
+                                MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_setpoint = (UInt16)MainForm.Temp_to_Sens_Binary((ushort)(int)(alarmTemperature * 100), senstyp);
                                 if (!isUnitC)
                                 {
                                     alarmTemperature = db_val;
@@ -1945,7 +1945,7 @@ namespace SynoNex
                                 {
                                     alarmTemperature = MainForm.FarenheitToCelsius(db_val);
                                 }
-                                MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_deadband = (UInt16)MainForm.Temp_to_Sens_Binary((ushort)(alarmTemperature * 100), senstyp);
+                                MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_deadband = (UInt16)MainForm.Temp_to_Sens_Binary((ushort)(int)(alarmTemperature * 100), senstyp);
                             }
                             else
                             {
@@ -1968,7 +1968,7 @@ namespace SynoNex
                                 {
                                     alarmTemperature = MainForm.FarenheitToCelsius(sp_val);
                                 }
-                                MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_setpoint = (UInt16)MainForm.Temp_to_Sens_Binary((ushort)(alarmTemperature * 100), senstyp);
+                                MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_setpoint = (UInt16)MainForm.Temp_to_Sens_Binary((ushort)(int)(alarmTemperature * 100), senstyp);
                                 if (MainForm.m_Degree == "DegreeC")
                                 {
                                     alarmTemperature = db_val;
@@ -1977,7 +1977,7 @@ namespace SynoNex
                                 {
                                     alarmTemperature = MainForm.FarenheitToCelsius(db_val);
                                 }
-                                MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_deadband = (UInt16)MainForm.Temp_to_Sens_Binary((ushort)(alarmTemperature * 100), senstyp);
+                                MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_deadband = (UInt16)MainForm.Temp_to_Sens_Binary((ushort)(int)(alarmTemperature * 100), senstyp);
                             }
                             else
                             {
@@ -2084,7 +2084,7 @@ namespace SynoNex
                             {
                                 alarmTemperature = MainForm.FarenheitToCelsius(sp_val);
                             }
-                            MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_setpoint = (UInt16)MainForm.Temp_to_Sens_Binary((ushort)(alarmTemperature * 100), senstyp);
+                            MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_setpoint = (UInt16)MainForm.Temp_to_Sens_Binary((ushort)(int)(alarmTemperature * 100), senstyp);
                             if (!isUnitC)
                             {
                                 alarmTemperature = db_val;
@@ -2093,7 +2093,7 @@ namespace SynoNex
                             {
                                 alarmTemperature = MainForm.FarenheitToCelsius(db_val);
                             }
-                            MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_deadband = (UInt16)MainForm.Temp_to_Sens_Binary((ushort)(alarmTemperature * 100), senstyp);
+                            MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_deadband = (UInt16)MainForm.Temp_to_Sens_Binary((ushort)(int)(alarmTemperature * 100), senstyp);
                         }
                         else if (MainForm.m_LoggerName == MainForm.BAROMETERLOGGER)
                         {
@@ -2134,7 +2134,7 @@ namespace SynoNex
                                 }
                                 // Adding 0.5 before the truncating cast rounds to the nearest
                                 // hundredth: 21.375 °C gives 2137.5 + 0.5, which is 2138.
-                                MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_setpoint = (UInt16)MainForm.CPS210_Temp_to_Sens_Binary((ushort)((alarmTemperature * 100) + 0.5));
+                                MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_setpoint = (UInt16)MainForm.CPS210_Temp_to_Sens_Binary((ushort)(int)((alarmTemperature * 100) + 0.5));
                                 if (!isUnitC)
                                 {
                                     alarmTemperature = db_val;
@@ -2143,7 +2143,7 @@ namespace SynoNex
                                 {
                                     alarmTemperature = MainForm.FarenheitToCelsius(db_val);
                                 }
-                                MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_deadband = (UInt16)MainForm.CPS210_Temp_to_Sens_Binary((ushort)((alarmTemperature * 100) + 0.5));
+                                MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_deadband = (UInt16)MainForm.CPS210_Temp_to_Sens_Binary((ushort)(int)((alarmTemperature * 100) + 0.5));
                             }
                             else
                             {

@@ -1525,9 +1525,9 @@ namespace SynoNex
 								// Temperatures are passed in hundredths of a degree Celsius. For
 								// example, 25.3 °C becomes 2530. Fahrenheit input is converted
 								// first.
-								MainForm.ViewCDLAppConfig.m_Appl_Cfg.alm[i].w_setpoint = (ushort)MainForm.Temp_to_Sens_Binary((ushort)(celsius * 100.0), sensorType);
+								MainForm.ViewCDLAppConfig.m_Appl_Cfg.alm[i].w_setpoint = (ushort)MainForm.Temp_to_Sens_Binary((ushort)(int)(celsius * 100.0), sensorType);
 								celsius = (isFahrenheit ? MainForm.FarenheitToCelsius(deadband) : deadband);
-								MainForm.ViewCDLAppConfig.m_Appl_Cfg.alm[i].w_deadband = (ushort)MainForm.Temp_to_Sens_Binary((ushort)(celsius * 100.0), sensorType);
+								MainForm.ViewCDLAppConfig.m_Appl_Cfg.alm[i].w_deadband = (ushort)MainForm.Temp_to_Sens_Binary((ushort)(int)(celsius * 100.0), sensorType);
 							}
 							else
 							{
@@ -1540,9 +1540,9 @@ namespace SynoNex
 							if (MainForm.ViewCDLAppConfig.m_Appl_Cfg_B.ext_inp[0].inputtyp == 255 || MainForm.ViewCDLAppConfig.m_Appl_Cfg_B.ext_inp[0].inputtyp == 254)
 							{
 								celsius = ((!(MainForm.m_Degree == "DegreeC")) ? MainForm.FarenheitToCelsius(setpoint) : setpoint);
-								MainForm.ViewCDLAppConfig.m_Appl_Cfg.alm[i].w_setpoint = (ushort)MainForm.Temp_to_Sens_Binary((ushort)(celsius * 100.0), sensorType);
+								MainForm.ViewCDLAppConfig.m_Appl_Cfg.alm[i].w_setpoint = (ushort)MainForm.Temp_to_Sens_Binary((ushort)(int)(celsius * 100.0), sensorType);
 								celsius = ((!(MainForm.m_Degree == "DegreeC")) ? MainForm.FarenheitToCelsius(deadband) : deadband);
-								MainForm.ViewCDLAppConfig.m_Appl_Cfg.alm[i].w_deadband = (ushort)MainForm.Temp_to_Sens_Binary((ushort)(celsius * 100.0), sensorType);
+								MainForm.ViewCDLAppConfig.m_Appl_Cfg.alm[i].w_deadband = (ushort)MainForm.Temp_to_Sens_Binary((ushort)(int)(celsius * 100.0), sensorType);
 							}
 							else if (!digitalStateMode)
 							{
@@ -1615,9 +1615,9 @@ namespace SynoNex
 							}
 							sensorType = MainForm.CDLStaticCfg.b_senstyp[1];
 							celsius = (!isFahrenheit) ? setpoint : MainForm.FarenheitToCelsius(setpoint);
-							MainForm.ViewCDLAppConfig.m_Appl_Cfg.alm[i].w_setpoint = (ushort)MainForm.Temp_to_Sens_Binary((ushort)(celsius * 100.0), sensorType);
+							MainForm.ViewCDLAppConfig.m_Appl_Cfg.alm[i].w_setpoint = (ushort)MainForm.Temp_to_Sens_Binary((ushort)(int)(celsius * 100.0), sensorType);
 							celsius = (isFahrenheit ? MainForm.FarenheitToCelsius(deadband) : deadband);
-							MainForm.ViewCDLAppConfig.m_Appl_Cfg.alm[i].w_deadband = (ushort)MainForm.Temp_to_Sens_Binary((ushort)(celsius * 100.0), sensorType);
+							MainForm.ViewCDLAppConfig.m_Appl_Cfg.alm[i].w_deadband = (ushort)MainForm.Temp_to_Sens_Binary((ushort)(int)(celsius * 100.0), sensorType);
 						}
 						else if (MainForm.m_LoggerName == MainForm.BAROMETERLOGGER)
 						{
@@ -1645,9 +1645,9 @@ namespace SynoNex
 								celsius = (!isFahrenheit) ? setpoint : MainForm.FarenheitToCelsius(setpoint);
 								// Adding 0.5 rounds to the nearest hundredth. For example, 21.456
 								// becomes 2146.
-								MainForm.ViewCDLAppConfig.m_Appl_Cfg.alm[i].w_setpoint = (ushort)MainForm.CPS210_Temp_to_Sens_Binary((ushort)(celsius * 100.0 + 0.5));
+								MainForm.ViewCDLAppConfig.m_Appl_Cfg.alm[i].w_setpoint = (ushort)MainForm.CPS210_Temp_to_Sens_Binary((ushort)(int)(celsius * 100.0 + 0.5));
 								celsius = (isFahrenheit ? MainForm.FarenheitToCelsius(deadband) : deadband);
-								MainForm.ViewCDLAppConfig.m_Appl_Cfg.alm[i].w_deadband = (ushort)MainForm.CPS210_Temp_to_Sens_Binary((ushort)(celsius * 100.0 + 0.5));
+								MainForm.ViewCDLAppConfig.m_Appl_Cfg.alm[i].w_deadband = (ushort)MainForm.CPS210_Temp_to_Sens_Binary((ushort)(int)(celsius * 100.0 + 0.5));
 							}
 							else
 							{
