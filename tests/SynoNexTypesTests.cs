@@ -74,7 +74,7 @@ namespace Tests
             // ConfigControl writes the channel type that ChanConfig and AlarmConfig compare.
             Assert.Equal(MainForm.LangCVT[89], MainForm.LangCVT[(int)LanguageTags.LTAG_TEMPERATURE]);
             Assert.Equal(MainForm.LangCVT[89], MainForm.LangCVT[(int)LANG_IDX.TEMPERATURE]);
-            // The trigger labels ConfigControl_Load writes are read back as "yes" by ConfigControl.8.cs.
+            // The trigger labels ConfigControl_Load writes are read back as "yes" by ConfigControl.ControlHandlers.cs.
             Assert.Equal(MainForm.LangCVT[92], MainForm.LangCVT[(int)LanguageTags.LTAG_Y]);
 
             using (AlarmConfig alarm = new AlarmConfig())

@@ -4,7 +4,7 @@ using DCConfig;
 namespace SynoNex
 {
     /// <summary>
-    /// Values of EXT_INP_PARAMS.inputtyp, as ConfigControl.4.cs writes them. They are the logger's
+    /// Values of EXT_INP_PARAMS.inputtyp, as ConfigControl.UpdateConfig.cs writes them. They are the logger's
     /// input types (DCConfig.CData.INPTYP) under the names the configuration screen uses; the
     /// numbers match the literals ConfigControl.DataTransferClasses.cs writes for the same choices.
     /// </summary>
