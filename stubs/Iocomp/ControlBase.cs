@@ -1,6 +1,6 @@
 // Stand-in for the outside library Iocomp: Iocomp.Classes.ControlBase (the base of its
 // instrument controls), the text layout of a display, and the event arguments the program's
-// handlers take. Written from the callers in 001_SynoNex.
+// handlers take. Written from the callers in SynoNex.
 using System;
 using System.Drawing;
 using System.Windows.Forms;

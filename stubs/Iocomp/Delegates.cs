@@ -1,5 +1,5 @@
 // Stand-in for the outside library Iocomp: the event delegates of Iocomp.Delegates that the
-// program's display and cursor handlers are written for (from the callers in 001_SynoNex).
+// program's display and cursor handlers are written for (from the callers in SynoNex).
 namespace Iocomp.Delegates
 {
     /// <summary>Raised by DisplayDouble when its Value changes.</summary>

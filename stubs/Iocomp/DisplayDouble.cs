@@ -1,5 +1,5 @@
 // Stand-in for the outside library Iocomp: Iocomp.Instrumentation.Standard.DisplayDouble, a
-// control that shows one number as text (written from the callers in 001_SynoNex).
+// control that shows one number as text (written from the callers in SynoNex).
 using System;
 using System.Drawing;
 using System.Globalization;

@@ -1,7 +1,7 @@
 // Stand-in for the outside library Iocomp: Iocomp.Instrumentation.Plotting.Plot, a plot control
 // that keeps its channels and their samples, axes, data cursors, annotations and labels, draws
 // them plainly with GDI+ and prints or previews through System.Drawing.Printing. Written from
-// the callers in 001_SynoNex.
+// the callers in SynoNex.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

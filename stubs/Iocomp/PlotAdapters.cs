@@ -1,7 +1,7 @@
 // Stand-in for the outside library Iocomp: the plot's print adapter (Plot.PrintAdapter) and
 // toolbar adapter (Plot.ToolBarAdapter). Printing and preview go through
 // System.Drawing.Printing.PrintDocument and PrintPreviewDialog, set up from the adapter's
-// orientation, margins (inches) and printer. Written from the callers in 001_SynoNex.
+// orientation, margins (inches) and printer. Written from the callers in SynoNex.
 using System;
 using System.Drawing;
 using System.Drawing.Printing;

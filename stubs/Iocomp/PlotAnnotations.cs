@@ -1,6 +1,6 @@
 // Stand-in for the outside library Iocomp: plot labels and annotations (rectangle and text
 // box) with their fill, as the program's worksheet and print code set them. Written from the
-// callers in 001_SynoNex.
+// callers in SynoNex.
 using System.Drawing;
 using Iocomp.Instrumentation.Plotting;
 

@@ -1,5 +1,5 @@
 // Stand-in for the outside library Iocomp: a plot axis (the items of Plot.XAxes and
-// Plot.YAxes), its visible range and its scrolling. Written from the callers in 001_SynoNex.
+// Plot.YAxes), its visible range and its scrolling. Written from the callers in SynoNex.
 using System;
 using Iocomp.Instrumentation.Plotting;
 

@@ -1,7 +1,7 @@
 // Stand-in for the outside library Iocomp: the plot channels (Iocomp.Classes.PlotChannelTrace,
 // PlotChannelDigital) and their data points (PlotDataPointTrace, PlotDataPointDigital). A
 // channel keeps its samples in order; the worksheet, cursors and print read them back.
-// Written from the callers in 001_SynoNex.
+// Written from the callers in SynoNex.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,6 +1,6 @@
 // Stand-in for the outside library Iocomp: the collections a Plot keeps (channels, axes,
 // labels, annotations) and the typed views the program reads them through, such as
-// Channels.Trace[i] and Annotations.Rectangle[i] (written from the callers in 001_SynoNex).
+// Channels.Trace[i] and Annotations.Rectangle[i] (written from the callers in SynoNex).
 using System;
 using System.Collections.Generic;
 using Iocomp.Instrumentation.Plotting;

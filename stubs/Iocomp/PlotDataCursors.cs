@@ -1,7 +1,7 @@
 // Stand-in for the outside library Iocomp: the plot's data cursors (Plot.DataCursors, its
 // Channel[i] and Channels[i] views, Iocomp.Classes.PlotDataCursorMultipleBase and its styles).
 // A cursor is a vertical line (two for Period and Peak) whose readouts are worked out from the
-// samples of its channel. Written from the callers in 001_SynoNex.
+// samples of its channel. Written from the callers in SynoNex.
 using System;
 using System.Drawing;
 using System.Globalization;

@@ -1,5 +1,5 @@
 // Stand-in for the outside library Iocomp: the enumerations of Iocomp.Types that the
-// program's plot and print code names (written from the callers in 001_SynoNex).
+// program's plot and print code names (written from the callers in SynoNex).
 namespace Iocomp.Types
 {
     /// <summary>Page orientation the plot's print adapter prints and previews in.</summary>

@@ -1,6 +1,6 @@
 // Stand-in for the outside library SourceGrid2: the data model that converts a cell's value to the
 // text the grid shows and back (for the editor), and Utility.CreateDataModel that makes one for a type
-// (written from the caller in 001_SynoNex/src/WorkSheet.cs).
+// (written from the caller in SynoNex/src/WorkSheet.cs).
 using System;
 using System.ComponentModel;
 using System.Globalization;

@@ -1,5 +1,5 @@
 // Stand-in for the outside library SourceGrid2: the grid option enums and the column sort status
-// (written from the callers in 001_SynoNex/src/WorkSheet.cs).
+// (written from the callers in SynoNex/src/WorkSheet.cs).
 namespace SourceGrid2
 {
     /// <summary>Which context menu the grid shows on a right click; None shows no menu.</summary>

@@ -1,5 +1,5 @@
 // Stand-in for the outside library SourceGrid2: GridVirtual, the virtual grid control (written from the
-// callers in 001_SynoNex/src/WorkSheet.cs). It keeps no cell values: for every position it draws it asks
+// callers in SynoNex/src/WorkSheet.cs). It keeps no cell values: for every position it draws it asks
 // its GettingCell handler for the cell object and that cell for the value. It scrolls, keeps fixed
 // rows/columns in place, and passes clicks, double clicks, typed keys and edit starts on to the cells.
 using System;

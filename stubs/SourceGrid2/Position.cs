@@ -1,5 +1,5 @@
 // Stand-in for the outside library SourceGrid2: the cell address Position and the position event
-// arguments that a grid hands to its cells (written from the callers in 001_SynoNex/src/WorkSheet.cs).
+// arguments that a grid hands to its cells (written from the callers in SynoNex/src/WorkSheet.cs).
 using System;
 using SourceGrid2.Cells;
 

@@ -1,5 +1,5 @@
 // Stand-in for the outside library SourceLibrary: the text alignment enum SourceLibrary.Drawing.ContentAlignment
-// that SourceGrid2 cells use (written from the project's callers in 001_SynoNex/src/WorkSheet.cs).
+// that SourceGrid2 cells use (written from the project's callers in SynoNex/src/WorkSheet.cs).
 namespace SourceLibrary.Drawing
 {
     /// <summary>Where a cell draws its text inside the cell rectangle.</summary>

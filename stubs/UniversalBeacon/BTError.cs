@@ -1,5 +1,5 @@
 // Stand-in for the outside library UniversalBeacon: the Bluetooth error report BTError that the packet
-// provider's WatcherStopped event carries (written from the caller in 001_SynoNex/src/BeaconListForm.cs).
+// provider's WatcherStopped event carries (written from the caller in SynoNex/src/BeaconListForm.cs).
 namespace UniversalBeacon.Library.Core.Interop
 {
     /// <summary>Why the Bluetooth watcher stopped.</summary>

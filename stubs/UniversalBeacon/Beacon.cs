@@ -1,5 +1,5 @@
 // Stand-in for the outside library UniversalBeacon: the Beacon entity and its frames (BeaconFrameBase),
-// written from the callers in 001_SynoNex/src/BeaconListForm.cs and BeaconListItem.cs. A Beacon is filled
+// written from the callers in SynoNex/src/BeaconListForm.cs and BeaconListItem.cs. A Beacon is filled
 // by the stand-in BeaconManager from the advertisements of the beacon source (see beacon-source.txt).
 using System;
 using System.Collections.Generic;

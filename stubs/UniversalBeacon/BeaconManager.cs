@@ -1,5 +1,5 @@
 // Stand-in for the outside library UniversalBeacon: BeaconManager, which turns the advertisements the
-// packet provider hears into Beacon objects (written from the callers in 001_SynoNex/src/BeaconListForm.cs
+// packet provider hears into Beacon objects (written from the callers in SynoNex/src/BeaconListForm.cs
 // and BeaconListItem.cs). All Beacon changes and events run through the caller's invoke action.
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Stand-in for the outside library UniversalBeaconProvider: WindowsBluetoothPacketProvider, the Bluetooth
-// advertisement watcher (written from the callers in 001_SynoNex/src/BeaconListForm.cs). There is no radio
+// advertisement watcher (written from the callers in SynoNex/src/BeaconListForm.cs). There is no radio
 // here: it "hears" the beacons of a beacon source file, each advertisement at its time after Start().
 // The file is, in this order: WindowsBluetoothPacketProvider.SourceFile when set; else the file the
 // environment variable BEACON_SOURCE names; else beacon-source.txt in the program's directory.

@@ -3,7 +3,7 @@
 // file of that name from one folder, and 404 for anything else.
 //   mono WizardServer.exe [folder] [prefix]
 // folder: where the files are (default: the current folder; the build puts AldeNex.exe in
-// 001_SynoNex/bin/Release and 003_AldeNex/bin/Release);
+// SynoNex/bin/Release and AldeNex/bin/Release);
 // prefix: what to listen on (default http://localhost:8089/). Point SynoNex's setting at it:
 //   SETUP_WIZARD_ADDRESS=http://localhost:8089/AldeNex.exe
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the outside library SourceGrid2: ICellVirtual, what a virtual grid asks of the cell that
-// its GettingCell handler hands out (written from the callers in 001_SynoNex/src/WorkSheet.cs).
+// its GettingCell handler hands out (written from the callers in SynoNex/src/WorkSheet.cs).
 namespace SourceGrid2.Cells
 {
     /// <summary>

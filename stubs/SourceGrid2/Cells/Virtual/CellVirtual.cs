@@ -1,5 +1,5 @@
 // Stand-in for the outside library SourceGrid2: the virtual cell base classes CellVirtual, ColumnHeader,
-// RowHeader and Header that 001_SynoNex/src/WorkSheet.cs derives from (written from those callers).
+// RowHeader and Header that SynoNex/src/WorkSheet.cs derives from (written from those callers).
 using SourceLibrary.Drawing;
 
 namespace SourceGrid2.Cells.Virtual
