@@ -628,14 +628,14 @@ namespace SynoNex
             }
             catch
                 {
-                    deadbandnumericUpDown.Value = (decimal)deadbandnumericUpDown.Minimum;
+                    deadbandnumericUpDown.Value = deadbandnumericUpDown.Minimum;
                 }
         }
         private decimal m_DBOffset = 0;
 
         private void deadbandnumericUpDown_ValueChanged(object sender, EventArgs e)
         {
-            m_DBOffset = (decimal)deadbandnumericUpDown.Value - (decimal)setptnumericUpDown.Value;
+            m_DBOffset = deadbandnumericUpDown.Value - setptnumericUpDown.Value;
         }
 
         private void recordenablecheckBox_EnabledChanged(object sender, EventArgs e)

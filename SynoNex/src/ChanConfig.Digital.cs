@@ -776,12 +776,12 @@ namespace SynoNex
                                             // passed through the low-humidity correction before
                                             // being shown with no decimals.
                                             ac.setptnumericUpDown.Value = (decimal)(MainForm.Sens_to_Humid(MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_setpoint, sensortype) / 100.0);
-                                            ac.setptnumericUpDown.Value = (decimal)(MainForm.MakeLowHumidCorrection((double)(Double)(ac.setptnumericUpDown.Value), 
+                                            ac.setptnumericUpDown.Value = (decimal)(MainForm.MakeLowHumidCorrection((double)(ac.setptnumericUpDown.Value), 
                                                                                     sensortype));
 
                                             ac.deadbandnumericUpDown.Value = (decimal)(MainForm.Sens_to_Humid(MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_deadband, sensortype) / 100.0);
                                             ac.deadbandnumericUpDown.Value = (decimal)(MainForm.MakeLowHumidCorrection
-                                                                                        ((double)(Double)(ac.deadbandnumericUpDown.Value), sensortype));
+                                                                                        ((double)(ac.deadbandnumericUpDown.Value), sensortype));
                                             ac.setptnumericUpDown.DecimalPlaces = 0;
                                             ac.deadbandnumericUpDown.DecimalPlaces = 0;
                                             break;
@@ -881,12 +881,12 @@ namespace SynoNex
                                         case Firmware.SENS_HUMID2: // type 49
 
                                             ac.setptnumericUpDown.Value = (decimal)(MainForm.Sens_to_Humid(MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_setpoint, sensortype) / 100.0);
-                                            ac.setptnumericUpDown.Value = (decimal)(MainForm.MakeLowHumidCorrection((double)(Double)(ac.setptnumericUpDown.Value),
+                                            ac.setptnumericUpDown.Value = (decimal)(MainForm.MakeLowHumidCorrection((double)(ac.setptnumericUpDown.Value),
                                                                                     sensortype));
 
                                             ac.deadbandnumericUpDown.Value = (decimal)(MainForm.Sens_to_Humid(MainForm.CDLAppConfig.m_Appl_Cfg.alm[i].w_deadband, sensortype) / 100.0);
                                             ac.deadbandnumericUpDown.Value = (decimal)(MainForm.MakeLowHumidCorrection
-                                                                                        ((double)(Double)(ac.deadbandnumericUpDown.Value), sensortype));
+                                                                                        ((double)(ac.deadbandnumericUpDown.Value), sensortype));
                                             ac.setptnumericUpDown.DecimalPlaces = 0;
                                             ac.deadbandnumericUpDown.DecimalPlaces = 0;
                                             break;
@@ -955,12 +955,12 @@ namespace SynoNex
                                     // The setpoint range is 0 to scale * 65536; at scale 1.5 the
                                     // maximum is 98304.
                                     ac.setptnumericUpDown.Minimum = 0;
-                                    ac.setptnumericUpDown.Maximum = (decimal)((double)(Double)digitalscalefactornumericUpDown.Value *
+                                    ac.setptnumericUpDown.Maximum = (decimal)((double)digitalscalefactornumericUpDown.Value *
                                                                                     Math.Pow(2, (double)16));
                                     ac.setptnumericUpDown.Value = 0;
 
                                     ac.deadbandnumericUpDown.Minimum = 0;
-                                    ac.deadbandnumericUpDown.Maximum = (decimal)((double)(Double)digitalscalefactornumericUpDown.Value *
+                                    ac.deadbandnumericUpDown.Maximum = (decimal)((double)digitalscalefactornumericUpDown.Value *
                                                                                     Math.Pow(2, (double)16));
                                     ac.deadbandnumericUpDown.Value = 0;
 
@@ -1034,12 +1034,12 @@ namespace SynoNex
                                     ac.almtypegroupBox.Enabled = false;
 
                                     ac.setptnumericUpDown.Minimum = 0;
-                                    ac.setptnumericUpDown.Maximum = (decimal)((double)(Double)digitalscalefactornumericUpDown.Value *
+                                    ac.setptnumericUpDown.Maximum = (decimal)((double)digitalscalefactornumericUpDown.Value *
                                                                                     Math.Pow(2, (double)16));
                                     ac.setptnumericUpDown.Value = 0;
 
                                     ac.deadbandnumericUpDown.Minimum = 0;
-                                    ac.deadbandnumericUpDown.Maximum = (decimal)((double)(Double)digitalscalefactornumericUpDown.Value *
+                                    ac.deadbandnumericUpDown.Maximum = (decimal)((double)digitalscalefactornumericUpDown.Value *
                                                                                     Math.Pow(2, (double)16));
                                     ac.deadbandnumericUpDown.Value = 0;
 

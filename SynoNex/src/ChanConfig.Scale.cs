@@ -660,7 +660,7 @@ namespace SynoNex
                 // 1. Changing the value here runs this handler again.
                 int pStr = newStr.IndexOf('.');
                 //set scale value
-                fullscalenumericUpDown.Value = (decimal)Decimal.Parse(newStr);
+                fullscalenumericUpDown.Value = Decimal.Parse(newStr);
                 // No decimal point means all kept digits are whole, so the display drops to 0
                 // decimal places.
                 if (pStr == -1)
@@ -718,7 +718,7 @@ namespace SynoNex
                 // "-12.34", with 2 decimal places. The sign is not counted as a digit.
                 int pStr = newStr.IndexOf('.');
                 //set scale value
-                zeroscalenumericUpDown.Value = (decimal)Decimal.Parse(newStr);
+                zeroscalenumericUpDown.Value = Decimal.Parse(newStr);
                 if (pStr == -1)
                 {
                     decimalPTnumericUpDown.Value = Decimal.Zero;
