@@ -187,6 +187,8 @@ namespace Tests
 
         [Theory]
         [InlineData("34 00 31 30 31 33 2E 32 35 20", BeaconChannelType_E.Pressure, "Pressure Probe", 1013.25)]
+        [InlineData("34 00 33 34 2E 39 37 20 70 73 69", BeaconChannelType_E.Pressure, "Pressure Probe", 34.97)]
+        [InlineData("36 00 32 32 2E 35 35 | 34 00 31 30 31 33 2E 32 35 20", BeaconChannelType_E.Pressure, "Pressure Probe", 1013.25)]
         [InlineData("36 00 32 33 2E 31 30 43", BeaconChannelType_E.Temperature, "Temperature Probe", 23.10)]
         [InlineData("36 00", BeaconChannelType_E.None, null, 0)]
         public void BeaconFrameIsDecodedIntoItsChannel(string frameHex, BeaconChannelType_E type, string channel, double value)
@@ -194,9 +196,15 @@ namespace Tests
             string saved = UniversalBeaconProvider.WindowsBluetoothPacketProvider.SourceFile;
             BeaconListForm form = null;
             string source = null;
+            // The readings keep their decimal point under a culture with a decimal comma.
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
             try
             {
-                BeaconListItem item = ListBeacon(frameHex, out form, out source);
+                BeaconListItem item;
+                // A reading that does not parse shows an error box; it is closed, and the reading is missing.
+                using (new DialogAnswers(DialogAnswers.Click("OK")))
+                    item = ListBeacon(frameHex, out form, out source);
                 BeaconItemPlot_S[] decoded = item.BeaconPlot.Where(p => p.isValid).ToArray();
                 if (channel == null)
                 {
@@ -213,6 +221,7 @@ namespace Tests
             }
             finally
             {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
                 UniversalBeaconProvider.WindowsBluetoothPacketProvider.SourceFile = saved;
                 if (form != null)
                     form.Dispose();

@@ -437,6 +437,29 @@ namespace Tests
             Assert.Equal(scale.full_scale, MainForm.CDLOutputScale.full_scale);
         }
 
+        /// <summary>Leaving an output scale box that is empty or outside the serial's range puts the range's default in it.</summary>
+        [Fact]
+        public void AnOutputScaleOutsideTheTransmittersRangeTakesItsDefault()
+        {
+            // "A0" is the 0..35 psi range.
+            ConfigControl cc = StartAndRead("model", AppDataStructureClass.PressureDisplayTransmitterModel, "serial", "1234A0");
+            cc.configtabControl.SelectedTab = cc.outputtabPage;
+            cc.outputfullscaletextBox.Focus();
+            Application.DoEvents();
+            cc.outputfullscaletextBox.Text = "40";
+            cc.outputloscaletextBox.Focus();
+            Application.DoEvents();
+            Assert.Equal(35.0, double.Parse(cc.outputfullscaletextBox.Text), 2);
+            cc.outputloscaletextBox.Text = "";
+            cc.outputfullscaletextBox.Focus();
+            Application.DoEvents();
+            Assert.Equal(0.0, double.Parse(cc.outputloscaletextBox.Text), 2);
+            cc.outputfullscaletextBox.Text = "20";
+            cc.outputloscaletextBox.Focus();
+            Application.DoEvents();
+            Assert.Equal("20", cc.outputfullscaletextBox.Text);
+        }
+
         [Fact]
         public void AModelTheProgramDoesNotSupportIsNotRead()
         {

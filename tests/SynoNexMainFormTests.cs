@@ -82,6 +82,8 @@ namespace Tests
                 Assert.Equal(241.3f, full, 1);
                 Assert.True(MainForm.IsValueOutOfRange("1234A0", 40f, MainForm.GetPressureType("psi"), out zero, out full));
                 Assert.False(MainForm.IsValueOutOfRange("1234A0", 20f, MainForm.GetPressureType("psi"), out zero, out full));
+                // A serial with no range code has no range to be outside of.
+                Assert.False(MainForm.IsValueOutOfRange("123456", 40f, MainForm.GetPressureType("psi"), out zero, out full));
             }
             finally
             {

@@ -140,6 +140,7 @@ namespace SynoNex
             bool _DataValid = true;
             bool _pressurevalid = false;
             string _numberonly = "";
+            string _pressuretext = "";
 
             #region Payload复合的Beacon会有2个Frame，第1个Frame是Tempreture,第2个Frame是Pressure
 
@@ -154,6 +155,7 @@ namespace SynoNex
                     if (frameItem.Payload[0] == 0x34)   //* 34 = '4'
                     {
                         _pressurevalid = true;
+                        _pressuretext = System.Text.Encoding.UTF8.GetString(frameItem.Payload, 2, (frameItem.Payload.Length - 2));
                     }
 
                     //Get Data from Pressure and Tempreture Frame, skipping the first 2 bytes
@@ -229,7 +231,7 @@ namespace SynoNex
 
                     BeaconPlot[0].isValid = true;
                     BeaconPlot[0].plotDT.Add(UpdatedTime);
-                    BeaconPlot[0].plotValue.Add(double.Parse(_numberonly)); //temp data
+                    BeaconPlot[0].plotValue.Add(double.Parse(_numberonly, System.Globalization.CultureInfo.InvariantCulture)); //temp data
                     BeaconPlot[0].channelType = BeaconChannelType_E.Temperature;
 
                     if(BeaconPlot[0].channelName == "" && BeaconItem.DeviceName != null)
@@ -247,23 +249,16 @@ namespace SynoNex
                 #region Parse Beacon Pressure Data
                 else
                 {
-                    //pressure format is "34.97 psi"
+                    //pressure format is "34.97 psi"; the pressure frame's own text, without its unit
 
                     //check data
-                    if (FramePayLoad.Contains("psi"))
+                    _numberonly = _pressuretext.Replace("psi", "").Trim();
+                    for (j = 0; j < _numberonly.Length; j++)
                     {
-                        _DataValid = false;
-                    }
-                    else 
-                    {
-                        _numberonly = FramePayLoad.Trim();
-                        for (j = 0; j < _numberonly.Length; j++)
+                        if (System.Char.IsLetter(_numberonly[j]) || char.IsControl(_numberonly[j]))
                         {
-                            if (System.Char.IsLetter(_numberonly[j]) || char.IsControl(_numberonly[j]))
-                            {
-                                _DataValid = false;
-                                break;
-                            }
+                            _DataValid = false;
+                            break;
                         }
                     }
 
@@ -274,7 +269,7 @@ namespace SynoNex
 
                     BeaconPlot[1].isValid = true;
                     BeaconPlot[1].plotDT.Add(UpdatedTime);
-                    BeaconPlot[1].plotValue.Add(double.Parse(_numberonly)); //pressure data
+                    BeaconPlot[1].plotValue.Add(double.Parse(_numberonly, System.Globalization.CultureInfo.InvariantCulture)); //pressure data
 
                     if (BeaconPlot[1].channelName == "" && BeaconItem.DeviceName != null)
                     {

@@ -666,10 +666,9 @@ namespace SynoNex
                     {
                         for (almcnt = 0; almcnt < ((ConfigControl)pctab).alarmtabControl.TabPages.Count; almcnt++)
                         {
-                            // The single-channel model handles only alarms assigned to channel 1.
-                            // The two-channel model converts every alarm, whatever its channel
-                            // buttons show.
-                            if ((MainForm.m_LoggerName == MainForm.EXTREMETEMPLOGGER) && ConfigControl.almCfg[almcnt].chan1btn.Checked == false)
+                            // Only alarms assigned to this channel are converted (the single-channel
+                            // model has channel 1 alone).
+                            if ((instcnt == 1 ? ConfigControl.almCfg[almcnt].chan1btn : ConfigControl.almCfg[almcnt].chan2btn).Checked == false)
                                 continue;
 
                             if (tempunitdegFbtn.Enabled)
@@ -758,8 +757,8 @@ namespace SynoNex
 
                             ConfigControl.almCfg[almcnt].setptunitlabel.Visible = true;
                             ConfigControl.almCfg[almcnt].deadbandunitlabel.Visible = true;
-                            inputlabel = GetInputLabel(0);
-                            ((ConfigControl)pctab).ch1inputlabel.Text = inputlabel;
+                            inputlabel = GetInputLabel(instcnt - 1);
+                            (instcnt == 1 ? ((ConfigControl)pctab).ch1inputlabel : ((ConfigControl)pctab).ch2inputlabel).Text = inputlabel;
                         }
                     }
                 }

@@ -39,8 +39,9 @@ namespace SynoNex
                 float defaultZeroScale = 0f;
                 // The unit comes from the zero-scale label for both boxes.
                 int unitType = MainForm.GetPressureType(outputloscaleunitlabel.Text.Trim());
-                // An empty box takes the serial's default scale. Otherwise the text must parse as
-                // a float, and a parse failure ends in the catch.
+                // An empty box, or a value outside the serial's range, takes the serial's default
+                // scale. Otherwise the text must parse as a float, and a parse failure ends in the
+                // catch.
                 if (tb.Text == "")
                 {// empty string
                     MainForm.GetDefaultFullAndZeroScale(strSerial, unitType, out defaultFullScale, out defaultZeroScale);
@@ -48,8 +49,12 @@ namespace SynoNex
                 else
                 {
                     float tbvalue = float.Parse(tb.Text.Trim());
-                    MainForm.IsValueOutOfRange(strSerial, tbvalue, unitType, out defaultZeroScale, out defaultFullScale);
+                    if (!MainForm.IsValueOutOfRange(strSerial, tbvalue, unitType, out defaultZeroScale, out defaultFullScale))
+                    {
+                        return;
+                    }
                 }
+                MainForm.SetText(tb, (tb == outputfullscaletextBox ? defaultFullScale : defaultZeroScale).ToString("F" + MainForm.m_Decimals.ToString()));
             }
             catch
             {

@@ -385,12 +385,14 @@ namespace SynoNex
 
         /// <summary>
         /// True when value (in unit) lies outside the serial's default zero..full range, which is
-        /// returned too.
+        /// returned too; a serial with no known range has no value outside it.
         /// </summary>
         public static bool IsValueOutOfRange(string serialNo, float value, int unit, out float defaultZero, out float defaultFull)
         {
+            AppDataStructureClass.UNIT_RANGE_S r;
             GetDefaultFullAndZeroScale(serialNo, unit, out defaultFull, out defaultZero);
-            return value < Math.Min(defaultZero, defaultFull) || value > Math.Max(defaultZero, defaultFull);
+            return FindUnitRange(GetCodeFromSerialNumber(serialNo, false), out r)
+                && (value < Math.Min(defaultZero, defaultFull) || value > Math.Max(defaultZero, defaultFull));
         }
         #endregion
     }
