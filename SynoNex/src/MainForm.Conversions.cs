@@ -366,21 +366,25 @@ namespace SynoNex
             return 0;
         }
 
-        /// <summary>Default output full and zero scale of the serial's range, in the unit newScale.</summary>
-        public static void GetDefaultFullAndZeroScale(string serialNo, int newScale, out float defaultFull, out float defaultZero)
+        /// <summary>
+        /// Default output full and zero scale of the serial's range, in the unit newScale (both 0,
+        /// and false returned, when the serial has no known range).
+        /// </summary>
+        public static bool GetDefaultFullAndZeroScale(string serialNo, int newScale, out float defaultFull, out float defaultZero)
         {
             defaultFull = 0;
             defaultZero = 0;
             AppDataStructureClass.UNIT_RANGE_S r;
             if (!FindUnitRange(GetCodeFromSerialNumber(serialNo, false), out r))
-                return;
+                return false;
             defaultFull = (float)r.defaultFullScale;
             defaultZero = (float)r.defaultZeroScale;
             int oldScale = GetPressureType(r.scale_type);
             if (oldScale == newScale)
-                return;
+                return true;
             defaultFull = MPAToOtherScale(OtherScaleToMPA(defaultFull, oldScale), newScale);
             defaultZero = MPAToOtherScale(OtherScaleToMPA(defaultZero, oldScale), newScale);
+            return true;
         }
 
         /// <summary>
@@ -389,9 +393,7 @@ namespace SynoNex
         /// </summary>
         public static bool IsValueOutOfRange(string serialNo, float value, int unit, out float defaultZero, out float defaultFull)
         {
-            AppDataStructureClass.UNIT_RANGE_S r;
-            GetDefaultFullAndZeroScale(serialNo, unit, out defaultFull, out defaultZero);
-            return FindUnitRange(GetCodeFromSerialNumber(serialNo, false), out r)
+            return GetDefaultFullAndZeroScale(serialNo, unit, out defaultFull, out defaultZero)
                 && (value < Math.Min(defaultZero, defaultFull) || value > Math.Max(defaultZero, defaultFull));
         }
         #endregion
